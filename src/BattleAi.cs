@@ -1,0 +1,322 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class BattleAi
+{
+	public bool hasPriority;
+
+	public bool autoEndTurn = true;
+
+	private BattleGroupEntity group;
+
+	private System.Collections.Generic.List<Card> basicCards = new System.Collections.Generic.List<Card>();
+
+	private System.Collections.Generic.List<Card> consumables = new System.Collections.Generic.List<Card>();
+
+	private System.Collections.Generic.List<Card> specialConsumables = new System.Collections.Generic.List<Card>();
+
+	private System.Collections.Generic.List<Card> skillCards = new System.Collections.Generic.List<Card>();
+
+	private System.Collections.Generic.List<Card> deckCards = new System.Collections.Generic.List<Card>();
+
+	private UnityEngine.UI.Text infoText;
+
+	public BattleAi(BattleGroupEntity a, UnityEngine.UI.Text b)
+	{
+		this.group = a;
+		this.infoText = b;
+	}
+
+	public void RemoveFromAllLists(Card a)
+	{
+		this.PruneSpent(this.basicCards, a);
+		this.PruneSpent(this.consumables, a);
+		this.PruneSpent(this.specialConsumables, a);
+		this.PruneSpent(this.skillCards, a);
+		this.PruneSpent(this.deckCards, a);
+	}
+
+	private void PruneSpent(System.Collections.Generic.List<Card> a, Card b)
+	{
+		if (a.Contains(b) && b.gu <= 0)
+		{
+			a.Remove(b);
+		}
+	}
+
+	public void RebuildLists()
+	{
+		this.basicCards.Clear();
+		this.consumables.Clear();
+		this.skillCards.Clear();
+		this.deckCards.Clear();
+		this.specialConsumables.Clear();
+		foreach (Card current in this.group.GetBoard())
+		{
+			if (current is ConsumableCard)
+			{
+				if (current.name == Localizer.bxv("", true, 190))
+				{
+					this.specialConsumables.Add(current);
+				}
+				else
+				{
+					this.consumables.Add(current);
+				}
+			}
+			else if (current is BasicCard)
+			{
+				this.basicCards.Add(current);
+			}
+			else if (current is SkillCard)
+			{
+				this.skillCards.Add(current);
+			}
+			else if (current is DeckCard)
+			{
+				this.deckCards.Add(current);
+			}
+		}
+	}
+
+	public void TakeTurn()
+	{
+		this.group.ResetTurnFlags();
+		if (!this.group.GetCurrentUnit().rv.fw(StatusEffectType.a.fz).fu())
+		{
+			this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
+		}
+		else
+		{
+			if (!this.group.GetCurrentUnit().rv.fw(StatusEffectType.a.fy).fu())
+			{
+				this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
+			}
+			else
+			{
+				if (this.group.GetCurrentUnit().qg(false).lj() == ItemData.fj)
+				{
+					this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
+				}
+				else
+				{
+					if (this.group.GetCurrentUnit().qg(false).lp().gs == BattleAction.kg)
+					{
+						this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
+					}
+					else
+					{
+						bool flag = false;
+						int aliveCount = this.group.GetCurrentUnit().rr.aliveCount;
+						if (aliveCount != 1)
+						{
+							if (aliveCount != 2)
+							{
+								if (aliveCount == 3)
+								{
+									flag = (this.group.GetCurrentUnit() == this.group.GetCurrentUnit().rr.units[2]);
+								}
+							}
+							else
+							{
+								flag = (this.group.GetCurrentUnit() == this.group.GetCurrentUnit().rr.units[1]);
+							}
+						}
+						else
+						{
+							flag = true;
+						}
+						if (flag && this.group.currentCard == null && this.deckCards.Count > 0)
+						{
+							this.PlaceRandomPendingCard(false);
+						}
+						else
+						{
+							if (this.group.GetCurrentUnit() != this.group.GetCurrentUnit().rr.units[0])
+							{
+								foreach (BattleUnit current in this.group.GetCurrentUnit().rr.units)
+								{
+									if (current.qg(false) != null && (float)current.qg(false).lz() < UnityEngine.Random.Range(0f, 0.6f))
+									{
+										foreach (Card current2 in this.skillCards)
+										{
+											if (current2 is SkillCard && ((SkillCard)current2).biw > 0)
+											{
+												current2.gc(current);
+												this.ConsumeFrom(this.skillCards, current2);
+												this.group.GetCurrentUnit().qj();
+												return;
+											}
+										}
+									}
+									else
+									{
+										if (current.qg(false) != null)
+										{
+											string text = current.rv.ga();
+											if (text != null && UnityEngine.Random.Range(0, 10) > 2)
+											{
+												if (text == "运用击杀卡")
+												{
+													foreach (Card current3 in this.skillCards)
+													{
+														if (current3 is SkillCard && ((SkillCard)current3).biy > 0)
+														{
+															current3.gc(current);
+															this.ConsumeFrom(this.skillCards, current3);
+															this.group.GetCurrentUnit().qj();
+															return;
+														}
+													}
+												}
+												else if (text == "运用斩杀卡")
+												{
+													foreach (Card current4 in this.skillCards)
+													{
+														if (current4 is SkillCard && ((SkillCard)current4).biz > 0)
+														{
+															current4.gc(current);
+															this.ConsumeFrom(this.skillCards, current4);
+															this.group.GetCurrentUnit().qj();
+															return;
+														}
+													}
+												}
+												else if (text == "运用尸爆卡")
+												{
+													foreach (Card current5 in this.skillCards)
+													{
+														if (current5 is SkillCard && ((SkillCard)current5).bix > 0)
+														{
+															current5.gc(current);
+															this.ConsumeFrom(this.skillCards, current5);
+															this.group.GetCurrentUnit().qj();
+															return;
+														}
+													}
+												}
+											}
+										}
+									}
+								}
+							}
+							if (flag)
+							{
+								bool flag2 = (float)this.group.GetCurrentUnit().qg(false).lz() < UnityEngine.Random.Range(0f, 0.15f);
+								if (flag2)
+								{
+									foreach (Card current6 in this.skillCards)
+									{
+										if (current6 is SkillCard && ((SkillCard)current6).biw > 0)
+										{
+											current6.gc(this.group.GetCurrentUnit());
+											this.ConsumeFrom(this.skillCards, current6);
+											this.group.GetCurrentUnit().qj();
+											return;
+										}
+									}
+								}
+							}
+							BattleUnit battleUnit = this.group.PickRandomOpponent();
+							ItemInfo lp = this.group.GetCurrentUnit().qg(false).lp();
+							if (lp != null)
+							{
+								foreach (Card current7 in this.basicCards)
+								{
+									if (current7.gv == lp.of)
+									{
+										this.ConsumeFrom(this.basicCards, current7);
+										this.group.GetCurrentUnit().qh(battleUnit, current7);
+										return;
+									}
+								}
+								foreach (Card current8 in this.consumables)
+								{
+									if (current8.gv == lp.of)
+									{
+										this.ConsumeFrom(this.consumables, current8);
+										this.group.GetCurrentUnit().qh(battleUnit, current8);
+										return;
+									}
+								}
+							}
+							if (flag)
+							{
+								if (this.group.opponentGroup.currentCard != null && this.specialConsumables.Count > 0 && this.group.GetCurrentUnit().rr.aliveCount > UnityEngine.Random.Range(0, 5))
+								{
+									Card battleCard = this.specialConsumables[0];
+									this.ConsumeFrom(this.specialConsumables, battleCard);
+									this.group.GetCurrentUnit().qh(battleUnit, battleCard);
+								}
+								else
+								{
+									if (this.consumables.Count > 0 && this.group.GetCurrentUnit().rr.aliveCount > 1 && (float)battleUnit.qg(false).lg() > (float)this.group.GetCurrentUnit().qg(false).lg() && UnityEngine.Random.Range(0f, 1f) > 0.5f)
+									{
+										Card battleCard2 = this.consumables[UnityEngine.Random.Range(0, this.consumables.Count)];
+										this.ConsumeFrom(this.consumables, battleCard2);
+										this.group.GetCurrentUnit().qh(battleUnit, battleCard2);
+									}
+									else
+									{
+										if (this.basicCards.Count > 0)
+										{
+											Card battleCard3 = this.basicCards[UnityEngine.Random.Range(0, this.basicCards.Count)];
+											this.ConsumeFrom(this.basicCards, battleCard3);
+											this.group.GetCurrentUnit().qh(battleUnit, battleCard3);
+										}
+										else
+										{
+											this.group.GetCurrentUnit().qh(battleUnit, this.group.basicCard);
+										}
+									}
+								}
+							}
+							else
+							{
+								if (this.basicCards.Count > 0)
+								{
+									Card battleCard4 = this.basicCards[UnityEngine.Random.Range(0, this.basicCards.Count)];
+									this.ConsumeFrom(this.basicCards, battleCard4);
+									this.group.GetCurrentUnit().qh(battleUnit, battleCard4);
+								}
+								else
+								{
+									this.group.GetCurrentUnit().qh(battleUnit, this.group.basicCard);
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+
+	public void PlaceRandomPendingCard(bool a = false)
+	{
+		if (this.group.currentCard == null && this.deckCards.Count > 0)
+		{
+			DeckCard ck = (DeckCard)this.deckCards[UnityEngine.Random.Range(0, this.deckCards.Count)];
+			this.group.ShowCard(this.infoText, ck, a);
+			this.deckCards.Remove(ck);
+		}
+	}
+
+	public void RestockItemFromBoard(Card a)
+	{
+		if (a is ConsumableCard)
+		{
+			this.ConsumeFrom(this.consumables, a);
+		}
+	}
+
+	private void ConsumeFrom(System.Collections.Generic.List<Card> a, Card b)
+	{
+		this.group.ConsumeCard(b);
+		if (b.gu <= 0)
+		{
+			a.Remove(b);
+		}
+	}
+}

@@ -1,0 +1,663 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+public partial class BattleGroupEntity : MonoBehaviour
+{
+	private Vector3 startPosition;
+
+	private float elapsed;
+
+	public Text infoText;
+
+	public BattleGroupEntity opponentGroup;
+
+	public BattelController controller;
+
+	public BattleAi ai;
+
+	public bool isPlayerSide;
+
+	public bool isAttacking;
+
+	public DeckCard currentCard;
+
+	private BattleUnit activeUnit;
+
+	public BasicCard basicCard;
+
+	public int aliveCount;
+
+	private Text cardText;
+
+	private bool isReady = true;
+
+	private List<string> tags = new List<string>();
+
+	public List<BattleUnit> units = new List<BattleUnit>();
+
+	private List<Card> deck = new List<Card>();
+
+	private List<Card> board = new List<Card>();
+
+	private void Awake()
+	{
+		this.basicCard = new BasicCard();
+		this.basicCard.name = Localizer.bxv("", true, 62);
+		this.basicCard.gr = Localizer.bxv("", true, 297);
+		this.startPosition = base.transform.position;
+		this.activeUnit = this.units[0];
+		this.ai = new BattleAi(this, this.infoText);
+	}
+
+	public void Initialize()
+	{
+	}
+
+	public List<Card> GetDeck()
+	{
+		return this.deck;
+	}
+
+	public List<Card> GetBoard()
+	{
+		return this.board;
+	}
+
+	public List<string> GetStatusTags()
+	{
+		return this.tags;
+	}
+
+	public BattleUnit PickRandomOpponent()
+	{
+		List<BattleUnit> list = this.opponentGroup.units;
+		List<BattleUnit> list2 = new List<BattleUnit>();
+		foreach (BattleUnit current in list)
+		{
+			if (current.qg(false) != null)
+			{
+				list2.Add(current);
+			}
+		}
+		return list2[UnityEngine.Random.Range(0, list2.Count)];
+	}
+
+	public BattleUnit PickRandomAllyExcept(BattleUnit a)
+	{
+		List<BattleUnit> list = this.units;
+		List<BattleUnit> list2 = null;
+		foreach (BattleUnit current in list)
+		{
+			if (current.qg(false) != null && current != a)
+			{
+				if (list2 == null)
+				{
+					list2 = new List<BattleUnit>();
+				}
+				list2.Add(current);
+			}
+		}
+		BattleUnit result;
+		if (list2 != null && list2.Count > 0)
+		{
+			result = list2[UnityEngine.Random.Range(0, list2.Count)];
+		}
+		else
+		{
+			result = null;
+		}
+		return result;
+	}
+
+	public BattleUnit PickRandomUnitExcept(BattleUnit a)
+	{
+		List<BattleUnit> list = this.units;
+		List<BattleUnit> list2 = this.opponentGroup.units;
+		List<BattleUnit> list3 = null;
+		foreach (BattleUnit current in list)
+		{
+			if (current.qg(false) != null && current != a)
+			{
+				if (list3 == null)
+				{
+					list3 = new List<BattleUnit>();
+				}
+				list3.Add(current);
+			}
+		}
+		foreach (BattleUnit current2 in list2)
+		{
+			if (current2.qg(false) != null && current2 != a)
+			{
+				if (list3 == null)
+				{
+					list3 = new List<BattleUnit>();
+				}
+				list3.Add(current2);
+			}
+		}
+		BattleUnit result;
+		if (list3 != null && list3.Count > 0)
+		{
+			result = list3[UnityEngine.Random.Range(0, list3.Count)];
+		}
+		else
+		{
+			result = null;
+		}
+		return result;
+	}
+
+	public BattleUnit FindLowestHpAlly()
+	{
+		List<BattleUnit> list = this.units;
+		int num = 9999999;
+		BattleUnit result = null;
+		foreach (BattleUnit current in list)
+		{
+			if (current.qg(false) != null && current.qg(false).hp < num)
+			{
+				result = current;
+				num = current.qg(false).hp;
+			}
+		}
+		return result;
+	}
+
+	public BattleUnit FindHighestHpUnit()
+	{
+		List<BattleUnit> list = this.controller.ber.units;
+		List<BattleUnit> list2 = this.controller.bes.units;
+		int num = 0;
+		BattleUnit result = null;
+		foreach (BattleUnit current in list)
+		{
+			if (current.qg(false) != null && current.qg(false).hp > num)
+			{
+				result = current;
+				num = current.qg(false).hp;
+			}
+		}
+		foreach (BattleUnit current2 in list2)
+		{
+			if (current2.qg(false) != null && current2.qg(false).hp > num)
+			{
+				result = current2;
+				num = current2.qg(false).hp;
+			}
+		}
+		return result;
+	}
+
+	public BattleUnit FindLowestHpAnyUnit()
+	{
+		List<BattleUnit> list = this.controller.ber.units;
+		List<BattleUnit> list2 = this.controller.bes.units;
+		int num = 9999999;
+		BattleUnit result = null;
+		foreach (BattleUnit current in list)
+		{
+			if (current.qg(false) != null && current.qg(false).hp < num)
+			{
+				result = current;
+				num = current.qg(false).hp;
+			}
+		}
+		foreach (BattleUnit current2 in list2)
+		{
+			if (current2.qg(false) != null && current2.qg(false).hp < num)
+			{
+				result = current2;
+				num = current2.qg(false).hp;
+			}
+		}
+		return result;
+	}
+
+	public string[] CollectTraits(int a = 1)
+	{
+		List<string> list = new List<string>();
+		for (int i = 0; i < this.units.Count; i++)
+		{
+			this.MergeEntries(this.units[i].qw(a), list);
+		}
+		string[] array = new string[list.Count];
+		for (int j = 0; j < list.Count; j++)
+		{
+			array[j] = list[j];
+		}
+		return array;
+	}
+
+	public string[] ExpandStrings(float a, string[] b)
+	{
+		List<string> list = new List<string>();
+		if (b != null)
+		{
+			foreach (string item in b)
+			{
+				list.Add(item);
+			}
+		}
+		for (int i = 0; i < this.units.Count; i++)
+		{
+			this.MergeEntries(this.units[i].qx(a), list);
+		}
+		string[] array = new string[list.Count];
+		for (int j = 0; j < list.Count; j++)
+		{
+			array[j] = list[j];
+		}
+		return array;
+	}
+
+	private bool TryMergeEntry(string a, List<string> b, int c, char d)
+	{
+		bool result;
+		if (a.Contains(d.ToString()))
+		{
+			if (b[c].Contains(d.ToString()))
+			{
+				string[] array = a.Split(new char[]
+				{
+					d
+				});
+				string[] array2 = b[c].Split(new char[]
+				{
+					d
+				});
+				if (array[0] == array2[0])
+				{
+					b[c] = array[0] + d + (int.Parse(array[1]) + int.Parse(array2[1]));
+					result = true;
+					return result;
+				}
+			}
+		}
+		result = false;
+		return result;
+	}
+
+	private void MergeEntries(string a, List<string> b)
+	{
+		if (a != null)
+		{
+			string[] array = a.Split(new char[]
+			{
+				'|'
+			});
+			for (int i = 0; i < array.Length; i++)
+			{
+				bool flag = true;
+				for (int j = 0; j < b.Count; j++)
+				{
+					if (this.TryMergeEntry(array[i], b, j, '×'))
+					{
+						flag = false;
+						break;
+					}
+					if (this.TryMergeEntry(array[i], b, j, '+'))
+					{
+						flag = false;
+						break;
+					}
+				}
+				if (flag)
+				{
+					b.Add(array[i]);
+				}
+			}
+		}
+	}
+
+	public void ResolveAttack(BattleUnit a)
+	{
+		this.isAttacking = true;
+		this.activeUnit = a;
+		this.activeUnit.pk();
+		this.RefreshUnits();
+		this.opponentGroup.RefreshUnits();
+		a.qg(false).lq().nz = 0;
+		a.qg(false).lq().ob = 0;
+		a.qg(false).lq().oa = 0;
+		BattleAction gs = a.qg(false).lq().gs;
+		if (gs == BattleAction.lt)
+		{
+			a.qg(false).lq().oa = (int)(UnityEngine.Random.Range(a.qg(false).lq().ju(), a.qg(false).lq().jv()) * (float)a.qg(false).atk);
+			a.pv(a.qg(false).lq().oa);
+		}
+		foreach (BattleUnit current in this.units)
+		{
+			if (current.qg(false) != null)
+			{
+				gs = current.qg(false).lq().gs;
+				if (gs == BattleAction.lv && this.controller.gm % 2 != 0)
+				{
+					a.qd(current.qg(false).lq().gk, true, DamageKind.fc, false);
+				}
+			}
+		}
+		gs = a.qg(false).lq().gs;
+		if (gs == BattleAction.lv && this.controller.gm % 2 == 0)
+		{
+			a.qg(false).mb(a.qg(false).lq().gh);
+		}
+		foreach (BattleUnit current2 in this.opponentGroup.units)
+		{
+			if (current2.qg(false) != null)
+			{
+				gs = current2.qg(false).lq().gs;
+				switch (gs)
+				{
+				case BattleAction.mg:
+					current2.qd((int)(Mathf.Abs((float)(current2.qg(false).lt() - this.activeUnit.qg(false).lt())) * current2.qg(false).lq().jv()), true, DamageKind.fc, false);
+					break;
+				case BattleAction.mh:
+					if (current2.qg(false).lq().gh > UnityEngine.Random.Range(0, 100))
+					{
+						a.rv.fw(StatusEffectType.a.fz).fq(1);
+					}
+					break;
+				case BattleAction.mo:
+				{
+					if (current2.qg(false).lq().gh > UnityEngine.Random.Range(0, 100))
+					{
+						a.rv.fw(StatusEffectType.a.fz).fq(1);
+					}
+					int num = (int)((float)a.qg(false).ls() * current2.qg(false).lq().ju());
+					num = ((num < current2.qg(false).lq().gk) ? current2.qg(false).lq().gk : num);
+					a.pv(-num);
+					current2.pv(num);
+					num = (int)((float)a.qg(false).lr() * current2.qg(false).lq().ju());
+					num = ((num < current2.qg(false).lq().gk) ? current2.qg(false).lq().gk : num);
+					a.qa(-num);
+					current2.qa(num);
+					num = (int)((float)a.qg(false).lt() * current2.qg(false).lq().ju());
+					num = ((num < current2.qg(false).lq().gk) ? current2.qg(false).lq().gk : num);
+					a.qe(-num);
+					current2.qe(num);
+					break;
+				}
+				}
+			}
+		}
+	}
+
+	public void EndTurn()
+	{
+		BattleAction gs = this.activeUnit.qg(false).lq().gs;
+		if (gs == BattleAction.lv)
+		{
+			this.activeUnit.qg(false).mb(-this.activeUnit.qg(false).lq().gh);
+		}
+		gs = this.activeUnit.qg(false).lq().gs;
+		if (gs == BattleAction.lt)
+		{
+			this.activeUnit.pv(-this.activeUnit.qg(false).lq().oa);
+		}
+		this.qb = BattleState.ek;
+		this.isReady = true;
+		Game.o().p(Game.LayoutState.cg, null);
+	}
+
+	public bool IsReady()
+	{
+		return this.isReady;
+	}
+
+	public void ResetTurnFlags()
+	{
+		this.isReady = false;
+		this.isAttacking = false;
+	}
+
+	public void ShowCard(Text a, Card b, bool c = false)
+	{
+		this.cardText = a;
+		this.currentCard = (DeckCard)b;
+		a.text = "<" + this.currentCard.name + ">魔法冲击力量：" + this.currentCard.gu;
+		AppHost.s().w("purchasedsuccess1", null);
+		this.GetCurrentUnit().rq.Jump(AnimationClip.uo, 1f, this.currentCard.name);
+		this.ConsumeCard(b);
+		if (!c)
+		{
+			if (this.isPlayerSide || this.ai.autoEndTurn)
+			{
+				this.GetCurrentUnit().qj();
+			}
+		}
+	}
+
+	public void AdjustCurrentCard(int a)
+	{
+		if (this.currentCard == null)
+		{
+			return;
+		}
+		this.currentCard.gu += a;
+		if (this.currentCard.gu <= 0)
+		{
+			if (!this.isPlayerSide)
+			{
+				this.controller.zs(this.currentCard);
+			}
+			this.ClearCurrentCard();
+			return;
+		}
+		if (this.cardText != null)
+		{
+			this.cardText.text = "<" + this.currentCard.name + ">魔法冲击力量：" + this.currentCard.gu;
+		}
+	}
+
+	public BattleUnit GetCurrentUnit()
+	{
+		return this.activeUnit;
+	}
+
+	public void ClearCurrentCard()
+	{
+		this.currentCard = null;
+		if (this.isPlayerSide)
+		{
+			this.controller.bfd.text = "我军姿态";
+			return;
+		}
+		AppHost.s().w("purchasedsuccess2", null);
+		this.controller.zz("烈焰控制", 0.7f);
+		this.controller.bfc.text = "敌军姿态";
+	}
+
+	public void ConsumeCard(Card a)
+	{
+		if (a != null)
+		{
+			if (a is DeckCard)
+			{
+				this.board.Remove(a);
+				this.ai.RemoveFromAllLists(a);
+				if (!this.isPlayerSide)
+				{
+					UnityEngine.Object.Destroy(a.gt.gameObject);
+				}
+			}
+			else
+			{
+				a.gu--;
+				if (a.gu <= 0)
+				{
+					this.board.Remove(a);
+					this.ai.RemoveFromAllLists(a);
+					if (!this.isPlayerSide)
+					{
+						if (a.maxDurable <= 0)
+						{
+							this.controller.zw().Remove(a);
+						}
+						UnityEngine.Object.Destroy(a.gt.gameObject);
+					}
+				}
+				else if (!this.isPlayerSide)
+				{
+					a.gt.GetComponentInChildren<Text>().text = a.ge() + Localizer.bxv("", true, 339) + a.gu;
+				}
+			}
+		}
+	}
+
+	private void CompleteTurn()
+	{
+		this.isReady = true;
+		if (this.isPlayerSide)
+		{
+			while (this.deck.Count > 0)
+			{
+				Card item = this.deck[this.deck.Count - 1];
+				this.deck.RemoveAt(this.deck.Count - 1);
+				this.board.Add(item);
+			}
+			this.controller.zq();
+		}
+		else
+		{
+			this.controller.zp();
+		}
+	}
+
+	public void RefreshUnits()
+	{
+		foreach (BattleUnit current in this.units)
+		{
+			current.pd();
+		}
+	}
+
+	public void TickStatuses()
+	{
+		foreach (BattleUnit current in this.units)
+		{
+			if (current.qg(false) != null && current.qg(false).lq() != null)
+			{
+				current.qg(false).lq().jr();
+			}
+		}
+	}
+
+	public void ProcessUnitTurnStart()
+	{
+		foreach (BattleUnit current in this.units)
+		{
+			current.pe();
+		}
+	}
+
+	public void HideDeadUnits()
+	{
+		int num = 0;
+		foreach (BattleUnit current in this.units)
+		{
+			current.sk = false;
+			if (current.pm() && current.gameObject.activeSelf)
+			{
+				this.aliveCount--;
+				current.gameObject.SetActive(false);
+				if (this.isPlayerSide)
+				{
+					this.controller.bfa.transform.GetChild(num).gameObject.SetActive(false);
+				}
+				else
+				{
+					this.controller.bfb.transform.GetChild(num).gameObject.SetActive(false);
+				}
+			}
+			num++;
+		}
+	}
+
+	public void ReduceCardDurability(Card a, float b, int c = 0)
+	{
+		if (a == null)
+		{
+			List<Card> list = this.GetBoard();
+			if (list.Count > 0)
+			{
+				a = list[UnityEngine.Random.Range(0, list.Count)];
+			}
+		}
+		if (a != null)
+		{
+			if (c > 0)
+			{
+				a.gu -= c;
+			}
+			else
+			{
+				a.gu -= (int)((float)a.gu * b) + 1;
+			}
+			if (a.gu <= 0)
+			{
+				this.board.Remove(a);
+				this.ai.RemoveFromAllLists(a);
+				if (!this.isPlayerSide)
+				{
+					if (a.maxDurable <= 0)
+					{
+						this.controller.zw().Remove(a);
+					}
+					if (a.gt != null)
+					{
+						UnityEngine.Object.Destroy(a.gt.gameObject);
+					}
+				}
+			}
+			else if (!this.isPlayerSide)
+			{
+				a.gt.GetComponentInChildren<Text>().text = a.ge() + "غ" + a.gu;
+			}
+		}
+	}
+
+	public void DamageLivingUnitsSlightly()
+	{
+		foreach (BattleUnit current in this.units)
+		{
+			if (!current.pm())
+			{
+				current.py(0.1f);
+			}
+		}
+	}
+
+	public void Reset(bool a = false)
+	{
+		this.TickStatuses();
+		if (this.isPlayerSide)
+		{
+			this.controller.bfd.text = "我军姿态";
+		}
+		else
+		{
+			this.controller.bfc.text = "敌军姿态";
+		}
+		this.currentCard = null;
+		foreach (BattleUnit current in this.units)
+		{
+			current.Reset(a);
+		}
+	}
+
+	public bool AreAllUnitsDead()
+	{
+		foreach (BattleUnit current in this.units)
+		{
+			if (!current.pm())
+			{
+				return false;
+			}
+		}
+		return true;
+	}
+}

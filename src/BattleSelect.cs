@@ -1,0 +1,240 @@
+using UnityEngine;
+using System.Collections;
+using UnityEngine.UI;
+using System;
+using DG.Tweening;
+
+
+public class SmallMap : BaseLayout
+{
+	public Transform MapRoot;
+
+	public override void OnStateChanged (Game.LayoutState chd, object che)
+	{
+	}
+
+	void Update ()
+	{
+	}
+
+	public override void Open (Game.LayoutState a, object b)
+	{
+		
+	}
+
+	void Start(){
+		
+	}
+}
+
+public partial class BattleSelectLayout :BaseLayout
+{
+	public Transform SelectedSlots;
+	public Transform AvailableSlots;
+	public Transform EmptyHint;
+	public Button ExtraButton;
+	public Button ConfirmButton;
+	public Button CancelButton;
+	public Button ResetButton;
+	object pendingArgument;
+	string caption;
+	Hashtable slotViews = new Hashtable();
+
+	public override void Open (Game.LayoutState a, object b)
+	{
+		switch (a) {
+		case Game.LayoutState.t:
+			bmz = a;
+			EmptyHint.gameObject.SetActive (false);
+			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("o7yA5aeL", true, 273);
+			pendingArgument = b;
+			gameObject.SetActive (true);
+			bnw ();
+			ExtraButton.gameObject.SetActive (true);
+			break;
+		case Game.LayoutState.bq:
+			bmz = a;
+			if (gameObject.activeSelf)
+				return;
+			EmptyHint.gameObject.SetActive (false);
+			gameObject.SetActive (true);
+			bnw ();
+			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("PoWz6Zet", true, 311);
+			ExtraButton.gameObject.SetActive (true);
+                break;
+            case Game.LayoutState.bw:
+                needsRefresh = true;
+                break;
+		default:
+			return;
+		}
+	}
+
+	void Update ()
+	{
+	}
+
+	/// <summary>
+	/// Moves a slot view between the available and selected lists and sets the unit's oy flag to
+	/// match. Moving into the selected list is refused once it already holds 3 children.
+	/// </summary>
+	void MoveSlot(Transform a, BattleUnit2 b)
+	{
+		AppHost.s ().w ((string)Localizer.bxv("sXV0dG9u", true, 55), null);
+		ss.baz ();
+		if (a.parent == AvailableSlots) {
+			// The check is an exact match on 3, so it only holds as a cap if nothing else parents
+			// more than 3 slots under SelectedSlots.
+			if (SelectedSlots.childCount == 3) {
+				ss.bfm.st (Localizer.bxv("x5yA5aSaM+S6uuWHuuaImA==", true, 449), true);
+			} else {
+				b.oy = true;
+				a.SetParent (SelectedSlots);
+				((Text)a.Find ((string)Localizer.bxv("iHV0dG9u", true, 272)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("DJif5LyN", true, 286);
+						}
+		} else {
+			a.SetParent (AvailableSlots);
+			b.oy = false;
+			((Text)a.Find ((string)Localizer.bxv("sXV0dG9u", true, 376)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("3Ie65oiY", true, 80);
+		}
+	}
+
+	/// <summary>
+	/// Same toggle with the flag reversed: joining SelectedSlots clears oy and going back sets it.
+	/// The cap here is 5, not 3.
+	/// </summary>
+	void MoveSlotInverted(Transform cho, BattleUnit2 chp)
+	{
+		AppHost.s ().w (Localizer.bxv("j3VxtxtVXYq3Dn9/rczrtfmWCfO7wk3hLbQpmPv3VYI=", false, 85), null);
+		ss.baz ();
+		if (cho.parent == AvailableSlots) {
+			if (SelectedSlots.childCount == 5) {
+				ss.bfm.st (Localizer.bxv("kjTHXWPLVeUeXyg3lyrBZFMTQhHNJ4+JZyzFj8C5/dQ=", false, -67), true);
+			} else {
+				chp.oy = false;
+				cho.SetParent (SelectedSlots);
+							((Text)cho.Find ((string)Localizer.bxv("MjilJ2XcLoIEfJFtOZIBb2gaW2qkPfY3BsYlZWFUtfM=", true, -30)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("MhptG6zw+Q2E6ppYVS23jmtnSO7c9EJtIZ63ySCwxp0=", false, -54);
+					}
+		} else {
+			cho.SetParent (AvailableSlots);
+			chp.oy = true;
+			((Text)cho.Find ((string)Localizer.bxv("5gFMbWpxlrgLnK1w963T6E6q42Q+2AD6DTgv7dQj/b0=", true, 65)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("0Ywf+d19RTs20HMuvxtMyHjyt5UhDQFSYDFBqeTon/A=", true, 75);
+		}
+	}
+
+	bool needsRefresh = true;
+
+	void OnConfirmClicked()
+	{
+		AppHost.s ().w ((string)Localizer.bxv("3HV0dG9u", true, 429), null);
+		// The confirm label doubles as the mode switch. A label that matches this localized string
+		// closes the session, and any other label runs the battle checks below.
+		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == ((string)Localizer.bxv("oYWz6Zet", true, 476))) {
+			GameSession.bk ().ej ();
+			gameObject.SetActive (false);
+		}else {
+			// When GameConfig.pw is set, a single chosen unit with hp at or below zero stops the
+			// whole confirm before the count checks run.
+			if (GameConfig.pw) {
+				foreach (BattleUnit2 current in ss.baz().hg()) {
+					if (current.oy && current.hp <= 0) {
+						ss.bfm.su (null, (string)Localizer.bxv("HZSf5ZG95Li6MOS4jeiDveWGjeasoeWHuuaImA==", true, 202), true);
+						return;
+					}
+				}
+			}
+			// In state t at most one unit may go. Two selected units here show a message and do
+			// not start.
+			if (bmz == Game.LayoutState.t && SelectedSlots.childCount > 1) {
+				ss.bfm.su (null, (string)Localizer.bxv("nY2V5oyR5Y+q6IO9MeS6uuWHuuaImA==", true, 37), true);
+			}else if (SelectedSlots.childCount == 0){
+				ss.bfm.su (null, (string)Localizer.bxv("Moez5bCRMeS6uuWHuuaImA==", true, 207), true);
+			} else {
+				// pendingArgument is only assigned when Open runs in state t. In state bq it keeps
+				// whatever an earlier open left.
+				Game.o ().p (Game.LayoutState.u, pendingArgument);
+				gameObject.SetActive (false);
+
+			}
+		}
+	}
+
+	/// <summary>
+	/// base.OnDisable only runs when the confirm label matches the localized string, so the label
+	/// text decides whether base cleanup happens.
+	/// </summary>
+	protected void OnDisable()
+	{
+		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == (string)Localizer.bxv("MIWz6Zet", true, 496)) {
+			base.OnDisable ();
+		}
+	}
+
+	public void FillSlotView (GameObject a, BattleUnit2 b)
+	{
+		a.transform.localScale = Vector3.one;
+		((Image)a.transform.Find ((string)Localizer.bxv("j21hZ2U=", true, 405)).GetComponent (type: typeof(Image))).sprite = AssetLoader.z ().bb (b.imgName);
+		((Text)a.transform.Find ((string)Localizer.bxv("xmV4dE5hbWU=", true, 166)).GetComponent (type: typeof(Text))).text = GameConfig.mj (b.name);
+		((Slider)a.transform.Find ((string)Localizer.bxv("BFA=", true, 280)).GetComponent (type: typeof(Slider))).value = (float)b.hp / (float)b.maxHp;
+
+	}
+
+	public void BindSlotClick(GameObject a, BattleUnit2 b)
+	{
+		SlotBinding binding = new SlotBinding ();
+		binding.Owner = this;
+		binding.Unit = b;
+		binding.SlotView = a;
+		// The first view bound for a unit stays in slotViews. Rebinding the same unit still adds a
+		// click listener but keeps the old mapping.
+		if (!slotViews.Contains (binding.Unit)) {
+			slotViews.Add (binding.Unit, binding.SlotView);
+		}
+		((Button)binding.SlotView.transform.Find ((string)Localizer.bxv("33RuUmVjb3Zlcg==", true, 271)).GetComponent (type: typeof(Button))).onClick.AddListener (binding.bnv);
+	}
+
+	void Awake ()
+	{
+		ExtraButton.onClick.AddListener (boa);
+		ConfirmButton.onClick.AddListener (OnConfirmClicked);
+
+	}
+
+	/// <summary>
+	/// Both toggle handlers call MoveSlot, which has the cap of 3, and set the session's aaz flag
+	/// after the move, even when the move was refused.
+	/// </summary>
+	private sealed class SelectSlotHandler
+	{
+		public GameObject SlotView;
+		public BattleUnit2 Unit;
+		public BattleSelectLayout Owner;
+
+		internal void OnToggleSlot ()
+		{
+			AppHost.s ().w (Localizer.bxv("7zGNtOIL/A1NHWGlhPJbeRDBHJtfer/WmY2tclY/nuE=", false, -82), null);
+			Owner.MoveSlot (SlotView.transform, Unit);
+			GameSession.bk ().aaz = true;
+		}
+
+		internal void OnOpenDetail ()
+		{
+			AppHost.s ().w (Localizer.bxv("z3V0dG9u", true, 82), null);
+			Game.o ().p (Game.LayoutState.bt, Unit);
+		}
+
+		internal void OnToggleSlotAlt ()
+		{
+			AppHost.s ().w (Localizer.bxv("gHV0dG9u", true, 357), null);
+			Owner.MoveSlot (SlotView.transform, Unit);
+			GameSession.bk ().aaz = true;
+		}
+	}
+
+	private sealed partial class SlotBinding
+	{
+		public BattleSelectLayout Owner;
+		public BattleUnit2 Unit;
+		public GameObject SlotView;
+	}
+}

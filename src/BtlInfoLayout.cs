@@ -1,0 +1,63 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections.Generic;
+
+public class BtlInfoLayout : BaseLayout
+{
+
+	public Transform EntryRoot;
+
+
+
+	void Start ()
+	{
+	}
+
+	public override void OnTap (HedgehogTeam.EasyTouch.Gesture a)
+	{
+		AppHost.s ().w ((string)Localizer.bxv("J3V0dG9u", true, 374), null);
+		gameObject.SetActive (false);
+	}
+
+	/// <summary>
+	/// Clears EntryRoot, then builds one tappable text row per card in list order. An empty list
+	/// leaves the root empty.
+	/// </summary>
+	public void ShowEntries (List<Card> a)
+	{
+		LayoutUtil.my (EntryRoot);
+		for (int i = 0; i < a.Count; i++) {
+			string txt = a [i].name;
+			GameObject go = AssetLoader.z ().ba ((string)Localizer.bxv("GHRlbVRleHQ=", true, 218));
+			go.transform.SetParent (EntryRoot);
+			go.transform.localScale = Vector3.one;
+			((Text)go.transform.Find ((string)Localizer.bxv("vmV4dENvbnRlbnQ=", true, 497)).GetComponent (type: typeof(Text))).text = txt;
+			// Copied into a local declared inside the loop so that each click delegate captures
+			// its own card rather than a shared variable.
+			Card index = a [i];
+			((go.transform).GetComponent (type: typeof(Button)) as Button).onClick.AddListener (delegate() {
+				AppHost.s ().w ((string)Localizer.bxv("kHV0dG9u", true, 484), null);
+				ss.bfm.st (index.gd (), true);
+			});
+		}
+	}
+
+	void Update ()
+	{
+
+	}
+
+	public override void OnSwipeClose (HedgehogTeam.EasyTouch.Gesture chq)
+	{
+		AppHost.s ().w (Localizer.bxv("pVs0BwKobaFOcsNhS4ulf/b6pvH4dGxJ+wfwI1z/eLY=", false, 83), null);
+		gameObject.SetActive (false);
+	}
+
+	void cqu ()
+	{
+	}
+
+	void cqv ()
+	{
+	}
+}
