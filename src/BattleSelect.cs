@@ -25,6 +25,11 @@ public class SmallMap : BaseLayout
 	void Start(){
 		
 	}
+
+	public void bnf (bool a)
+	{
+		gameObject.SetActive (a);
+	}
 }
 
 public partial class BattleSelectLayout :BaseLayout

@@ -1,0 +1,142 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>Runs a battle: the player's side (ber) and the enemy's (bes) act in turn, one unit a
+/// turn, until one side has fallen.</summary>
+public class BattelController : BaseLayout
+{
+    public BattleGroupEntity ber;
+    public BattleGroupEntity bes;
+
+    /// <summary>The markers of the player's and the enemy's units.</summary>
+    public Transform bfa;
+    public Transform bfb;
+
+    /// <summary>The enemy's and the player's stance.</summary>
+    public Text bfc;
+    public Text bfd;
+
+    public Text bfe;
+
+    /// <summary>Turns played.</summary>
+    public int gm;
+
+    public bool over;
+
+    public string[] rewards;
+
+    private readonly List<Card> usedCards = new List<Card>();
+
+    private readonly List<Card> enemyCards = new List<Card>();
+
+    public void zs(DeckCard a) => usedCards.Add(a);
+
+    public List<Card> zw() => enemyCards;
+
+    public void zu(bool playerSide, Card a)
+    {
+        usedCards.Add(a);
+        if (!playerSide) enemyCards.Remove(a);
+    }
+
+    public List<Card> UsedCards() => usedCards;
+
+    public void zz(string text, float time)
+    {
+        bfe.text = text;
+    }
+
+    /// <summary>The enemy has acted: the player's side goes.</summary>
+    public void zp() => NextTurn(ber);
+
+    /// <summary>The player's side has acted: the enemy goes.</summary>
+    public void zq() => NextTurn(bes);
+
+    private void NextTurn(BattleGroupEntity side)
+    {
+        ber.HideDeadUnits();
+        bes.HideDeadUnits();
+        if (ber.AreAllUnitsDead() || bes.AreAllUnitsDead())
+        {
+            over = true;
+            rewards = bes.ExpandStrings(0.1f, bes.CollectTraits(1));
+            return;
+        }
+        gm++;
+        if (side == ber)
+        {
+            ber.Reset(false);
+            bes.Reset(false);
+        }
+        BattleUnit next = NextUnit(side);
+        side.ProcessUnitTurnStart();
+        side.ResolveAttack(next);
+        side.ai.RebuildLists();
+        if (next.pm() || !next.rv.fw(StatusEffectType.a.fw).fu())
+        {
+            next.qj();
+            return;
+        }
+        side.ai.TakeTurn();
+    }
+
+    private static BattleUnit NextUnit(BattleGroupEntity side)
+    {
+        int at = side.units.IndexOf(side.GetCurrentUnit());
+        for (int i = 1; i <= side.units.Count; i++)
+        {
+            BattleUnit unit = side.units[(at + i) % side.units.Count];
+            if (!unit.pm()) return unit;
+        }
+        return side.GetCurrentUnit();
+    }
+
+    /// <summary>Opens the battle (u) on the team's chosen units against the enemies named.</summary>
+    public override void Open(Game.LayoutState a, object b)
+    {
+        if (a != Game.LayoutState.u) return;
+        List<BattleUnit2> chosen = new List<BattleUnit2>();
+        foreach (BattleUnit2 unit in ss.baz().hg())
+        {
+            if (unit.oy) chosen.Add(unit);
+        }
+        List<BattleUnit2> enemies = new List<BattleUnit2>();
+        foreach (string name in (string[])b)
+        {
+            enemies.Add(UnitFactory.GetInstance().Create(name, false));
+        }
+        Begin(chosen, enemies, ss.baz().acj.ha());
+    }
+
+    /// <summary>Seats both sides, deals the player's cards and the enemy's, and hands the first
+    /// turn to the player.</summary>
+    public void Begin(List<BattleUnit2> players, List<BattleUnit2> enemies, List<Card> cards)
+    {
+        gameObject.SetActive(true);
+        over = false;
+        gm = 0;
+        Seat(ber, players, bfa, true);
+        Seat(bes, enemies, bfb, false);
+        ber.GetDeck().AddRange(cards);
+        foreach (Card card in enemyCards) card.gt = new GameObject(card.name).AddComponent<Text>().transform;
+        bes.GetBoard().AddRange(enemyCards);
+        ber.qb = BattleState.ek;
+    }
+
+    private void Seat(BattleGroupEntity side, List<BattleUnit2> units, Transform markers, bool player)
+    {
+        for (int i = 0; i < side.units.Count; i++)
+        {
+            BattleUnit seat = side.units[i];
+            seat.unit = i < units.Count ? units[i] : null;
+            seat.rr = side;
+            seat.adk = this;
+            seat.adj = player;
+            seat.gameObject.SetActive(seat.unit != null);
+            markers.GetChild(i).gameObject.SetActive(seat.unit != null);
+        }
+        side.aliveCount = units.Count;
+        side.RefreshUnits();
+    }
+}

@@ -1,0 +1,4 @@
+public partial class BattleAi
+{
+    public void ou(Card a) => RemoveFromAllLists(a);
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public partial class BattleSelectLayout
+{
+    /// <summary>The state the screen was opened for.</summary>
+    public Game.LayoutState bmz;
+
+    /// <summary>Lays the team's units out as slots, the chosen ones among the selected.</summary>
+    void bnw()
+    {
+        if (!needsRefresh) return;
+        needsRefresh = false;
+        LayoutUtil.my(SelectedSlots);
+        LayoutUtil.my(AvailableSlots);
+        foreach (BattleUnit2 unit in ss.baz().hg())
+        {
+            GameObject slot = AssetLoader.z().ba("SlotView");
+            slot.transform.SetParent(unit.oy ? SelectedSlots : AvailableSlots);
+            FillSlotView(slot, unit);
+            BindSlotClick(slot, unit);
+        }
+        EmptyHint.gameObject.SetActive(ss.baz().hg().Count == 0);
+    }
+
+    /// <summary>The extra button takes every unit back out of the selection.</summary>
+    void boa()
+    {
+        foreach (BattleUnit2 unit in ss.baz().hg()) unit.oy = false;
+        needsRefresh = true;
+        bnw();
+    }
+
+    private sealed partial class SlotBinding
+    {
+        /// <summary>A tap on the slot moves it: with the cap of 5 when opened for bq, else of 3.</summary>
+        internal void bnv()
+        {
+            if (Owner.bmz == Game.LayoutState.bq) Owner.MoveSlotInverted(SlotView.transform, Unit);
+            else Owner.MoveSlot(SlotView.transform, Unit);
+        }
+    }
+}

@@ -1,0 +1,206 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>A unit on the battle field, holding its data (BattleUnit2) and what the battle does
+/// to it: buffs, shield, statuses and the card in its hand.</summary>
+public class BattleUnit : MonoBehaviour
+{
+    public BattleUnit2 unit;
+
+    /// <summary>The group the unit fights in.</summary>
+    public BattleGroupEntity rr;
+
+    public BattelController adk;
+
+    /// <summary>True on the player's side.</summary>
+    public bool adj;
+
+    public UnitAnimator rq;
+
+    public UnitAnimator animator => rq;
+
+    public StatusEffects rv = new StatusEffects();
+
+    /// <summary>Marked as the one acting.</summary>
+    public bool sk;
+
+    public Text hpText;
+
+    private Card card;
+
+    private int atkBonus;
+
+    private int defBonus;
+
+    private int spdBonus;
+
+    private int shield;
+
+    private void Awake()
+    {
+        rq = gameObject.AddComponent<UnitAnimator>();
+        hpText = gameObject.AddComponent<Text>();
+    }
+
+    public BattleUnit2 qg(bool includeDead) => unit != null && (includeDead || unit.hp > 0) ? unit : null;
+
+    public BattleUnit2 GetUnit(bool includeDead) => qg(includeDead);
+
+    public bool pm() => qg(false) == null;
+
+    public BattleGroupEntity ps() => rr;
+
+    public BattleGroupEntity GetTeam() => ps();
+
+    public Card po() => card;
+
+    public void pn(Card a) => card = a;
+
+    /// <summary>Attack power: the unit's own, its buffs, its weapon and its side's magic card.</summary>
+    public int pp()
+    {
+        int power = unit.ls() + atkBonus;
+        if (card is BasicCard weapon) power += weapon.atk;
+        if (rr != null && rr.currentCard != null) power += rr.currentCard.gu;
+        return power;
+    }
+
+    public int ExecuteHp() => pp();
+
+    /// <summary>Critical chance in percent.</summary>
+    public int pq() => unit.po + (card is BasicCard weapon ? weapon.crt : 0);
+
+    public int pf() => unit.lt() + spdBonus;
+
+    public int pr() => unit.lr() + defBonus;
+
+    public void pv(int amount) => atkBonus += amount;
+
+    public void qa(int amount) => defBonus += amount;
+
+    public void qe(int amount) => spdBonus += amount;
+
+    public void pz(int amount) => px(amount, true);
+
+    public void px(int amount, bool show)
+    {
+        shield = System.Math.Max(0, shield + amount);
+        if (show) ShowFloatingText((amount >= 0 ? "[+" : "[") + amount + "]");
+    }
+
+    public void ProtectShieldByPoint(int amount, bool show) => px(amount, show);
+
+    public void ProtectShieldByPercent(float share) => px((int)(unit.maxHp * share), true);
+
+    /// <summary>Changes hp by the amount, within 0 and maxHp.</summary>
+    public void qc(int amount, bool show)
+    {
+        if (pm()) return;
+        unit.hp = System.Math.Clamp(unit.hp + amount, 0, unit.maxHp);
+        if (show) ShowFloatingText((amount >= 0 ? "+" : "") + amount);
+    }
+
+    public void qd(int amount, bool show, DamageKind kind, bool unused) => qc(amount, show);
+
+    public void GainHpByPoint(int amount, bool show, DamageKind kind, bool unused) => qd(amount, show, kind, unused);
+
+    /// <summary>Loses the share of its hp.</summary>
+    public void py(float share) => qc(-(int)(unit.hp * share), true);
+
+    /// <summary>
+    /// Takes a hit from the attacker and returns the hp it lost. A dodge (unless sure) takes
+    /// nothing; defence is taken off unless the hit goes past it (fe) or half through it (fg);
+    /// the shield takes what it can; the attacker's weapon heals it by its share.
+    /// </summary>
+    public int qn(BattleUnit attacker, int amount, DamageKind kind, ValueType shown, bool sure)
+    {
+        if (pm()) return 0;
+        if (!sure && unit.pa > Random.Range(0, 100))
+        {
+            ShowFloatingText("miss");
+            return 0;
+        }
+        int damage = kind == DamageKind.ff ? attacker.pp() + amount : amount;
+        if (kind == DamageKind.fg) damage -= pr() / 2;
+        else if (kind != DamageKind.fe) damage -= pr();
+        damage = System.Math.Max(1, damage);
+        int absorbed = System.Math.Min(shield, damage);
+        shield -= absorbed;
+        damage -= absorbed;
+        damage = System.Math.Min(damage, unit.hp);
+        unit.hp -= damage;
+        ShowFloatingText((shown == ValueType.ez ? "!" : "") + "-" + damage);
+        Card weapon = attacker.po();
+        if (weapon != null && damage > 0 && weapon.bbv() > 0f)
+        {
+            attacker.qc((int)(damage * weapon.bbv()), true);
+        }
+        return damage;
+    }
+
+    public int DrainHp(BattleUnit attacker, int amount, DamageKind kind, ValueType shown, bool sure) => qn(attacker, amount, kind, shown, sure);
+
+    /// <summary>A unit's mana is the power of its side's magic card.</summary>
+    public void GainManaByPoint(int amount) => rr.AdjustCurrentCard(amount);
+
+    /// <summary>Attacks the target with the card: the behaviour of the skill the unit fights with
+    /// runs, then the unit's turn ends.</summary>
+    public int qh(BattleUnit target, Card a)
+    {
+        pn(a);
+        ItemInfo skill = unit.lp();
+        UnitBehavior behavior = a is ConsumableCard ? new cu(this) : UnitBehavior.ip(this, skill.gs);
+        int dealt = behavior.Run(target, skill);
+        qj();
+        return dealt;
+    }
+
+    /// <summary>The unit is done for this turn.</summary>
+    public void qj()
+    {
+        rr.EndTurn();
+    }
+
+    /// <summary>The unit starts to act.</summary>
+    public void pk()
+    {
+        sk = true;
+    }
+
+    /// <summary>Shows name and hp on the unit's view.</summary>
+    public void pd()
+    {
+        if (unit == null) return;
+        hpText.text = unit.name + " " + unit.hp + "/" + unit.maxHp;
+    }
+
+    /// <summary>The unit's turn begins: its statuses take their toll.</summary>
+    public void pe()
+    {
+        if (pm()) return;
+        int damage = rv.Tick();
+        if (damage > 0) qc(-damage, true);
+    }
+
+    /// <summary>End of a round: the buffs fall away; with a, the shield too.</summary>
+    public void Reset(bool a)
+    {
+        atkBonus = 0;
+        defBonus = 0;
+        spdBonus = 0;
+        if (a) shield = 0;
+    }
+
+    /// <summary>What a fallen unit leaves: its item, n times.</summary>
+    public string qw(int n) => pm() && unit.oz != null ? unit.oz + "×" + n : null;
+
+    /// <summary>What a fallen unit is worth: its share of experience.</summary>
+    public string qx(float share) => pm() ? Localizer.po("exp") + "+" + (int)(unit.maxHp * share) : null;
+
+    public void ShowFloatingText(string text)
+    {
+        GameObject floating = new GameObject("FloatingText");
+        floating.AddComponent<Text>().text = text;
+        floating.transform.SetParent(transform);
+    }
+}

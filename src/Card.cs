@@ -1,0 +1,112 @@
+using UnityEngine;
+
+/// <summary>A card a side holds in battle or the team keeps in its bag.</summary>
+public class Card
+{
+    public string name;
+
+    /// <summary>The card's text.</summary>
+    public string gr;
+
+    public string alias;
+
+    public ItemTier gv;
+
+    /// <summary>Uses left (durability); a magic card's power.</summary>
+    public int gu = 1;
+
+    public int maxDurable;
+
+    /// <summary>How many of it there are.</summary>
+    public int gg = 1;
+
+    /// <summary>Damage on the chosen target and on the others beside it.</summary>
+    public float gi = 1f;
+
+    public float gj = 0.5f;
+
+    public int gk = 1;
+
+    /// <summary>Chance in percent of its side effect.</summary>
+    public int gh = 10;
+
+    public int gl;
+
+    /// <summary>The card's view on the screen.</summary>
+    public Transform gt;
+
+    public string ge() => alias ?? name;
+
+    public string gd() => gr;
+
+    /// <summary>Uses the card on a unit: the unit takes it in hand.</summary>
+    public virtual void gc(BattleUnit unit)
+    {
+        unit.pn(this);
+    }
+
+    /// <summary>Share of the damage dealt that heals the one who strikes.</summary>
+    public virtual float bbv() => 0f;
+}
+
+/// <summary>A weapon or piece of equipment, which the forge improves.</summary>
+public class BasicCard : Card
+{
+    public int atk;
+    public int pierce;
+    public int suck;
+    public int crt;
+    public int bz;
+    public int fh;
+    public new int gc;
+    public int ga;
+
+    /// <summary>The level of the piece, from all that was put into it.</summary>
+    public int bcd() => (atk + pierce + suck + crt + bz + fh + gc + ga) / 10;
+
+    public override float bbv() => suck / 100f;
+}
+
+/// <summary>A magic card laid in front of a side; gu is its power.</summary>
+public class DeckCard : Card
+{
+}
+
+public class ConsumableCard : Card
+{
+}
+
+/// <summary>A card of charges used on an ally: biw heals, biy frees from control, biz cleanses
+/// wounds, bix puts out burns.</summary>
+public class SkillCard : Card
+{
+    public int biw;
+    public int bix;
+    public int biy;
+    public int biz;
+
+    public override void gc(BattleUnit unit)
+    {
+        string hint = unit.rv.ga();
+        if (hint == StatusEffects.KillCardHint && biy > 0)
+        {
+            biy--;
+            unit.rv.Clear(StatusEffectType.a.fw, StatusEffectType.a.fy, StatusEffectType.a.fz);
+        }
+        else if (hint == StatusEffects.ExecuteCardHint && biz > 0)
+        {
+            biz--;
+            unit.rv.Clear(StatusEffectType.a.fh, StatusEffectType.a.fx);
+        }
+        else if (hint == StatusEffects.CorpseCardHint && bix > 0)
+        {
+            bix--;
+            unit.rv.Clear(StatusEffectType.a.ga, StatusEffectType.a.gc);
+        }
+        else if (biw > 0)
+        {
+            biw--;
+            unit.qd(unit.qg(true).maxHp / 3, true, DamageKind.fc, false);
+        }
+    }
+}

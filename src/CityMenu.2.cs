@@ -1,0 +1,17 @@
+public partial class CityMenu
+{
+    sealed private partial class ActionState
+    {
+        /// <summary>The second button sells the offer for its total value; any other closes it.</summary>
+        internal void bkp(int choice, System.Collections.Generic.List<UnityEngine.UI.Button> buttons)
+        {
+            if (choice == 1)
+            {
+                Context.Owner.oo.baz().ij(TotalValue);
+                Context.Owner.ko(Localizer.po("gold"), "+" + TotalValue, null);
+                return;
+            }
+            Context.Owner.on.rt();
+        }
+    }
+}

@@ -1,0 +1,142 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>The game's controller: the team, the message box and the number dialog.</summary>
+public class GameController : MonoBehaviour
+{
+    public static GameController Instance;
+
+    public MessageBox bfm;
+
+    public NumberDialog bhm;
+
+    public SmallMap bhg;
+
+    private readonly Team team = new Team();
+
+    private void Awake()
+    {
+        Instance = this;
+    }
+
+    public Team baz() => team;
+
+    /// <summary>The key the redeem codes of this install are checked with.</summary>
+    public string baq() => SystemInfo.deviceUniqueIdentifier;
+}
+
+/// <summary>A message, with OK and Cancel where it asks.</summary>
+public class MessageBox : MonoBehaviour
+{
+    public Text Message;
+    public Button OkButton;
+    public Button CancelButton;
+
+    public void st(string text, bool closable) => su(null, text, closable);
+
+    public void su(string title, string text, bool closable)
+    {
+        gameObject.SetActive(true);
+        Message.text = title == null ? text : title + ": " + text;
+        OkButton.onClick.RemoveAllListeners();
+        CancelButton.onClick.RemoveAllListeners();
+        OkButton.onClick.AddListener(() => gameObject.SetActive(false));
+    }
+
+    /// <summary>Asks; a handler that answers false closes the box.</summary>
+    public void ta(string text, Func<bool> ok, Func<bool> cancel, bool closable)
+    {
+        su(null, text, closable);
+        OkButton.onClick.RemoveAllListeners();
+        OkButton.onClick.AddListener(() => { if (!ok()) gameObject.SetActive(false); });
+        CancelButton.onClick.AddListener(() => { if (!cancel()) gameObject.SetActive(false); });
+    }
+}
+
+/// <summary>Asks for a number up to a limit.</summary>
+public class NumberDialog : MonoBehaviour
+{
+    public Text Title;
+    public InputField Number;
+    public Button OkButton;
+
+    public int limit;
+
+    public void te(int max, string title, string text, Action<int> done)
+    {
+        gameObject.SetActive(true);
+        limit = max;
+        Title.text = title + " " + text + " (<= " + max + ")";
+        Number.text = "";
+        OkButton.onClick.RemoveAllListeners();
+        OkButton.onClick.AddListener(() =>
+        {
+            gameObject.SetActive(false);
+            int.TryParse(Number.text, out int n);
+            n = Math.Clamp(n, 0, Math.Max(0, max));
+            if (done != null && n > 0) done(n);
+        });
+    }
+}
+
+/// <summary>The team: its units, gold, money, supplies, renown and bag.</summary>
+public class Team
+{
+    public int gold;
+    public int supplies;
+    public int renown;
+
+    /// <summary>Money kept as text.</summary>
+    public string aci = "0";
+
+    public PlayerBag acj = new PlayerBag();
+
+    public List<BattleUnit2> hg() => GameSession.bk().units;
+
+    public int hi() => gold;
+
+    public void ij(int amount) => gold += amount;
+
+    public void ik(int amount) => supplies += amount;
+
+    public void im(int amount) => renown += amount;
+
+    public void hv(int amount) => aci = (int.Parse(aci) + amount).ToString();
+
+    public PlayerBag ic() => acj;
+}
+
+/// <summary>The team's bag: equipment (ha) and other things (hb), these counted by gg.</summary>
+public class PlayerBag
+{
+    public List<Card> equipment = new List<Card>();
+    public List<Card> items = new List<Card>();
+
+    public List<Card> ha() => equipment;
+
+    public List<Card> hb() => items;
+
+    public void gj(string name, int count)
+    {
+        Card card = items.Find(c => c.name == name);
+        if (card == null) items.Add(new Card { name = name, gg = count });
+        else card.gg += count;
+    }
+
+    public Card gx(string name, int count) => items.Find(c => c.name == name && c.gg >= count);
+
+    public void gy(string name, int count)
+    {
+        Card card = items.Find(c => c.name == name);
+        if (card == null) return;
+        card.gg -= count;
+        if (card.gg <= 0) items.Remove(card);
+    }
+
+    /// <summary>Drops the pieces worn out for good.</summary>
+    public void gl() => equipment.RemoveAll(c => c.maxDurable <= 0);
+
+    public void gm() => GameSession.bk().ej();
+}

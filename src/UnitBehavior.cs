@@ -1,0 +1,182 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// The base of all skills: one run of a unit's skill against a target. ir (ExecuteAction)
+/// starts it; @is (UpdateState) runs once a step until it is done, by iz (Last: another hit
+/// while hits are left) or je (the effect in flight lands: jb, then jd); jb (ScoreTargets)
+/// strikes and returns the damage; jd decides after a landing; ja closes the run.
+/// </summary>
+public abstract class UnitBehavior
+{
+    /// <summary>The skill that runs.</summary>
+    protected ItemInfo id;
+
+    /// <summary>The unit that acts.</summary>
+    protected BattleUnit hx;
+
+    /// <summary>The unit it aims at.</summary>
+    protected BattleUnit hz;
+
+    /// <summary>The effect in flight.</summary>
+    protected Transform ic;
+
+    /// <summary>Flight time of an effect, and of the one in flight.</summary>
+    protected float @if = 1f;
+
+    protected float ij = 1f;
+
+    protected BattleUnit startBattleUnit;
+
+    private bool running;
+
+    private int dealt;
+
+    protected UnitBehavior(BattleUnit a)
+    {
+        hx = a;
+    }
+
+    protected ItemInfo skill { get => id; set => id = value; }
+
+    protected BattleUnit triggerBattleUnit { get => hx; set => hx = value; }
+
+    protected BattleUnit goalBattleUnit { get => hz; set => hz = value; }
+
+    /// <summary>The behaviour that serves the action; a plain strike where none does.</summary>
+    public static UnitBehavior ip(BattleUnit unit, BattleAction action)
+    {
+        if (action >= BattleAction.ji && action <= BattleAction.jy) return new cv(unit);
+        if (action == BattleAction.kg) return new cw(unit);
+        if (action >= BattleAction.kw && action <= BattleAction.la) return new cx(unit);
+        if ((action >= BattleAction.lb && action <= BattleAction.li) || action == BattleAction.mw) return new cr(unit);
+        if (action == BattleAction.lj || action == BattleAction.lk) return new ct(unit);
+        if (action == BattleAction.ll) return new cy(unit);
+        if (action >= BattleAction.vampire_3_5 && action <= BattleAction.vampire_3_10) return new ActionBehavior(unit);
+        return new cs(unit);
+    }
+
+    /// <summary>Runs the skill against the target to its end; returns the damage dealt.</summary>
+    public int Run(BattleUnit target, ItemInfo a)
+    {
+        id = a;
+        hz = target;
+        startBattleUnit = target;
+        running = true;
+        dealt = 0;
+        ExecuteAction();
+        for (int step = 0; running && step < 999; step++)
+        {
+            UpdateState();
+        }
+        if (running) jc();
+        return dealt;
+    }
+
+    protected virtual void ExecuteAction() => ir();
+
+    protected virtual void UpdateState() => @is();
+
+    protected virtual int ScoreTargets() => jb();
+
+    /// <summary>Starts the skill: its counters begin anew.</summary>
+    protected virtual void ir()
+    {
+        id.nz = 0;
+        id.oa = 0;
+        id.ob = 0;
+    }
+
+    protected virtual void @is() => iz();
+
+    /// <summary>A plain strike at the target.</summary>
+    protected virtual int jb() => hz.qn(hx, 0, DamageKind.ff, ValueType.ex, false);
+
+    /// <summary>The run is over: the effect in flight goes.</summary>
+    protected virtual void ja()
+    {
+        if (ic != null)
+        {
+            Object.Destroy(ic.gameObject);
+            ic = null;
+        }
+    }
+
+    /// <summary>After a landing: by default the run ends.</summary>
+    protected virtual void jd()
+    {
+        jc();
+    }
+
+    private void jc()
+    {
+        running = false;
+        ja();
+    }
+
+    /// <summary>Ends the run when the target is gone; true when it did.</summary>
+    protected bool iy()
+    {
+        if (running && hz != null && hz.qg(false) != null && hx.qg(false) != null)
+        {
+            return false;
+        }
+        if (running) jc();
+        return true;
+    }
+
+    /// <summary>A hit; another follows while hits are left and the target stands.</summary>
+    protected void iz()
+    {
+        dealt += ScoreTargets();
+        id.nz--;
+        if (id.nz > 0 && !iy())
+        {
+            return;
+        }
+        if (running) jc();
+    }
+
+    protected void Last() => iz();
+
+    /// <summary>The effect in flight lands.</summary>
+    protected void je()
+    {
+        dealt += ScoreTargets();
+        jd();
+    }
+
+    /// <summary>Sends an effect named by the text at the target.</summary>
+    protected void jh(string text)
+    {
+        ic = new GameObject(text).transform;
+        ic.SetParent(hx.transform);
+        ij = @if;
+    }
+
+    /// <summary>Sends an effect with the text in its colour.</summary>
+    protected void jg(string text, Color color)
+    {
+        jh(text);
+        ic.gameObject.AddComponent<Text>().color = color;
+    }
+
+    protected void ji(BattleUnit target, string text, float time)
+    {
+        target.ShowFloatingText(text);
+    }
+
+    protected void GenerateFloatingText(BattleUnit target, string text, float time) => ji(target, text, time);
+
+    /// <summary>The acting unit's skill of the action; a skill of level 0 when it has none.</summary>
+    protected ItemInfo iu(BattleAction action)
+    {
+        foreach (ItemInfo learned in hx.qg(true).skills)
+        {
+            if (learned.gs == action) return learned;
+        }
+        return new ItemInfo(action, 0);
+    }
+
+    protected ItemInfo GetSkill(BattleAction action) => iu(action);
+}
