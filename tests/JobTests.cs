@@ -65,3 +65,67 @@ public class JobTests
         Assert.Equal(0xe40c292cu, StringHasher.yx("a"));
     }
 }
+
+[Collection("game")]
+public class ScreenTests
+{
+    private static string Run(string job, params string[] args)
+    {
+        GameSession.Reload();
+        Game.o().layouts.Clear();
+        System.IO.StringWriter output = new System.IO.StringWriter();
+        System.IO.TextWriter old = Console.Out;
+        Console.SetOut(output);
+        try { Program.Run(job, args); }
+        finally { Console.SetOut(old); }
+        return output.ToString();
+    }
+
+    [Fact]
+    public void SelectCapsAtThreeAndStateTTakesOneUnit()
+    {
+        Assert.Contains("message: x5yA5aSaM+S6uuWHuuaImA==", Run("select", "t", "3"));
+        Assert.Contains("message: nY2V5oyR5Y+q6IO9MeS6uuWHuuaImA==", Run("select", "t", "confirm"));
+    }
+
+    [Fact]
+    public void SelectInBqMovesWithTheFlagReversedAndConfirmOpensTheBattle()
+    {
+        string shown = Run("select", "bq", "4", "confirm");
+        Assert.Contains("selected: Yan,Mu,Qiu,Shi", shown);
+        Assert.Contains("open: False", shown);
+    }
+
+    [Fact]
+    public void InfoShowsTheTappedCardsText()
+    {
+        string shown = Run("info", "A", "B", "tap", "1", "close");
+        Assert.Contains("row: B", shown);
+        Assert.Contains("message: B text", shown);
+        Assert.Contains("open: False", shown);
+    }
+
+    [Fact]
+    public void ForgeImprovesWithinItsCostAndChecksTheName()
+    {
+        Assert.Contains("攻击：25", Run("forge", "AttackText", "20"));
+        Assert.Contains("攻击：100", Run("forge", "AttackText", "999"));
+        Assert.Contains("message: 不合法字符", Run("forge", "rename", "Long1234"));
+        Assert.Contains("名称：Mo", Run("forge", "rename", "Mo"));
+    }
+
+    [Fact]
+    public void EditTogglesTheFlagAndLabel()
+    {
+        string shown = Run("edit", "toggle", "help", "qq");
+        Assert.Contains("flag: True help: True chat link requested: 71 chars", shown);
+    }
+
+    [Fact]
+    public void RedeemRefusesEveryCode()
+    {
+        Assert.Contains("message: بح بر .", Run("redeem"));
+        Assert.Contains("message: إشى كى إز", Run("redeem", "ABC"));
+        Assert.Contains("gold: 3000", Run("redeem", "ABC"));
+    }
+}
