@@ -50,6 +50,15 @@ public class JobTests
     }
 
     [Fact]
+    public void CityMenuWithoutSuffixIgnoresUnknownAction()
+    {
+        GameConfig.pz = default;
+        string shown = Run("city", "Hang", "x");
+        Assert.Contains("title: 'Hang' lists: 3 (17/20/18 entries)", shown);
+        Assert.Contains("mode: 0", shown);
+    }
+
+    [Fact]
     public void ScenariosLayTheirBuildings()
     {
         string shown = Run("scenario");
