@@ -5,9 +5,12 @@ using Xunit;
 [Collection("game")]
 public class JobTests
 {
-    private static string Run(string job, params string[] args)
+    // Each run starts from the state a fresh start of the program has.
+    internal static string Run(string job, params string[] args)
     {
         GameSession.Reload();
+        Game.o().layouts.Clear();
+        GameConfig.pz = default;
         StringWriter output = new StringWriter();
         TextWriter old = Console.Out;
         Console.SetOut(output);
@@ -52,7 +55,6 @@ public class JobTests
     [Fact]
     public void CityMenuWithoutSuffixIgnoresUnknownAction()
     {
-        GameConfig.pz = default;
         string shown = Run("city", "Hang", "x");
         Assert.Contains("title: 'Hang' lists: 3 (17/20/18 entries)", shown);
         Assert.Contains("mode: 0", shown);
@@ -78,17 +80,7 @@ public class JobTests
 [Collection("game")]
 public class ScreenTests
 {
-    private static string Run(string job, params string[] args)
-    {
-        GameSession.Reload();
-        Game.o().layouts.Clear();
-        System.IO.StringWriter output = new System.IO.StringWriter();
-        System.IO.TextWriter old = Console.Out;
-        Console.SetOut(output);
-        try { Program.Run(job, args); }
-        finally { Console.SetOut(old); }
-        return output.ToString();
-    }
+    private static string Run(string job, params string[] args) => JobTests.Run(job, args);
 
     [Fact]
     public void SelectCapsAtThreeAndStateTTakesOneUnit()
