@@ -42,11 +42,14 @@ public class BattleUnit : MonoBehaviour
         hpText = gameObject.AddComponent<Text>();
     }
 
-    public BattleUnit2 qg(bool includeDead) => unit != null && (includeDead || unit.hp > 0) ? unit : null;
+    /// <summary>The unit's data; without includeDead, only while it stands on the field (a fallen
+    /// unit stays there until its side hides it before the next turn).</summary>
+    public BattleUnit2 qg(bool includeDead) => unit != null && (includeDead || gameObject.activeSelf) ? unit : null;
 
     public BattleUnit2 GetUnit(bool includeDead) => qg(includeDead);
 
-    public bool pm() => qg(false) == null;
+    /// <summary>True when no unit sits here or it has fallen.</summary>
+    public bool pm() => unit == null || unit.hp <= 0;
 
     public BattleGroupEntity ps() => rr;
 
@@ -192,10 +195,10 @@ public class BattleUnit : MonoBehaviour
     }
 
     /// <summary>What a fallen unit leaves: its item, n times.</summary>
-    public string qw(int n) => pm() && unit.oz != null ? unit.oz + "×" + n : null;
+    public string qw(int n) => pm() && unit?.oz != null ? unit.oz + "×" + n : null;
 
     /// <summary>What a fallen unit is worth: its share of experience.</summary>
-    public string qx(float share) => pm() ? Localizer.po("exp") + "+" + (int)(unit.maxHp * share) : null;
+    public string qx(float share) => pm() && unit != null ? Localizer.po("exp") + "+" + (int)(unit.maxHp * share) : null;
 
     public void ShowFloatingText(string text)
     {

@@ -117,7 +117,7 @@ public abstract class UnitBehavior
     /// <summary>Ends the run when the target is gone; true when it did.</summary>
     protected bool iy()
     {
-        if (running && hz != null && hz.qg(false) != null && hx.qg(false) != null)
+        if (running && hz != null && !hz.pm() && !hx.pm())
         {
             return false;
         }
