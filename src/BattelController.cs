@@ -92,10 +92,11 @@ public class BattelController : BaseLayout
         return side.GetCurrentUnit();
     }
 
-    /// <summary>Opens the battle (u) on the team's chosen units against the enemies named.</summary>
+    /// <summary>Opens the battle (u) on the team's chosen units against the enemies named; with no
+    /// enemies named there is nothing to fight.</summary>
     public override void Open(Game.LayoutState a, object b)
     {
-        if (a != Game.LayoutState.u) return;
+        if (a != Game.LayoutState.u || b == null) return;
         List<BattleUnit2> chosen = new List<BattleUnit2>();
         foreach (BattleUnit2 unit in ss.baz().hg())
         {

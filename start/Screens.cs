@@ -15,7 +15,10 @@ public static class Screens
             {
                 // select STATE(t|bq) then slot numbers to tap, then "confirm" or "extra"
                 BattleSelectLayout select = Program.Make<BattleSelectLayout>();
+                BattelController battle = Program.MakeBattle();
+                battle.gameObject.SetActive(false);
                 Game.o().layouts.Add(select);
+                Game.o().layouts.Add(battle);
                 Program.Send(select, "Awake");
                 select.gameObject.SetActive(false);
                 Game.o().p(a[0] == "bq" ? Game.LayoutState.bq : Game.LayoutState.t, new[] { "x_Lan" });
@@ -27,6 +30,7 @@ public static class Screens
                     else slots[int.Parse(step)].Find("33RuUmVjb3Zlcg==").GetComponent<Button>().onClick.Invoke();
                 }
                 Console.WriteLine("selected: " + string.Join(",", Names(select.SelectedSlots)) + " available: " + string.Join(",", Names(select.AvailableSlots)) + " open: " + select.gameObject.activeSelf);
+                if (battle.gameObject.activeSelf) Program.Play(battle);
                 break;
             }
             case "info":

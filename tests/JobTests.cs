@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 [Collection("game")]
@@ -34,13 +35,28 @@ public class JobTests
     }
 
     [Fact]
-    public void BattleRunsToItsEnd()
+    public void BattleRunsToItsEndOnEverySeedAndGroupSize()
     {
-        string shown = Run("battle", "3", "x_Yan", "x_Mu", "x_Qiu", "vs", "x_Lan", "x_Shi", "x_Xue");
-        Assert.Contains("over after", shown);
-        Assert.Contains("(jm)", shown);
-        Assert.Contains("(lc)", shown);
-        Assert.Contains("(kw)", shown);
+        // A unit felled by a hit is still read for its hp until its side hides it.
+        foreach (string seed in new[] { "1", "2", "3" })
+        {
+            string shown = Run("battle", seed, "x_Yan", "x_Mu", "x_Qiu", "vs", "x_Lan", "x_Shi", "x_Xue");
+            Assert.Contains("over after", shown);
+            Assert.Contains("(vampire_3_5)", shown);
+        }
+        // Empty seats leave nothing behind.
+        Assert.Contains("over after", Run("battle", "1", "x_Yan", "x_Lan", "vs", "x_Shi", "x_Mu"));
+        Assert.Contains("over after", Run("battle", "1", "x_Qiu", "vs", "x_Xue"));
+    }
+
+    [Fact]
+    public void BattlePlaysEachKindOfCard()
+    {
+        string[] cards = { "+weapon", "+consumable", "+skill", "+magic" };
+        string shown = Run("battle", new[] { "1", "x_Yan", "x_Mu", "x_Qiu" }.Concat(cards).Append("vs").Concat(new[] { "x_Lan", "x_Shi", "x_Xue" }).Concat(cards).ToArray());
+        foreach (string card in cards) Assert.Matches("plays [a-z,]*" + card.Substring(1), shown);
+        Assert.Contains("<uo> magic", shown);
+        Assert.Contains("magic: <magic>", shown);
     }
 
     [Fact]
@@ -95,6 +111,17 @@ public class ScreenTests
         string shown = Run("select", "bq", "4", "confirm");
         Assert.Contains("selected: Yan,Mu,Qiu,Shi", shown);
         Assert.Contains("open: False", shown);
+        Assert.DoesNotContain("over after", shown);
+    }
+
+    [Fact]
+    public void SelectConfirmPlaysTheBattleOnTheChosenUnit()
+    {
+        string shown = Run("select", "t", "0", "1", "confirm");
+        Assert.Contains("selected: Qiu", shown);
+        Assert.Contains("over after", shown);
+        Assert.Contains("(kw)", shown);
+        Assert.Contains("(lj)", shown);
     }
 
     [Fact]
