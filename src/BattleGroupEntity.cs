@@ -389,7 +389,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 	public void EndTurn()
 	{
 		BattleAction gs = this.activeUnit.qg(false).lq().gs;
-		if (gs == BattleAction.lv)
+		if (gs == BattleAction.lv && this.controller.gm % 2 == 0)
 		{
 			this.activeUnit.qg(false).mb(-this.activeUnit.qg(false).lq().gh);
 		}

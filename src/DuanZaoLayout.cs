@@ -161,7 +161,7 @@ public class DuanZaoLayout : BaseLayout
         DurabilityText.transform.Find("ImproveLabel").GetComponentInChildren<Text>().text = msg.maxDurable > (18) ? "增加" : "强化";
         PierceText.text = "穿透：" + msg.pierce + "%";
         PierceText.transform.Find("ImproveLabel").GetComponentInChildren<Text>().text = msg.pierce > 0 ? "增加" : "注入";
-        PierceText.transform.Find("ImproveBtn").gameObject.SetActive(msg.pierce < 100);
+        PierceText.transform.Find("Image").gameObject.SetActive(msg.pierce < 100);
         SuckText.text = "吸血：" + msg.suck + "%";
         SuckText.transform.Find("ImproveLabel").GetComponentInChildren<Text>().text = msg.suck > 0 ? "增加" : "注入";
         SuckText.transform.Find("Image").gameObject.SetActive(msg.suck < 100);

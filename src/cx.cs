@@ -55,7 +55,7 @@ public class cx : UnitBehavior
             this.id.nz = this.id.gg;
         }
         this.jh(Localizer.bxv("", true, 240));
-        if (this.id.gs == BattleAction.kz)
+        if (this.id.gs == BattleAction.kz || this.id.gs == BattleAction.kw)
         {
             this.hx.qg(false).mc(-this.id.gh);
         }
@@ -66,6 +66,7 @@ public class cx : UnitBehavior
     {
         if (this.iy())
         {
+            this.hx.qg(false).mc(this.hx.po().gh + (this.id.gs == BattleAction.kw || this.id.gs == BattleAction.kz ? this.id.gh : 0));
             return;
         }
         switch (this.id.gs)

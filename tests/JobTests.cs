@@ -50,6 +50,26 @@ public class JobTests
     }
 
     [Fact]
+    public void BattleLeavesNoSkillBonusOnTheUnits()
+    {
+        foreach (string seed in new[] { "1", "2", "3", "4", "5" })
+        {
+            // A Nu chain (kw) hands back the dodge it took.
+            Run("battle", seed, "x_Qiu", "vs", "x_Lan", "x_Shi");
+            Assert.Equal(0, GameSession.bk().bx("Qiu").pa);
+            // The even-turn crit of lv comes off only on the turn that gave it, on either side.
+            foreach (string[] sides in new[] { new[] { "x_Yan", "vs", "x_Lan" }, new[] { "x_Lan", "vs", "x_Yan" } })
+            {
+                GameSession.Reload();
+                BattleUnit2 yan = GameSession.bk().bx("Yan");
+                yan.lm(BattleAction.lv, 1);
+                Program.Run("battle", sides.Prepend(seed).ToArray());
+                Assert.Equal(20, yan.po);
+            }
+        }
+    }
+
+    [Fact]
     public void BattlePlaysEachKindOfCard()
     {
         string[] cards = { "+weapon", "+consumable", "+skill", "+magic" };
