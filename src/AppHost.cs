@@ -3,9 +3,7 @@ public class AppHost
 {
     private static AppHost instance;
 
-    public static AppHost s() => instance ?? (instance = new AppHost());
-
-    public static AppHost Single() => s();
+    public static AppHost Single() => instance ?? (instance = new AppHost());
 
     public string lastSound;
 
@@ -14,13 +12,11 @@ public class AppHost
 
     public string lastRequest;
 
-    public void w(string sound, HedgehogTeam.EasyTouch.nz onTouch)
+    public void SayWithNoBalloon(string sound, HedgehogTeam.EasyTouch.nz onTouch)
     {
         lastSound = sound;
         if (onTouch != null) touchHandler = onTouch;
     }
-
-    public void SayWithNoBalloon(string sound, HedgehogTeam.EasyTouch.nz onTouch) => w(sound, onTouch);
 
     /// <summary>Stand-in for opening the chat group: the request is only reported.</summary>
     public void goToQQ(string link) => lastRequest = link;

@@ -57,7 +57,7 @@ public partial class BattleAi
 		{
 			if (current is ConsumableCard)
 			{
-				if (current.name == Localizer.bxv("", true, 190))
+				if (current.name == Localizer.Translate("", true, 190))
 				{
 					this.specialConsumables.Add(current);
 				}

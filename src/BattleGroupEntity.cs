@@ -45,8 +45,8 @@ public partial class BattleGroupEntity : MonoBehaviour
 	private void Awake()
 	{
 		this.basicCard = new BasicCard();
-		this.basicCard.name = Localizer.bxv("", true, 62);
-		this.basicCard.gr = Localizer.bxv("", true, 297);
+		this.basicCard.name = Localizer.Translate("", true, 62);
+		this.basicCard.gr = Localizer.Translate("", true, 297);
 		this.startPosition = base.transform.position;
 		this.activeUnit = this.units[0];
 		this.ai = new BattleAi(this, this.infoText);
@@ -419,7 +419,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		this.cardText = a;
 		this.currentCard = (DeckCard)b;
 		a.text = "<" + this.currentCard.name + ">魔法冲击力量：" + this.currentCard.gu;
-		AppHost.s().w("purchasedsuccess1", null);
+		AppHost.Single().SayWithNoBalloon("purchasedsuccess1", null);
 		this.GetCurrentUnit().rq.Jump(AnimationClip.uo, 1f, this.currentCard.name);
 		this.ConsumeCard(b);
 		if (!c)
@@ -466,7 +466,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 			this.controller.bfd.text = "我军姿态";
 			return;
 		}
-		AppHost.s().w("purchasedsuccess2", null);
+		AppHost.Single().SayWithNoBalloon("purchasedsuccess2", null);
 		this.controller.zz("烈焰控制", 0.7f);
 		this.controller.bfc.text = "敌军姿态";
 	}
@@ -502,7 +502,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 				}
 				else if (!this.isPlayerSide)
 				{
-					a.gt.GetComponentInChildren<Text>().text = a.ge() + Localizer.bxv("", true, 339) + a.gu;
+					a.gt.GetComponentInChildren<Text>().text = a.ge() + Localizer.Translate("", true, 339) + a.gu;
 				}
 			}
 		}

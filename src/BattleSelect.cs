@@ -51,7 +51,7 @@ public partial class BattleSelectLayout :BaseLayout
 		case Game.LayoutState.t:
 			bmz = a;
 			EmptyHint.gameObject.SetActive (false);
-			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("o7yA5aeL", true, 273);
+			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("o7yA5aeL", true, 273);
 			pendingArgument = b;
 			gameObject.SetActive (true);
 			bnw ();
@@ -64,7 +64,7 @@ public partial class BattleSelectLayout :BaseLayout
 			EmptyHint.gameObject.SetActive (false);
 			gameObject.SetActive (true);
 			bnw ();
-			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("PoWz6Zet", true, 311);
+			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("PoWz6Zet", true, 311);
 			ExtraButton.gameObject.SetActive (true);
                 break;
             case Game.LayoutState.bw:
@@ -85,22 +85,22 @@ public partial class BattleSelectLayout :BaseLayout
 	/// </summary>
 	void MoveSlot(Transform a, BattleUnit2 b)
 	{
-		AppHost.s ().w ((string)Localizer.bxv("sXV0dG9u", true, 55), null);
+		AppHost.Single ().SayWithNoBalloon ((string)Localizer.Translate("sXV0dG9u", true, 55), null);
 		ss.baz ();
 		if (a.parent == AvailableSlots) {
 			// The check is an exact match on 3, so it only holds as a cap if nothing else parents
 			// more than 3 slots under SelectedSlots.
 			if (SelectedSlots.childCount == 3) {
-				ss.bfm.st (Localizer.bxv("x5yA5aSaM+S6uuWHuuaImA==", true, 449), true);
+				ss.bfm.st (Localizer.Translate("x5yA5aSaM+S6uuWHuuaImA==", true, 449), true);
 			} else {
 				b.oy = true;
 				a.SetParent (SelectedSlots);
-				((Text)a.Find ((string)Localizer.bxv("iHV0dG9u", true, 272)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("DJif5LyN", true, 286);
+				((Text)a.Find ((string)Localizer.Translate("iHV0dG9u", true, 272)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("DJif5LyN", true, 286);
 						}
 		} else {
 			a.SetParent (AvailableSlots);
 			b.oy = false;
-			((Text)a.Find ((string)Localizer.bxv("sXV0dG9u", true, 376)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("3Ie65oiY", true, 80);
+			((Text)a.Find ((string)Localizer.Translate("sXV0dG9u", true, 376)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("3Ie65oiY", true, 80);
 		}
 	}
 
@@ -110,20 +110,20 @@ public partial class BattleSelectLayout :BaseLayout
 	/// </summary>
 	void MoveSlotInverted(Transform cho, BattleUnit2 chp)
 	{
-		AppHost.s ().w (Localizer.bxv("j3VxtxtVXYq3Dn9/rczrtfmWCfO7wk3hLbQpmPv3VYI=", false, 85), null);
+		AppHost.Single ().SayWithNoBalloon (Localizer.Translate("j3VxtxtVXYq3Dn9/rczrtfmWCfO7wk3hLbQpmPv3VYI=", false, 85), null);
 		ss.baz ();
 		if (cho.parent == AvailableSlots) {
 			if (SelectedSlots.childCount == 5) {
-				ss.bfm.st (Localizer.bxv("kjTHXWPLVeUeXyg3lyrBZFMTQhHNJ4+JZyzFj8C5/dQ=", false, -67), true);
+				ss.bfm.st (Localizer.Translate("kjTHXWPLVeUeXyg3lyrBZFMTQhHNJ4+JZyzFj8C5/dQ=", false, -67), true);
 			} else {
 				chp.oy = false;
 				cho.SetParent (SelectedSlots);
-							((Text)cho.Find ((string)Localizer.bxv("MjilJ2XcLoIEfJFtOZIBb2gaW2qkPfY3BsYlZWFUtfM=", true, -30)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("MhptG6zw+Q2E6ppYVS23jmtnSO7c9EJtIZ63ySCwxp0=", false, -54);
+							((Text)cho.Find ((string)Localizer.Translate("MjilJ2XcLoIEfJFtOZIBb2gaW2qkPfY3BsYlZWFUtfM=", true, -30)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("MhptG6zw+Q2E6ppYVS23jmtnSO7c9EJtIZ63ySCwxp0=", false, -54);
 					}
 		} else {
 			cho.SetParent (AvailableSlots);
 			chp.oy = true;
-			((Text)cho.Find ((string)Localizer.bxv("5gFMbWpxlrgLnK1w963T6E6q42Q+2AD6DTgv7dQj/b0=", true, 65)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.bxv("0Ywf+d19RTs20HMuvxtMyHjyt5UhDQFSYDFBqeTon/A=", true, 75);
+			((Text)cho.Find ((string)Localizer.Translate("5gFMbWpxlrgLnK1w963T6E6q42Q+2AD6DTgv7dQj/b0=", true, 65)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("0Ywf+d19RTs20HMuvxtMyHjyt5UhDQFSYDFBqeTon/A=", true, 75);
 		}
 	}
 
@@ -131,11 +131,11 @@ public partial class BattleSelectLayout :BaseLayout
 
 	void OnConfirmClicked()
 	{
-		AppHost.s ().w ((string)Localizer.bxv("3HV0dG9u", true, 429), null);
+		AppHost.Single ().SayWithNoBalloon ((string)Localizer.Translate("3HV0dG9u", true, 429), null);
 		// The confirm label doubles as the mode switch. A label that matches this localized string
 		// closes the session, and any other label runs the battle checks below.
-		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == ((string)Localizer.bxv("oYWz6Zet", true, 476))) {
-			GameSession.bk ().ej ();
+		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == ((string)Localizer.Translate("oYWz6Zet", true, 476))) {
+			GameSession.Single ().ej ();
 			gameObject.SetActive (false);
 		}else {
 			// When GameConfig.pw is set, a single chosen unit with hp at or below zero stops the
@@ -143,7 +143,7 @@ public partial class BattleSelectLayout :BaseLayout
 			if (GameConfig.pw) {
 				foreach (BattleUnit2 current in ss.baz().hg()) {
 					if (current.oy && current.hp <= 0) {
-						ss.bfm.su (null, (string)Localizer.bxv("HZSf5ZG95Li6MOS4jeiDveWGjeasoeWHuuaImA==", true, 202), true);
+						ss.bfm.su (null, (string)Localizer.Translate("HZSf5ZG95Li6MOS4jeiDveWGjeasoeWHuuaImA==", true, 202), true);
 						return;
 					}
 				}
@@ -151,9 +151,9 @@ public partial class BattleSelectLayout :BaseLayout
 			// In state t at most one unit may go. Two selected units here show a message and do
 			// not start.
 			if (bmz == Game.LayoutState.t && SelectedSlots.childCount > 1) {
-				ss.bfm.su (null, (string)Localizer.bxv("nY2V5oyR5Y+q6IO9MeS6uuWHuuaImA==", true, 37), true);
+				ss.bfm.su (null, (string)Localizer.Translate("nY2V5oyR5Y+q6IO9MeS6uuWHuuaImA==", true, 37), true);
 			}else if (SelectedSlots.childCount == 0){
-				ss.bfm.su (null, (string)Localizer.bxv("Moez5bCRMeS6uuWHuuaImA==", true, 207), true);
+				ss.bfm.su (null, (string)Localizer.Translate("Moez5bCRMeS6uuWHuuaImA==", true, 207), true);
 			} else {
 				// pendingArgument is only assigned when Open runs in state t. In state bq it keeps
 				// whatever an earlier open left.
@@ -170,7 +170,7 @@ public partial class BattleSelectLayout :BaseLayout
 	/// </summary>
 	protected void OnDisable()
 	{
-		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == (string)Localizer.bxv("MIWz6Zet", true, 496)) {
+		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == (string)Localizer.Translate("MIWz6Zet", true, 496)) {
 			base.OnDisable ();
 		}
 	}
@@ -178,9 +178,9 @@ public partial class BattleSelectLayout :BaseLayout
 	public void FillSlotView (GameObject a, BattleUnit2 b)
 	{
 		a.transform.localScale = Vector3.one;
-		((Image)a.transform.Find ((string)Localizer.bxv("j21hZ2U=", true, 405)).GetComponent (type: typeof(Image))).sprite = AssetLoader.z ().bb (b.imgName);
-		((Text)a.transform.Find ((string)Localizer.bxv("xmV4dE5hbWU=", true, 166)).GetComponent (type: typeof(Text))).text = GameConfig.mj (b.name);
-		((Slider)a.transform.Find ((string)Localizer.bxv("BFA=", true, 280)).GetComponent (type: typeof(Slider))).value = (float)b.hp / (float)b.maxHp;
+		((Image)a.transform.Find ((string)Localizer.Translate("j21hZ2U=", true, 405)).GetComponent (type: typeof(Image))).sprite = AssetLoader.z ().bb (b.imgName);
+		((Text)a.transform.Find ((string)Localizer.Translate("xmV4dE5hbWU=", true, 166)).GetComponent (type: typeof(Text))).text = GameConfig.mj (b.name);
+		((Slider)a.transform.Find ((string)Localizer.Translate("BFA=", true, 280)).GetComponent (type: typeof(Slider))).value = (float)b.hp / (float)b.maxHp;
 
 	}
 
@@ -195,7 +195,7 @@ public partial class BattleSelectLayout :BaseLayout
 		if (!slotViews.Contains (binding.Unit)) {
 			slotViews.Add (binding.Unit, binding.SlotView);
 		}
-		((Button)binding.SlotView.transform.Find ((string)Localizer.bxv("33RuUmVjb3Zlcg==", true, 271)).GetComponent (type: typeof(Button))).onClick.AddListener (binding.bnv);
+		((Button)binding.SlotView.transform.Find ((string)Localizer.Translate("33RuUmVjb3Zlcg==", true, 271)).GetComponent (type: typeof(Button))).onClick.AddListener (binding.bnv);
 	}
 
 	void Awake ()
@@ -217,22 +217,22 @@ public partial class BattleSelectLayout :BaseLayout
 
 		internal void OnToggleSlot ()
 		{
-			AppHost.s ().w (Localizer.bxv("7zGNtOIL/A1NHWGlhPJbeRDBHJtfer/WmY2tclY/nuE=", false, -82), null);
+			AppHost.Single ().SayWithNoBalloon (Localizer.Translate("7zGNtOIL/A1NHWGlhPJbeRDBHJtfer/WmY2tclY/nuE=", false, -82), null);
 			Owner.MoveSlot (SlotView.transform, Unit);
-			GameSession.bk ().aaz = true;
+			GameSession.Single ().aaz = true;
 		}
 
 		internal void OnOpenDetail ()
 		{
-			AppHost.s ().w (Localizer.bxv("z3V0dG9u", true, 82), null);
+			AppHost.Single ().SayWithNoBalloon (Localizer.Translate("z3V0dG9u", true, 82), null);
 			Game.o ().p (Game.LayoutState.bt, Unit);
 		}
 
 		internal void OnToggleSlotAlt ()
 		{
-			AppHost.s ().w (Localizer.bxv("gHV0dG9u", true, 357), null);
+			AppHost.Single ().SayWithNoBalloon (Localizer.Translate("gHV0dG9u", true, 357), null);
 			Owner.MoveSlot (SlotView.transform, Unit);
-			GameSession.bk ().aaz = true;
+			GameSession.Single ().aaz = true;
 		}
 	}
 

@@ -46,108 +46,108 @@ public class DuanZaoLayout : BaseLayout
 
     public void OnTipTapped(HedgehogTeam.EasyTouch.Gesture gesture)
     {
-        AppHost.s().w("Click_Down", null);
+        AppHost.Single().SayWithNoBalloon("Click_Down", null);
         TipPanel.gameObject.SetActive(false);
     }
 
     public void OnDetailTapped(HedgehogTeam.EasyTouch.Gesture gesture)
     {
-        AppHost.s().w(Localizer.bxv("", true, 129), null);
+        AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 129), null);
         DetailPanel.gameObject.SetActive(false);
         RebuildMaterials();
     }
 
     public void OnEditTap(HedgehogTeam.EasyTouch.Gesture gesture)
     {
-        AppHost.s().w(Localizer.bxv("", true, 218), null);
+        AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 218), null);
         EditPanel.gameObject.SetActive(false);
     }
 
     public void OnSelectTap(HedgehogTeam.EasyTouch.Gesture gesture)
     {
-        AppHost.s().w("MenuText", null);
+        AppHost.Single().SayWithNoBalloon("MenuText", null);
         gameObject.SetActive(false);
     }
 
     void altimprove()
     {
-        int level = GameSession.bk().cs() + 1;
+        int level = GameSession.Single().MarketMultiple() + 1;
         if (selectEditObj == AttackText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te(level * 50 - equipmsg.atk, null, Localizer.bxv("", true, 334), Improveatk);
+            ss.bhm.te(level * 50 - equipmsg.atk, null, Localizer.Translate("", true, 334), Improveatk);
         }
         else if (selectEditObj == DurabilityText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te(level * 50 - equipmsg.maxDurable, null, Localizer.bxv("", true, 367), ImproveNaijiu);
+            ss.bhm.te(level * 50 - equipmsg.maxDurable, null, Localizer.Translate("", true, 367), ImproveNaijiu);
         }
         else if (selectEditObj == PierceText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.pierce, null, Localizer.bxv("", true, 55), Improvepierce);
+            ss.bhm.te((canbeImproveCount(level)) - equipmsg.pierce, null, Localizer.Translate("", true, 55), Improvepierce);
         }
         else if (selectEditObj == SuckText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.suck, null, Localizer.bxv("", true, 148), Improvesuck);
+            ss.bhm.te((canbeImproveCount(level)) - equipmsg.suck, null, Localizer.Translate("", true, 148), Improvesuck);
         }
         else if (selectEditObj == CrtText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.crt, null, Localizer.bxv("", true, 229), Improvecrt);
+            ss.bhm.te((canbeImproveCount(level)) - equipmsg.crt, null, Localizer.Translate("", true, 229), Improvecrt);
         }
         else if (selectEditObj == BzText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.bz, null, Localizer.bxv("", true, 425), Improvebz);
+            ss.bhm.te((canbeImproveCount(level)) - equipmsg.bz, null, Localizer.Translate("", true, 425), Improvebz);
         }
         else if (selectEditObj == FhText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.fh, null, Localizer.bxv("", true, 289), Improvefh);
+            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.fh, null, Localizer.Translate("", true, 289), Improvefh);
         }
         else if (selectEditObj == GcText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.gc, null, Localizer.bxv("", true, 9), Improvegc);
+            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.gc, null, Localizer.Translate("", true, 9), Improvegc);
         }
         else if (selectEditObj == GaText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.ga, null, Localizer.bxv("", true, 206), Improvega);
+            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.ga, null, Localizer.Translate("", true, 206), Improvega);
         }
     }
 
     void upingmuImprove()
     {
-        int level = GameSession.bk().cs() + 1;
+        int level = GameSession.Single().MarketMultiple() + 1;
         if (selectEditObj == AttackText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te(level * 50 - equipmsg.atk, null, Localizer.bxv("", true, 102), Improve1atk);
+            ss.bhm.te(level * 50 - equipmsg.atk, null, Localizer.Translate("", true, 102), Improve1atk);
         }
         else if (selectEditObj == DurabilityText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te(level * 50 - equipmsg.maxDurable, null, Localizer.bxv("", true, 481), Improve1Naijiu);
+            ss.bhm.te(level * 50 - equipmsg.maxDurable, null, Localizer.Translate("", true, 481), Improve1Naijiu);
         }
         else if (selectEditObj == PierceText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.pierce, null, Localizer.bxv("", true, 217), Improve1pierce);
+            ss.bhm.te((canbeImproveCount(level)) - equipmsg.pierce, null, Localizer.Translate("", true, 217), Improve1pierce);
         }
         else if (selectEditObj == SuckText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.suck, null, Localizer.bxv("", true, 386), Improve1suck);
+            ss.bhm.te((canbeImproveCount(level)) - equipmsg.suck, null, Localizer.Translate("", true, 386), Improve1suck);
         }
         else if (selectEditObj == CrtText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.crt, null, Localizer.bxv("", true, 2), Improve1crt);
+            ss.bhm.te((canbeImproveCount(level)) - equipmsg.crt, null, Localizer.Translate("", true, 2), Improve1crt);
         }
         else if (selectEditObj == BzText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.bz, null, Localizer.bxv("", true, 249), Improve1bz);
+            ss.bhm.te((canbeImproveCount(level)) - equipmsg.bz, null, Localizer.Translate("", true, 249), Improve1bz);
         }
         else if (selectEditObj == FhText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.fh, null, Localizer.bxv("", true, 65), Improve1fh);
+            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.fh, null, Localizer.Translate("", true, 65), Improve1fh);
         }
         else if (selectEditObj == GaText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.ga, null, Localizer.bxv("", true, 454), Improve1ga);
+            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.ga, null, Localizer.Translate("", true, 454), Improve1ga);
         }
         else if (selectEditObj == GcText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.gc, null, Localizer.bxv("", true, 483), Improve1gc);
+            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.gc, null, Localizer.Translate("", true, 483), Improve1gc);
         }
     }
 
@@ -182,8 +182,8 @@ public class DuanZaoLayout : BaseLayout
         GaText.transform.Find("Image").gameObject.SetActive(msg.ga < 30);
         if (ifRecord)
         {
-            GameSession.bk().aax.Add(msg);
-            GameSession.bk().ej();
+            GameSession.Single().aax.Add(msg);
+            GameSession.Single().ej();
         }
     }
 
@@ -207,7 +207,7 @@ public class DuanZaoLayout : BaseLayout
     public void ResetResultPanel()
     {
         TipPanel.gameObject.SetActive(false);
-        ss.bfm.st(Localizer.bxv("", true, 443), true);
+        ss.bfm.st(Localizer.Translate("", true, 443), true);
     }
 
     void Improveatk(int count)
@@ -408,9 +408,9 @@ public class DuanZaoLayout : BaseLayout
             int tglv = msg.bcd();
             int cost = (500) + (tglv * 500);
             ss.bfm.ta(string.Format("升级{0}金币", cost), delegate () {
-              if (GameSession.bk().cx() >= cost)
+              if (GameSession.Single().cx() >= cost)
                 {
-                    GameSession.bk().dd(-cost);
+                    GameSession.Single().dd(-cost);
                 }
               else
                 {
@@ -481,7 +481,7 @@ public class DuanZaoLayout : BaseLayout
             GO.transform.Find("levelLabel").GetComponentInChildren<Text>().text = "编辑";
 
             GO.transform.Find("editBtn").GetComponent<Button>().onClick.AddListener(delegate () {
-                AppHost.s().w("Btn_Click", null);
+                AppHost.Single().SayWithNoBalloon("Btn_Click", null);
                 OpenDetail((BasicCard)data);
             });
         }

@@ -17,7 +17,7 @@ public class EditLayout : BaseLayout
 
 	public void RefreshLabelFromFlag()
 	{
-		toggleButton.GetComponentInChildren<Text>().text = (GameSession.bk().dq() ? Localizer.bxv("꣏푰쿥黋䣑김⾴", false, 84) : Localizer.bxv("෱৸㣺궣长䆦占", true, -92));
+		toggleButton.GetComponentInChildren<Text>().text = (GameSession.Single().dq() ? Localizer.Translate("꣏푰쿥黋䣑김⾴", false, 84) : Localizer.Translate("෱৸㣺궣长䆦占", true, -92));
 	}
 
 	private void Update()
@@ -35,19 +35,19 @@ public class EditLayout : BaseLayout
 
 	private void OnHelpClicked()
 	{
-		AppHost.s().w(Localizer.bxv("ғॠ䡔黓鎿ぅ", true, 69), null);
+		AppHost.Single().SayWithNoBalloon(Localizer.Translate("ғॠ䡔黓鎿ぅ", true, 69), null);
 		panel.gameObject.SetActive(true);
 	}
 
 	private void OnToggleClicked()
 	{
-		GameSession.bk().dp(!GameSession.bk().dq());
+		GameSession.Single().dp(!GameSession.Single().dq());
 		RefreshToggleText();
 	}
 
 	public void RefreshToggleText()
 	{
-		toggleButton.GetComponentInChildren<Text>().text = (GameSession.bk().dq() ? Localizer.bxv("Ն૏㠖鰝黾卡깖", true, 74) : Localizer.bxv("ጞ૱㠠鰀鐢厘蹔", true, 13));
+		toggleButton.GetComponentInChildren<Text>().text = (GameSession.Single().dq() ? Localizer.Translate("Ն૏㠖鰝黾卡깖", true, 74) : Localizer.Translate("ጞ૱㠠鰀鐢厘蹔", true, 13));
 	}
 
 	[Serializable]
@@ -59,7 +59,7 @@ public class EditLayout : BaseLayout
 
 		internal void OpenQqService()
 		{
-			AppHost.s().goToQQ(Localizer.bxv("ப╘⬤〨↔◌㔌㡘㉤㎰㦼㕨㜔㠀㝠㘄㡨㔈㚌㐐㙀㟰㔼㕨㎰㜔㣼㗨㕌㔈㎰㑤㜐㝴㒘㑜㧀㕼㞰㡈孌堈嗘夁戰媔嚐㈀掼嶨㆓㗌㕜㘼㩀㙌㟰㑈㜨㐌㕄㐸㑘㔰㔜㡨㐌㘰㐀㙜㙼", true, 278));
+			AppHost.Single().goToQQ(Localizer.Translate("ப╘⬤〨↔◌㔌㡘㉤㎰㦼㕨㜔㠀㝠㘄㡨㔈㚌㐐㙀㟰㔼㕨㎰㜔㣼㗨㕌㔈㎰㑤㜐㝴㒘㑜㧀㕼㞰㡈孌堈嗘夁戰媔嚐㈀掼嶨㆓㗌㕜㘼㩀㙌㟰㑈㜨㐌㕄㐸㑘㔰㔜㡨㐌㘰㐀㙜㙼", true, 278));
 		}
 	}
 }

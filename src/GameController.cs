@@ -93,7 +93,7 @@ public class Team
 
     public PlayerBag acj = new PlayerBag();
 
-    public List<BattleUnit2> hg() => GameSession.bk().units;
+    public List<BattleUnit2> hg() => GameSession.Single().units;
 
     public int hi() => gold;
 
@@ -138,5 +138,5 @@ public class PlayerBag
     /// <summary>Drops the pieces worn out for good.</summary>
     public void gl() => equipment.RemoveAll(c => c.maxDurable <= 0);
 
-    public void gm() => GameSession.bk().ej();
+    public void gm() => GameSession.Single().ej();
 }

@@ -31,7 +31,7 @@ public class GameSession
     [JsonIgnore]
     public bool aaz;
 
-    public static GameSession bk()
+    public static GameSession Single()
     {
         if (instance == null)
         {
@@ -42,16 +42,12 @@ public class GameSession
         return instance;
     }
 
-    public static GameSession Single() => bk();
-
     /// <summary>Starts over from the save file.</summary>
     public static void Reload() => instance = null;
 
     public void ej() => File.WriteAllText(SavePath, JsonSerializer.Serialize(this, Options));
 
-    public int cs() => level;
-
-    public int MarketMultiple() => cs();
+    public int MarketMultiple() => level;
 
     public BattleUnit2 bx(string name) => units.Find(u => u.name == name);
 

@@ -1,12 +1,10 @@
 public static class Localizer
 {
     /// <summary>The game's hidden strings stay as they are: the argument is handed back.</summary>
-    public static string bxv(string text, bool flag, int key)
+    public static string Translate(string text, bool flag, int key)
     {
         return text;
     }
-
-    public static string Translate(string text, bool flag, int key) => bxv(text, flag, key);
 
     /// <summary>Looks a text up by its key; no text table ships, so every key is its own text.</summary>
     public static string po(string key)

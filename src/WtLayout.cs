@@ -20,11 +20,11 @@ public class WtLayout : BaseLayout
 
 	private void CopyDeviceId()
 	{
-		AppHost.s().w(Localizer.bxv("إشى كى إز", true, 170), null);
+		AppHost.Single().SayWithNoBalloon(Localizer.Translate("إشى كى إز", true, 170), null);
 		textEditor.content = new GUIContent(deviceId);
 		textEditor.SelectAll();
 		textEditor.Copy();
-		base.ss.bfm.st(Localizer.bxv("إشى كى إز", true, 220), true);
+		base.ss.bfm.st(Localizer.Translate("إشى كى إز", true, 220), true);
 	}
 
 	private void Start()
@@ -32,7 +32,7 @@ public class WtLayout : BaseLayout
 		textEditor = new TextEditor();
 		codeDecoder = new CodeDecoder(base.ss.baq());
 		deviceId = SystemInfo.deviceUniqueIdentifier;
-		IdLabel.text = Localizer.bxv("٠", true, 274) + deviceId;
+		IdLabel.text = Localizer.Translate("٠", true, 274) + deviceId;
 		CopyIdButton.onClick.AddListener(CopyDeviceId);
 		SubmitButton.onClick.AddListener(SubmitCode);
 	}
@@ -41,7 +41,7 @@ public class WtLayout : BaseLayout
 	{
 		if (CodeInput.text == null || CodeInput.text.Length == 0)
 		{
-			base.ss.bfm.st(Localizer.bxv("بح بر .", true, 445), true);
+			base.ss.bfm.st(Localizer.Translate("بح بر .", true, 445), true);
 			return;
 		}
 		string text = null;
@@ -62,47 +62,47 @@ public class WtLayout : BaseLayout
 			}
 			catch (Exception)
 			{
-				base.ss.bfm.st(Localizer.bxv("إشى كى إز", true, 442), true);
+				base.ss.bfm.st(Localizer.Translate("إشى كى إز", true, 442), true);
 				return;
 			}
 		}
-		if (!text.Contains(Localizer.bxv("٠", true, 276)))
+		if (!text.Contains(Localizer.Translate("٠", true, 276)))
 		{
-			base.ss.bfm.st(Localizer.bxv("إشى كى إز", true, 386), true);
+			base.ss.bfm.st(Localizer.Translate("إشى كى إز", true, 386), true);
 		}
 		else if (text.Substring(text.IndexOf('_') + 1) != deviceId)
 		{
-			base.ss.bfm.st(Localizer.bxv("بى أز إيثهك بى عكهبهحش", true, 245), true);
+			base.ss.bfm.st(Localizer.Translate("بى أز إيثهك بى عكهبهحش", true, 245), true);
 		}
-		else if (GameSession.bk().cn(CodeInput.text))
+		else if (GameSession.Single().cn(CodeInput.text))
 		{
-			base.ss.bfm.st(Localizer.bxv("بر إى ثهح ى ش بهرإى ثهح", true, 237), true);
+			base.ss.bfm.st(Localizer.Translate("بر إى ثهح ى ش بهرإى ثهح", true, 237), true);
 		}
 		else
 		{
-			if (PlayerPrefs.GetInt(Localizer.bxv("اشثج إيثشدثإش", true, 447), 0) == 0)
+			if (PlayerPrefs.GetInt(Localizer.Translate("اشثج إيثشدثإش", true, 447), 0) == 0)
 			{
-				PlayerPrefs.SetInt(Localizer.bxv("Ž", true, 88), 1);
+				PlayerPrefs.SetInt(Localizer.Translate("Ž", true, 88), 1);
 			}
 			string text2 = text.Substring(5, text.IndexOf('_') - 5);
-			if (text2.StartsWith(Localizer.bxv("ع", true, 93)))
+			if (text2.StartsWith(Localizer.Translate("ع", true, 93)))
 			{
-				if (GameSession.bk().cl(CodeInput.text))
+				if (GameSession.Single().cl(CodeInput.text))
 				{
-					base.ss.bfm.st(Localizer.bxv("بق ااعبفكزرحئيي", true, 329), true);
+					base.ss.bfm.st(Localizer.Translate("بق ااعبفكزرحئيي", true, 329), true);
 					return;
 				}
 				int num = int.Parse(text2.Substring(3));
-				GameSession.bk().dd(num);
-				base.ss.bfm.st(Localizer.bxv("٠٢", true, 57) + num + Localizer.bxv("يئم", true, 25), true);
-				GameSession.bk().ck(CodeInput.text);
+				GameSession.Single().dd(num);
+				base.ss.bfm.st(Localizer.Translate("٠٢", true, 57) + num + Localizer.Translate("يئم", true, 25), true);
+				GameSession.Single().ck(CodeInput.text);
 				return;
 			}
 			int num2 = int.Parse(text2);
-			GameSession.bk().dd(num2);
-			base.ss.bfm.st(Localizer.bxv("٠٢", true, 335) + num2 + Localizer.bxv("٠٠٣٨٠", true, 146), true);
+			GameSession.Single().dd(num2);
+			base.ss.bfm.st(Localizer.Translate("٠٢", true, 335) + num2 + Localizer.Translate("٠٠٣٨٠", true, 146), true);
 			Navigator.boj(base.ss, num2, false);
-			GameSession.bk().cm(CodeInput.text);
+			GameSession.Single().cm(CodeInput.text);
 		}
 	}
 }

@@ -103,8 +103,8 @@ public class cr : UnitBehavior
                 {
                     bonus = this.sacrificeDamage;
                     target.qn(this.hx, (int)((float)this.hx.pp() * ((target == this.hz) ? this.hx.po().gi : this.hx.po().gj) + (float)bonus), DamageKind.fe, ValueType.ez, true);
-                    AppHost.s().w(Localizer.bxv("", true, 443), null);
-                    this.ji(target, Localizer.bxv("", true, 90), 1.5f);
+                    AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 443), null);
+                    this.ji(target, Localizer.Translate("", true, 90), 1.5f);
                     continue;
                 }
                 }
@@ -112,8 +112,8 @@ public class cr : UnitBehavior
                 total += dealt;
                 if (dealt > 0)
                 {
-                    AppHost.s().w(Localizer.bxv("", true, 41), null);
-                    this.ji(target, Localizer.bxv("", true, 492), 1.5f);
+                    AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 41), null);
+                    this.ji(target, Localizer.Translate("", true, 492), 1.5f);
                     target.rv.fw(StatusEffectType.a.fx).fo(this.iu(BattleAction.ld).gk);
                     target.px(-this.iu(BattleAction.le).gk, true);
                     action = this.id.gs;

@@ -6,12 +6,12 @@ public class cs : UnitBehavior
 
     protected override void ir()
     {
-        this.jg(Localizer.bxv("", true, 309), new UnityEngine.Color(0.003921569f, 0.6627451f, 0.2901961f, 1f));
+        this.jg(Localizer.Translate("", true, 309), new UnityEngine.Color(0.003921569f, 0.6627451f, 0.2901961f, 1f));
     }
 
     protected override int jb()
     {
-        AppHost.s().w(Localizer.bxv("", true, 408), null);
+        AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 408), null);
         this.hz.rv.fw(StatusEffectType.a.fh).fo(this.hx.po().gk);
         this.hz.qn(this.hx, 0, DamageKind.ff, ValueType.ey, false);
         return 0;

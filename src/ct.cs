@@ -11,7 +11,7 @@ public class ct : UnitBehavior
             this.id.nz = this.id.gg;
             this.hx.rq.Jump(AnimationClip.um, 1f, this.id.name);
         }
-        this.jh(Localizer.bxv("", true, 428));
+        this.jh(Localizer.Translate("", true, 428));
     }
 
     private int StrikeTarget(BattleUnit target, float multiplier = 1f)
@@ -22,7 +22,7 @@ public class ct : UnitBehavior
             result = target.qn(this.hx, (int)((float)this.hx.qg(false).ls() * multiplier), DamageKind.fc, ValueType.ey, false);
             if (result > 0)
             {
-                AppHost.s().w(Localizer.bxv("", true, 140), null);
+                AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 140), null);
             }
         }
         return result;
@@ -80,7 +80,7 @@ public class ct : UnitBehavior
                     this.hx.po().gu--;
                     this.id.ob += this.id.gi;
                     this.hz = this.hx.ps().oa();
-                    this.jh(Localizer.bxv("", true, 349));
+                    this.jh(Localizer.Translate("", true, 349));
                     return;
                 }
                 this.hx.adk.zu(this.hx.adj, this.hx.po());

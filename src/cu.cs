@@ -10,7 +10,7 @@ public class cu : UnitBehavior
         {
             int amount = (int)((float)this.hz.rr.qk.gu * this.hx.po().gi);
             amount = ((amount < this.hx.po().gk) ? this.hx.po().gk : amount);
-            this.hz.rq.Jump(AnimationClip.um, 1f, Localizer.bxv("", true, 474) + amount);
+            this.hz.rq.Jump(AnimationClip.um, 1f, Localizer.Translate("", true, 474) + amount);
             this.hz.rr.nz(-amount);
         }
         return 0;
@@ -18,7 +18,7 @@ public class cu : UnitBehavior
 
     protected override void ir()
     {
-        this.jg(Localizer.bxv("", true, 423), UnityEngine.Color.gray);
+        this.jg(Localizer.Translate("", true, 423), UnityEngine.Color.gray);
     }
 
     protected override void @is()

@@ -123,8 +123,8 @@ public class cv : UnitBehavior
                     target.pv(-(int)(this.id.jw() * (float)target.pp()));
                     break;
                 }
-                AppHost.s().w(Localizer.bxv("", true, 131), null);
-                this.ji(target, Localizer.bxv("", true, 180), 1.5f);
+                AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 131), null);
+                this.ji(target, Localizer.Translate("", true, 180), 1.5f);
             }
             else
             {

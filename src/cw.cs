@@ -37,7 +37,7 @@ public class cw : UnitBehavior
             if (this.queuedCards[0] != null)
             {
                 this.hx.pn(this.queuedCards[0]);
-                int cost = (int)(this.queuedCards[0].gu * (GameSession.bk().cs() + 1) * (1f + this.id.ju()));
+                int cost = (int)(this.queuedCards[0].gu * (GameSession.Single().MarketMultiple() + 1) * (1f + this.id.ju()));
                 if (cost <= int.Parse(this.hx.adk.ss.baz().aci))
                 {
                     this.hx.adk.ss.baz().hv(-cost);
@@ -60,19 +60,19 @@ public class cw : UnitBehavior
                     }
                     if (total > 0)
                     {
-                        AppHost.s().w(Localizer.bxv("", true, 89), null);
-                        this.ji(this.hz, Localizer.bxv("", true, 470), 1.5f);
+                        AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 89), null);
+                        this.ji(this.hz, Localizer.Translate("", true, 470), 1.5f);
                     }
                     break;
                 case ItemTier.io:
                     total = this.hz.qn(this.hx, this.hx.pp() + cost, DamageKind.fc, ValueType.ex, false);
                     if (total > 0)
                     {
-                        this.ji(this.hz, Localizer.bxv("", true, 173), 1.5f);
-                        AppHost.s().w(Localizer.bxv("", true, 127), null);
+                        this.ji(this.hz, Localizer.Translate("", true, 173), 1.5f);
+                        AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 127), null);
                         if (this.hx.po().gh > UnityEngine.Random.Range(0, 100))
                         {
-                            this.ji(this.hz, Localizer.bxv("", true, 348), 2f);
+                            this.ji(this.hz, Localizer.Translate("", true, 348), 2f);
                             this.hz.rv.fw(StatusEffectType.a.fw).fn(1);
                         }
                         else
@@ -85,8 +85,8 @@ public class cw : UnitBehavior
                     total = this.hz.qn(this.hx, this.hx.pp() + cost, DamageKind.fc, ValueType.ex, false);
                     if (total > 0)
                     {
-                        AppHost.s().w(Localizer.bxv("", true, 484), null);
-                        this.ji(this.hz, Localizer.bxv("", true, 467), 1.5f);
+                        AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 484), null);
+                        this.ji(this.hz, Localizer.Translate("", true, 467), 1.5f);
                         this.hx.qd((int)((float)total * this.hx.po().bbv()), true, DamageKind.fc, false);
                     }
                     break;
@@ -94,8 +94,8 @@ public class cw : UnitBehavior
                     total = this.hz.qn(this.hx, this.hx.pp() + cost, DamageKind.fg, ValueType.ex, false);
                     if (total > 0)
                     {
-                        AppHost.s().w(Localizer.bxv("", true, 307), null);
-                        this.ji(this.hz, Localizer.bxv("", true, 156), 1.5f);
+                        AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 307), null);
+                        this.ji(this.hz, Localizer.Translate("", true, 156), 1.5f);
                     }
                     break;
                 case ItemTier.@in:
@@ -107,8 +107,8 @@ public class cw : UnitBehavior
                             total += dealt;
                             if (dealt > 0)
                             {
-                                AppHost.s().w(Localizer.bxv("", true, 209), null);
-                                this.ji(target, Localizer.bxv("", true, 180), 1.5f);
+                                AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 209), null);
+                                this.ji(target, Localizer.Translate("", true, 180), 1.5f);
                             }
                         }
                     }
@@ -125,7 +125,7 @@ public class cw : UnitBehavior
         int result = this.hz.qn(this.hx, this.hx.qg(false).ls(), DamageKind.fc, ValueType.ex, false);
         if (result > 0)
         {
-            AppHost.s().w(Localizer.bxv("", true, 383), null);
+            AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 383), null);
         }
         return result;
     }

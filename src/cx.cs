@@ -19,7 +19,7 @@ public class cx : UnitBehavior
             result = target.qn(this.hx, (int)((float)(this.hx.pp() + bonus) * multiplier * (1f + this.iu(BattleAction.kz).jx())), DamageKind.fc, ValueType.ey, false);
             if (result > 0)
             {
-                AppHost.s().w(Localizer.bxv("", true, 135), null);
+                AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 135), null);
                 switch (this.id.gs)
                 {
                 case BattleAction.kw:
@@ -54,7 +54,7 @@ public class cx : UnitBehavior
             this.id.oa = this.id.gk;
             this.id.nz = this.id.gg;
         }
-        this.jh(Localizer.bxv("", true, 240));
+        this.jh(Localizer.Translate("", true, 240));
         if (this.id.gs == BattleAction.kz || this.id.gs == BattleAction.kw)
         {
             this.hx.qg(false).mc(-this.id.gh);
@@ -78,7 +78,7 @@ public class cx : UnitBehavior
                 this.id.oa--;
                 this.id.ob += this.id.gi;
                 this.hz = this.hx.ps().oa();
-                this.jh(Localizer.bxv("", true, 28));
+                this.jh(Localizer.Translate("", true, 28));
                 return;
             }
             this.hx.qg(false).mc(this.id.gh);
@@ -90,7 +90,7 @@ public class cx : UnitBehavior
                 UnityEngine.Object.Destroy(this.ic.gameObject);
                 this.id.nz--;
                 this.id.ob += this.id.gi;
-                this.jh(Localizer.bxv("", true, 328));
+                this.jh(Localizer.Translate("", true, 328));
                 return;
             }
             this.hx.qg(false).mc(this.id.gh);
@@ -103,7 +103,7 @@ public class cx : UnitBehavior
                 this.id.nz--;
                 this.id.ob += this.id.gi;
                 this.hz = this.hx.ps().oa();
-                this.jh(Localizer.bxv("", true, 57));
+                this.jh(Localizer.Translate("", true, 57));
                 return;
             }
             this.hx.qg(false).mc(this.hx.po().gh);

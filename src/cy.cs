@@ -11,8 +11,8 @@ public class cy : UnitBehavior
 
     protected override int jb()
     {
-        AppHost.s().w(Localizer.bxv("", true, 221), null);
-        int result = this.hz.qn(this.hx, this.hx.po().gl + GameSession.bk().cs() * 10, DamageKind.fe, ValueType.ey, false);
+        AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 221), null);
+        int result = this.hz.qn(this.hx, this.hx.po().gl + GameSession.Single().MarketMultiple() * 10, DamageKind.fe, ValueType.ey, false);
         this.hz.rv.fw(StatusEffectType.a.ga).fo(this.hx.po().gk);
         return result;
     }
@@ -31,7 +31,7 @@ public class cy : UnitBehavior
                 UnityEngine.Object.Destroy(this.ic.gameObject);
                 this.id.oa--;
                 this.hz = this.hx.ps().oa();
-                this.jg(Localizer.bxv("", true, 438), UnityEngine.Color.clear);
+                this.jg(Localizer.Translate("", true, 438), UnityEngine.Color.clear);
                 return;
             }
         }
@@ -40,7 +40,7 @@ public class cy : UnitBehavior
 
     protected override void ir()
     {
-        this.jg(Localizer.bxv("", true, 315), UnityEngine.Color.clear);
+        this.jg(Localizer.Translate("", true, 315), UnityEngine.Color.clear);
         if (this.id.of == ItemTier.@is)
         {
             this.id.oa = this.id.gk;
