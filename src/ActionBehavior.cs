@@ -63,14 +63,14 @@ public class ActionBehavior : UnitBehavior
     {
         int healHp = 0;
 
-        var battlePlayers = goalBattleUnit.GetTeam().battleUnits;
+        var battlePlayers = goalBattleUnit.GetTeam().units;
 
         switch (skill.effect)
         {
             case BattleAction.vampire_3_9:
                 healHp = GetHealHp(goalBattleUnit);
 
-                goalBattleUnit = triggerBattleUnit.GetTeam().Next();
+                goalBattleUnit = triggerBattleUnit.GetTeam().PickRandomOpponent();
 
                 if (startBattleUnit == goalBattleUnit)
                 {

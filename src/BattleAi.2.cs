@@ -1,4 +1,3 @@
 public partial class BattleAi
 {
-    public void ou(Card a) => RemoveFromAllLists(a);
 }

@@ -96,13 +96,13 @@ public partial class BattleAi
 			}
 			else
 			{
-				if (this.group.GetCurrentUnit().qg(false).lj() == ItemData.fj)
+				if (this.group.GetCurrentUnit().GetUnit(false).lj() == ItemData.fj)
 				{
 					this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
 				}
 				else
 				{
-					if (this.group.GetCurrentUnit().qg(false).lp().gs == BattleAction.kg)
+					if (this.group.GetCurrentUnit().GetUnit(false).lp().effect == BattleAction.kg)
 					{
 						this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
 					}
@@ -138,7 +138,7 @@ public partial class BattleAi
 							{
 								foreach (BattleUnit current in this.group.GetCurrentUnit().rr.units)
 								{
-									if (current.qg(false) != null && (float)current.qg(false).lz() < UnityEngine.Random.Range(0f, 0.6f))
+									if (current.GetUnit(false) != null && (float)current.GetUnit(false).lz() < UnityEngine.Random.Range(0f, 0.6f))
 									{
 										foreach (Card current2 in this.skillCards)
 										{
@@ -153,7 +153,7 @@ public partial class BattleAi
 									}
 									else
 									{
-										if (current.qg(false) != null)
+										if (current.GetUnit(false) != null)
 										{
 											string text = current.rv.ga();
 											if (text != null && UnityEngine.Random.Range(0, 10) > 2)
@@ -204,7 +204,7 @@ public partial class BattleAi
 							}
 							if (flag)
 							{
-								bool flag2 = (float)this.group.GetCurrentUnit().qg(false).lz() < UnityEngine.Random.Range(0f, 0.15f);
+								bool flag2 = (float)this.group.GetCurrentUnit().GetUnit(false).lz() < UnityEngine.Random.Range(0f, 0.15f);
 								if (flag2)
 								{
 									foreach (Card current6 in this.skillCards)
@@ -220,12 +220,12 @@ public partial class BattleAi
 								}
 							}
 							BattleUnit battleUnit = this.group.PickRandomOpponent();
-							ItemInfo lp = this.group.GetCurrentUnit().qg(false).lp();
+							ItemInfo lp = this.group.GetCurrentUnit().GetUnit(false).lp();
 							if (lp != null)
 							{
 								foreach (Card current7 in this.basicCards)
 								{
-									if (current7.gv == lp.of)
+									if (current7.gv == lp.type)
 									{
 										this.ConsumeFrom(this.basicCards, current7);
 										this.group.GetCurrentUnit().qh(battleUnit, current7);
@@ -234,7 +234,7 @@ public partial class BattleAi
 								}
 								foreach (Card current8 in this.consumables)
 								{
-									if (current8.gv == lp.of)
+									if (current8.gv == lp.type)
 									{
 										this.ConsumeFrom(this.consumables, current8);
 										this.group.GetCurrentUnit().qh(battleUnit, current8);
@@ -252,7 +252,7 @@ public partial class BattleAi
 								}
 								else
 								{
-									if (this.consumables.Count > 0 && this.group.GetCurrentUnit().rr.aliveCount > 1 && (float)battleUnit.qg(false).lg() > (float)this.group.GetCurrentUnit().qg(false).lg() && UnityEngine.Random.Range(0f, 1f) > 0.5f)
+									if (this.consumables.Count > 0 && this.group.GetCurrentUnit().rr.aliveCount > 1 && (float)battleUnit.GetUnit(false).lg() > (float)this.group.GetCurrentUnit().GetUnit(false).lg() && UnityEngine.Random.Range(0f, 1f) > 0.5f)
 									{
 										Card battleCard2 = this.consumables[UnityEngine.Random.Range(0, this.consumables.Count)];
 										this.ConsumeFrom(this.consumables, battleCard2);

@@ -77,7 +77,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		List<BattleUnit> list2 = new List<BattleUnit>();
 		foreach (BattleUnit current in list)
 		{
-			if (current.qg(false) != null)
+			if (current.GetUnit(false) != null)
 			{
 				list2.Add(current);
 			}
@@ -91,7 +91,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		List<BattleUnit> list2 = null;
 		foreach (BattleUnit current in list)
 		{
-			if (current.qg(false) != null && current != a)
+			if (current.GetUnit(false) != null && current != a)
 			{
 				if (list2 == null)
 				{
@@ -119,7 +119,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		List<BattleUnit> list3 = null;
 		foreach (BattleUnit current in list)
 		{
-			if (current.qg(false) != null && current != a)
+			if (current.GetUnit(false) != null && current != a)
 			{
 				if (list3 == null)
 				{
@@ -130,7 +130,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		}
 		foreach (BattleUnit current2 in list2)
 		{
-			if (current2.qg(false) != null && current2 != a)
+			if (current2.GetUnit(false) != null && current2 != a)
 			{
 				if (list3 == null)
 				{
@@ -158,10 +158,10 @@ public partial class BattleGroupEntity : MonoBehaviour
 		BattleUnit result = null;
 		foreach (BattleUnit current in list)
 		{
-			if (current.qg(false) != null && current.qg(false).hp < num)
+			if (current.GetUnit(false) != null && current.GetUnit(false).hp < num)
 			{
 				result = current;
-				num = current.qg(false).hp;
+				num = current.GetUnit(false).hp;
 			}
 		}
 		return result;
@@ -175,18 +175,18 @@ public partial class BattleGroupEntity : MonoBehaviour
 		BattleUnit result = null;
 		foreach (BattleUnit current in list)
 		{
-			if (current.qg(false) != null && current.qg(false).hp > num)
+			if (current.GetUnit(false) != null && current.GetUnit(false).hp > num)
 			{
 				result = current;
-				num = current.qg(false).hp;
+				num = current.GetUnit(false).hp;
 			}
 		}
 		foreach (BattleUnit current2 in list2)
 		{
-			if (current2.qg(false) != null && current2.qg(false).hp > num)
+			if (current2.GetUnit(false) != null && current2.GetUnit(false).hp > num)
 			{
 				result = current2;
-				num = current2.qg(false).hp;
+				num = current2.GetUnit(false).hp;
 			}
 		}
 		return result;
@@ -200,18 +200,18 @@ public partial class BattleGroupEntity : MonoBehaviour
 		BattleUnit result = null;
 		foreach (BattleUnit current in list)
 		{
-			if (current.qg(false) != null && current.qg(false).hp < num)
+			if (current.GetUnit(false) != null && current.GetUnit(false).hp < num)
 			{
 				result = current;
-				num = current.qg(false).hp;
+				num = current.GetUnit(false).hp;
 			}
 		}
 		foreach (BattleUnit current2 in list2)
 		{
-			if (current2.qg(false) != null && current2.qg(false).hp < num)
+			if (current2.GetUnit(false) != null && current2.GetUnit(false).hp < num)
 			{
 				result = current2;
-				num = current2.qg(false).hp;
+				num = current2.GetUnit(false).hp;
 			}
 		}
 		return result;
@@ -320,63 +320,63 @@ public partial class BattleGroupEntity : MonoBehaviour
 		this.activeUnit.pk();
 		this.RefreshUnits();
 		this.opponentGroup.RefreshUnits();
-		a.qg(false).lq().nz = 0;
-		a.qg(false).lq().ob = 0;
-		a.qg(false).lq().oa = 0;
-		BattleAction gs = a.qg(false).lq().gs;
+		a.GetUnit(false).lq().duration = 0;
+		a.GetUnit(false).lq().ob = 0;
+		a.GetUnit(false).lq().val = 0;
+		BattleAction gs = a.GetUnit(false).lq().effect;
 		if (gs == BattleAction.lt)
 		{
-			a.qg(false).lq().oa = (int)(UnityEngine.Random.Range(a.qg(false).lq().ju(), a.qg(false).lq().jv()) * (float)a.qg(false).atk);
-			a.pv(a.qg(false).lq().oa);
+			a.GetUnit(false).lq().val = (int)(UnityEngine.Random.Range(a.GetUnit(false).lq().GetValue(), a.GetUnit(false).lq().GetValue2()) * (float)a.GetUnit(false).atk);
+			a.pv(a.GetUnit(false).lq().val);
 		}
 		foreach (BattleUnit current in this.units)
 		{
-			if (current.qg(false) != null)
+			if (current.GetUnit(false) != null)
 			{
-				gs = current.qg(false).lq().gs;
+				gs = current.GetUnit(false).lq().effect;
 				if (gs == BattleAction.lv && this.controller.gm % 2 != 0)
 				{
-					a.qd(current.qg(false).lq().gk, true, DamageKind.fc, false);
+					a.GainHpByPoint(current.GetUnit(false).lq().numberCount, true, DamageKind.inner, false);
 				}
 			}
 		}
-		gs = a.qg(false).lq().gs;
+		gs = a.GetUnit(false).lq().effect;
 		if (gs == BattleAction.lv && this.controller.gm % 2 == 0)
 		{
-			a.qg(false).mb(a.qg(false).lq().gh);
+			a.GetUnit(false).mb(a.GetUnit(false).lq().value);
 		}
 		foreach (BattleUnit current2 in this.opponentGroup.units)
 		{
-			if (current2.qg(false) != null)
+			if (current2.GetUnit(false) != null)
 			{
-				gs = current2.qg(false).lq().gs;
+				gs = current2.GetUnit(false).lq().effect;
 				switch (gs)
 				{
 				case BattleAction.mg:
-					current2.qd((int)(Mathf.Abs((float)(current2.qg(false).lt() - this.activeUnit.qg(false).lt())) * current2.qg(false).lq().jv()), true, DamageKind.fc, false);
+					current2.GainHpByPoint((int)(Mathf.Abs((float)(current2.GetUnit(false).lt() - this.activeUnit.GetUnit(false).lt())) * current2.GetUnit(false).lq().GetValue2()), true, DamageKind.inner, false);
 					break;
 				case BattleAction.mh:
-					if (current2.qg(false).lq().gh > UnityEngine.Random.Range(0, 100))
+					if (current2.GetUnit(false).lq().value > UnityEngine.Random.Range(0, 100))
 					{
 						a.rv.fw(StatusEffectType.a.fz).fq(1);
 					}
 					break;
 				case BattleAction.mo:
 				{
-					if (current2.qg(false).lq().gh > UnityEngine.Random.Range(0, 100))
+					if (current2.GetUnit(false).lq().value > UnityEngine.Random.Range(0, 100))
 					{
 						a.rv.fw(StatusEffectType.a.fz).fq(1);
 					}
-					int num = (int)((float)a.qg(false).ls() * current2.qg(false).lq().ju());
-					num = ((num < current2.qg(false).lq().gk) ? current2.qg(false).lq().gk : num);
+					int num = (int)((float)a.GetUnit(false).ls() * current2.GetUnit(false).lq().GetValue());
+					num = ((num < current2.GetUnit(false).lq().numberCount) ? current2.GetUnit(false).lq().numberCount : num);
 					a.pv(-num);
 					current2.pv(num);
-					num = (int)((float)a.qg(false).lr() * current2.qg(false).lq().ju());
-					num = ((num < current2.qg(false).lq().gk) ? current2.qg(false).lq().gk : num);
+					num = (int)((float)a.GetUnit(false).lr() * current2.GetUnit(false).lq().GetValue());
+					num = ((num < current2.GetUnit(false).lq().numberCount) ? current2.GetUnit(false).lq().numberCount : num);
 					a.qa(-num);
 					current2.qa(num);
-					num = (int)((float)a.qg(false).lt() * current2.qg(false).lq().ju());
-					num = ((num < current2.qg(false).lq().gk) ? current2.qg(false).lq().gk : num);
+					num = (int)((float)a.GetUnit(false).lt() * current2.GetUnit(false).lq().GetValue());
+					num = ((num < current2.GetUnit(false).lq().numberCount) ? current2.GetUnit(false).lq().numberCount : num);
 					a.qe(-num);
 					current2.qe(num);
 					break;
@@ -388,15 +388,15 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public void EndTurn()
 	{
-		BattleAction gs = this.activeUnit.qg(false).lq().gs;
+		BattleAction gs = this.activeUnit.GetUnit(false).lq().effect;
 		if (gs == BattleAction.lv && this.controller.gm % 2 == 0)
 		{
-			this.activeUnit.qg(false).mb(-this.activeUnit.qg(false).lq().gh);
+			this.activeUnit.GetUnit(false).mb(-this.activeUnit.GetUnit(false).lq().value);
 		}
-		gs = this.activeUnit.qg(false).lq().gs;
+		gs = this.activeUnit.GetUnit(false).lq().effect;
 		if (gs == BattleAction.lt)
 		{
-			this.activeUnit.pv(-this.activeUnit.qg(false).lq().oa);
+			this.activeUnit.pv(-this.activeUnit.GetUnit(false).lq().val);
 		}
 		this.qb = BattleState.ek;
 		this.isReady = true;
@@ -420,7 +420,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		this.currentCard = (DeckCard)b;
 		a.text = "<" + this.currentCard.name + ">魔法冲击力量：" + this.currentCard.gu;
 		AppHost.Single().SayWithNoBalloon("purchasedsuccess1", null);
-		this.GetCurrentUnit().rq.Jump(AnimationClip.uo, 1f, this.currentCard.name);
+		this.GetCurrentUnit().animator.Jump(AnimationClip.uo, 1f, this.currentCard.name);
 		this.ConsumeCard(b);
 		if (!c)
 		{
@@ -539,9 +539,9 @@ public partial class BattleGroupEntity : MonoBehaviour
 	{
 		foreach (BattleUnit current in this.units)
 		{
-			if (current.qg(false) != null && current.qg(false).lq() != null)
+			if (current.GetUnit(false) != null && current.GetUnit(false).lq() != null)
 			{
-				current.qg(false).lq().jr();
+				current.GetUnit(false).lq().jr();
 			}
 		}
 	}

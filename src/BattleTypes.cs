@@ -1,17 +1,14 @@
 /// <summary>The style of a weapon card, and of the skill that card calls out.</summary>
 public enum ItemTier
 {
-    im, io, ip, iq, @in, ir, @is, Nu,
-    first_move = @in
+    im, io, ip, iq, first_move, ir, @is, Nu
 }
 
-/// <summary>How a hit is taken: fc plain, fd critical, fe past all defence, ff the attacker's
+/// <summary>How a hit is taken: inner plain, fd critical, real past all defence, ff the attacker's
 /// own strike, fg half the defence pierced.</summary>
 public enum DamageKind
 {
-    none, fc, fd, fe, ff, fg,
-    inner = fc,
-    real = fe
+    none, inner, fd, real, ff, fg
 }
 
 /// <summary>How the number of a hit is shown.</summary>
@@ -22,8 +19,7 @@ public enum ValueType
 
 public enum AnimationClip
 {
-    um, uo,
-    skill = um
+    skill, uo
 }
 
 /// <summary>The kind of weapon a unit carries; fj: it fights with no weapon card.</summary>

@@ -15,9 +15,7 @@ public class BattleUnit : MonoBehaviour
     /// <summary>True on the player's side.</summary>
     public bool adj;
 
-    public UnitAnimator rq;
-
-    public UnitAnimator animator => rq;
+    public UnitAnimator animator;
 
     public StatusEffects rv = new StatusEffects();
 
@@ -38,37 +36,31 @@ public class BattleUnit : MonoBehaviour
 
     private void Awake()
     {
-        rq = gameObject.AddComponent<UnitAnimator>();
+        animator = gameObject.AddComponent<UnitAnimator>();
         hpText = gameObject.AddComponent<Text>();
     }
 
     /// <summary>The unit's data; without includeDead, only while it stands on the field (a fallen
     /// unit stays there until its side hides it before the next turn).</summary>
-    public BattleUnit2 qg(bool includeDead) => unit != null && (includeDead || gameObject.activeSelf) ? unit : null;
-
-    public BattleUnit2 GetUnit(bool includeDead) => qg(includeDead);
+    public BattleUnit2 GetUnit(bool includeDead) => unit != null && (includeDead || gameObject.activeSelf) ? unit : null;
 
     /// <summary>True when no unit sits here or it has fallen.</summary>
     public bool pm() => unit == null || unit.hp <= 0;
 
-    public BattleGroupEntity ps() => rr;
-
-    public BattleGroupEntity GetTeam() => ps();
+    public BattleGroupEntity GetTeam() => rr;
 
     public Card po() => card;
 
     public void pn(Card a) => card = a;
 
     /// <summary>Attack power: the unit's own, its buffs, its weapon and its side's magic card.</summary>
-    public int pp()
+    public int ExecuteHp()
     {
         int power = unit.ls() + atkBonus;
         if (card is BasicCard weapon) power += weapon.atk;
         if (rr != null && rr.currentCard != null) power += rr.currentCard.gu;
         return power;
     }
-
-    public int ExecuteHp() => pp();
 
     /// <summary>Critical chance in percent.</summary>
     public int pq() => unit.po + (card is BasicCard weapon ? weapon.crt : 0);
@@ -83,17 +75,15 @@ public class BattleUnit : MonoBehaviour
 
     public void qe(int amount) => spdBonus += amount;
 
-    public void pz(int amount) => px(amount, true);
+    public void pz(int amount) => ProtectShieldByPoint(amount, true);
 
-    public void px(int amount, bool show)
+    public void ProtectShieldByPoint(int amount, bool show)
     {
         shield = System.Math.Max(0, shield + amount);
         if (show) ShowFloatingText((amount >= 0 ? "[+" : "[") + amount + "]");
     }
 
-    public void ProtectShieldByPoint(int amount, bool show) => px(amount, show);
-
-    public void ProtectShieldByPercent(float share) => px((int)(unit.maxHp * share), true);
+    public void ProtectShieldByPercent(float share) => ProtectShieldByPoint((int)(unit.maxHp * share), true);
 
     /// <summary>Changes hp by the amount, within 0 and maxHp.</summary>
     public void qc(int amount, bool show)
@@ -103,19 +93,17 @@ public class BattleUnit : MonoBehaviour
         if (show) ShowFloatingText((amount >= 0 ? "+" : "") + amount);
     }
 
-    public void qd(int amount, bool show, DamageKind kind, bool unused) => qc(amount, show);
-
-    public void GainHpByPoint(int amount, bool show, DamageKind kind, bool unused) => qd(amount, show, kind, unused);
+    public void GainHpByPoint(int amount, bool show, DamageKind kind, bool unused) => qc(amount, show);
 
     /// <summary>Loses the share of its hp.</summary>
     public void py(float share) => qc(-(int)(unit.hp * share), true);
 
     /// <summary>
     /// Takes a hit from the attacker and returns the hp it lost. A dodge (unless sure) takes
-    /// nothing; defence is taken off unless the hit goes past it (fe) or half through it (fg);
+    /// nothing; defence is taken off unless the hit goes past it (real) or half through it (fg);
     /// the shield takes what it can; the attacker's weapon heals it by its share.
     /// </summary>
-    public int qn(BattleUnit attacker, int amount, DamageKind kind, ValueType shown, bool sure)
+    public int DrainHp(BattleUnit attacker, int amount, DamageKind kind, ValueType shown, bool sure)
     {
         if (pm()) return 0;
         if (!sure && unit.pa > Random.Range(0, 100))
@@ -123,9 +111,9 @@ public class BattleUnit : MonoBehaviour
             ShowFloatingText("miss");
             return 0;
         }
-        int damage = kind == DamageKind.ff ? attacker.pp() + amount : amount;
+        int damage = kind == DamageKind.ff ? attacker.ExecuteHp() + amount : amount;
         if (kind == DamageKind.fg) damage -= pr() / 2;
-        else if (kind != DamageKind.fe) damage -= pr();
+        else if (kind != DamageKind.real) damage -= pr();
         damage = System.Math.Max(1, damage);
         int absorbed = System.Math.Min(shield, damage);
         shield -= absorbed;
@@ -141,8 +129,6 @@ public class BattleUnit : MonoBehaviour
         return damage;
     }
 
-    public int DrainHp(BattleUnit attacker, int amount, DamageKind kind, ValueType shown, bool sure) => qn(attacker, amount, kind, shown, sure);
-
     /// <summary>A unit's mana is the power of its side's magic card.</summary>
     public void GainManaByPoint(int amount) => rr.AdjustCurrentCard(amount);
 
@@ -152,7 +138,7 @@ public class BattleUnit : MonoBehaviour
     {
         pn(a);
         ItemInfo skill = unit.lp();
-        UnitBehavior behavior = a is ConsumableCard ? new cu(this) : UnitBehavior.ip(this, skill.gs);
+        UnitBehavior behavior = a is ConsumableCard ? new cu(this) : UnitBehavior.ip(this, skill.effect);
         int dealt = behavior.Run(target, skill);
         qj();
         return dealt;

@@ -106,7 +106,7 @@ public class SkillCard : Card
         else if (biw > 0)
         {
             biw--;
-            unit.qd(unit.qg(true).maxHp / 3, true, DamageKind.fc, false);
+            unit.GainHpByPoint(unit.GetUnit(true).maxHp / 3, true, DamageKind.inner, false);
         }
     }
 }

@@ -1,7 +1,7 @@
 /// <summary>
 /// A skill a unit has learned: its action, its level and what it counts while it runs. The
-/// numbers the behaviours read all grow with the level. ActionBehavior reads the same members
-/// under readable names.
+/// numbers the behaviours read all grow with the level. The save keeps gs, nz and oa; the
+/// behaviours read them as effect, duration and val.
 /// </summary>
 public class ItemInfo
 {
@@ -31,13 +31,13 @@ public class ItemInfo
     public string name => gs.ToString();
 
     /// <summary>The weapon style the skill belongs to.</summary>
-    public ItemTier of
+    public ItemTier type
     {
         get
         {
             if (gs >= BattleAction.ji && gs <= BattleAction.jy) return ItemTier.im;
             if (gs >= BattleAction.kw && gs <= BattleAction.la) return ItemTier.Nu;
-            if ((gs >= BattleAction.lb && gs <= BattleAction.li) || gs == BattleAction.mw) return ItemTier.@in;
+            if ((gs >= BattleAction.lb && gs <= BattleAction.li) || gs == BattleAction.mw) return ItemTier.first_move;
             if (gs == BattleAction.lj || gs == BattleAction.lk) return ItemTier.ir;
             if (gs == BattleAction.ll) return ItemTier.@is;
             if (gs >= BattleAction.vampire_3_5 && gs <= BattleAction.vampire_3_10) return ItemTier.first_move;
@@ -46,17 +46,17 @@ public class ItemInfo
     }
 
     /// <summary>Chance in percent.</summary>
-    public int gh => 15 * level;
+    public int value => 15 * level;
 
     public int gi => 10 * level;
 
     public int gj => 5 * level;
 
     /// <summary>Amount: stacks, points or rounds.</summary>
-    public int gk => level;
+    public int numberCount => level;
 
     /// <summary>Hits of a first move.</summary>
-    public int gg => 1 + level / 2;
+    public int time => 1 + level / 2;
 
     public int nu => 10 * level;
 
@@ -64,9 +64,9 @@ public class ItemInfo
 
     public int maxDuration => 3 + level;
 
-    public float ju() => 0.1f * level;
+    public float GetValue() => 0.1f * level;
 
-    public float jv() => 0.05f * level;
+    public float GetValue2() => 0.05f * level;
 
     public float jw() => 0.04f * level;
 
@@ -78,21 +78,9 @@ public class ItemInfo
         if (nz > 0) nz--;
     }
 
-    public ItemTier type => of;
-
     public BattleAction effect => gs;
-
-    public int time => gg;
-
-    public int numberCount => gk;
-
-    public int value => gh;
 
     public int duration { get => nz; set => nz = value; }
 
     public int val { get => oa; set => oa = value; }
-
-    public float GetValue() => ju();
-
-    public float GetValue2() => jv();
 }

@@ -10,13 +10,13 @@ using UnityEngine.UI;
 public abstract class UnitBehavior
 {
     /// <summary>The skill that runs.</summary>
-    protected ItemInfo id;
+    protected ItemInfo skill;
 
     /// <summary>The unit that acts.</summary>
-    protected BattleUnit hx;
+    protected BattleUnit triggerBattleUnit;
 
     /// <summary>The unit it aims at.</summary>
-    protected BattleUnit hz;
+    protected BattleUnit goalBattleUnit;
 
     /// <summary>The effect in flight.</summary>
     protected Transform ic;
@@ -34,14 +34,8 @@ public abstract class UnitBehavior
 
     protected UnitBehavior(BattleUnit a)
     {
-        hx = a;
+        triggerBattleUnit = a;
     }
-
-    protected ItemInfo skill { get => id; set => id = value; }
-
-    protected BattleUnit triggerBattleUnit { get => hx; set => hx = value; }
-
-    protected BattleUnit goalBattleUnit { get => hz; set => hz = value; }
 
     /// <summary>The behaviour that serves the action; a plain strike where none does.</summary>
     public static UnitBehavior ip(BattleUnit unit, BattleAction action)
@@ -59,8 +53,8 @@ public abstract class UnitBehavior
     /// <summary>Runs the skill against the target to its end; returns the damage dealt.</summary>
     public int Run(BattleUnit target, ItemInfo a)
     {
-        id = a;
-        hz = target;
+        skill = a;
+        goalBattleUnit = target;
         startBattleUnit = target;
         running = true;
         dealt = 0;
@@ -73,24 +67,18 @@ public abstract class UnitBehavior
         return dealt;
     }
 
-    protected virtual void ExecuteAction() => ir();
-
-    protected virtual void UpdateState() => @is();
-
-    protected virtual int ScoreTargets() => jb();
-
     /// <summary>Starts the skill: its counters begin anew.</summary>
-    protected virtual void ir()
+    protected virtual void ExecuteAction()
     {
-        id.nz = 0;
-        id.oa = 0;
-        id.ob = 0;
+        skill.duration = 0;
+        skill.val = 0;
+        skill.ob = 0;
     }
 
-    protected virtual void @is() => iz();
+    protected virtual void UpdateState() => Last();
 
     /// <summary>A plain strike at the target.</summary>
-    protected virtual int jb() => hz.qn(hx, 0, DamageKind.ff, ValueType.ex, false);
+    protected virtual int ScoreTargets() => goalBattleUnit.DrainHp(triggerBattleUnit, 0, DamageKind.ff, ValueType.ex, false);
 
     /// <summary>The run is over: the effect in flight goes.</summary>
     protected virtual void ja()
@@ -117,7 +105,7 @@ public abstract class UnitBehavior
     /// <summary>Ends the run when the target is gone; true when it did.</summary>
     protected bool iy()
     {
-        if (running && hz != null && !hz.pm() && !hx.pm())
+        if (running && goalBattleUnit != null && !goalBattleUnit.pm() && !triggerBattleUnit.pm())
         {
             return false;
         }
@@ -126,18 +114,16 @@ public abstract class UnitBehavior
     }
 
     /// <summary>A hit; another follows while hits are left and the target stands.</summary>
-    protected void iz()
+    protected void Last()
     {
         dealt += ScoreTargets();
-        id.nz--;
-        if (id.nz > 0 && !iy())
+        skill.duration--;
+        if (skill.duration > 0 && !iy())
         {
             return;
         }
         if (running) jc();
     }
-
-    protected void Last() => iz();
 
     /// <summary>The effect in flight lands.</summary>
     protected void je()
@@ -150,7 +136,7 @@ public abstract class UnitBehavior
     protected void jh(string text)
     {
         ic = new GameObject(text).transform;
-        ic.SetParent(hx.transform);
+        ic.SetParent(triggerBattleUnit.transform);
         ij = @if;
     }
 
@@ -161,22 +147,18 @@ public abstract class UnitBehavior
         ic.gameObject.AddComponent<Text>().color = color;
     }
 
-    protected void ji(BattleUnit target, string text, float time)
+    protected void GenerateFloatingText(BattleUnit target, string text, float time)
     {
         target.ShowFloatingText(text);
     }
 
-    protected void GenerateFloatingText(BattleUnit target, string text, float time) => ji(target, text, time);
-
     /// <summary>The acting unit's skill of the action; a skill of level 0 when it has none.</summary>
-    protected ItemInfo iu(BattleAction action)
+    protected ItemInfo GetSkill(BattleAction action)
     {
-        foreach (ItemInfo learned in hx.qg(true).skills)
+        foreach (ItemInfo learned in triggerBattleUnit.GetUnit(true).skills)
         {
-            if (learned.gs == action) return learned;
+            if (learned.effect == action) return learned;
         }
         return new ItemInfo(action, 0);
     }
-
-    protected ItemInfo GetSkill(BattleAction action) => iu(action);
 }

@@ -7,140 +7,140 @@ public class cr : UnitBehavior
     protected override void ja()
     {
         base.ja();
-        if (this.id.gs == BattleAction.lg)
+        if (this.skill.effect == BattleAction.lg)
         {
-            this.hx.qg(false).mc(this.id.gh);
+            this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
         }
     }
 
-    protected override void @is()
+    protected override void UpdateState()
     {
-        this.iz();
+        this.Last();
     }
 
-    protected override void ir()
+    protected override void ExecuteAction()
     {
-        base.ir();
-        if (this.id.of == ItemTier.@in)
+        base.ExecuteAction();
+        if (this.skill.type == ItemTier.first_move)
         {
-            this.id.nz = this.id.gg;
-            this.hx.rq.Jump(AnimationClip.um, 1f, this.id.name);
+            this.skill.duration = this.skill.time;
+            this.triggerBattleUnit.animator.Jump(AnimationClip.skill, 1f, this.skill.name);
         }
-        BattleAction action = this.id.gs;
+        BattleAction action = this.skill.effect;
         switch (action)
         {
         case BattleAction.lh:
-            this.id.nz = this.hz.rv.fw(StatusEffectType.a.ga).fk() / this.id.nv;
-            this.id.oa = 1;
+            this.skill.duration = this.goalBattleUnit.rv.fw(StatusEffectType.a.ga).fk() / this.skill.nv;
+            this.skill.val = 1;
             break;
         case BattleAction.lg:
-            this.hx.qg(false).mc(-this.id.gh);
+            this.triggerBattleUnit.GetUnit(false).mc(-this.skill.value);
             break;
         case BattleAction.li:
-            float ratio = (float)this.hx.po().gu / (float)(this.hx.po().gu + 500) * this.id.ju();
+            float ratio = (float)this.triggerBattleUnit.po().gu / (float)(this.triggerBattleUnit.po().gu + 500) * this.skill.GetValue();
             int hpCost = 0;
-            if (this.hx.qg(false).hp > this.hx.qg(false).maxHp / 2)
+            if (this.triggerBattleUnit.GetUnit(false).hp > this.triggerBattleUnit.GetUnit(false).maxHp / 2)
             {
-                this.sacrificeDamage = (int)(this.hx.qg(false).maxHp / 2 * ratio);
-                hpCost = this.hx.qg(false).maxHp / 2 - 1;
+                this.sacrificeDamage = (int)(this.triggerBattleUnit.GetUnit(false).maxHp / 2 * ratio);
+                hpCost = this.triggerBattleUnit.GetUnit(false).maxHp / 2 - 1;
             }
             else
             {
-                this.sacrificeDamage = (int)(this.hx.qg(false).hp * ratio);
-                hpCost = this.hx.qg(false).hp - 1;
+                this.sacrificeDamage = (int)(this.triggerBattleUnit.GetUnit(false).hp * ratio);
+                hpCost = this.triggerBattleUnit.GetUnit(false).hp - 1;
             }
-            if (this.hx.qg(false).hp > 1)
+            if (this.triggerBattleUnit.GetUnit(false).hp > 1)
             {
-                this.hx.qc(-hpCost, false);
+                this.triggerBattleUnit.qc(-hpCost, false);
             }
             break;
         }
         this.counter = 0;
     }
 
-    protected override int jb()
+    protected override int ScoreTargets()
     {
         int total = 0;
-        DamageKind damageKind = DamageKind.fc;
-        foreach (BattleUnit target in this.hz.ps().qp)
+        DamageKind damageKind = DamageKind.inner;
+        foreach (BattleUnit target in this.goalBattleUnit.GetTeam().units)
         {
-            if (target.qg(false) != null)
+            if (target.GetUnit(false) != null)
             {
                 int bonus = 0;
-                BattleAction action = this.id.gs;
+                BattleAction action = this.skill.effect;
                 switch (action)
                 {
                 case BattleAction.lc:
-                    bonus = this.id.gk;
+                    bonus = this.skill.numberCount;
                     break;
                 case BattleAction.le:
-                    bonus = (int)((float)target.qg(false).hp * this.id.ju());
+                    bonus = (int)((float)target.GetUnit(false).hp * this.skill.GetValue());
                     break;
                 case BattleAction.lb:
-                    bonus = (int)((float)target.qg(false).spd * this.id.ju());
+                    bonus = (int)((float)target.GetUnit(false).spd * this.skill.GetValue());
                     break;
                 case BattleAction.lf:
                 {
                     int aliveCount = 0;
-                    foreach (BattleUnit ally in this.hx.ps().qp)
+                    foreach (BattleUnit ally in this.triggerBattleUnit.GetTeam().units)
                     {
-                        if (ally.qg(false) != null)
+                        if (ally.GetUnit(false) != null)
                         {
                             aliveCount++;
                         }
                     }
-                    foreach (BattleUnit enemy in this.hz.ps().qp)
+                    foreach (BattleUnit enemy in this.goalBattleUnit.GetTeam().units)
                     {
-                        if (enemy.qg(false) != null)
+                        if (enemy.GetUnit(false) != null)
                         {
                             aliveCount++;
                         }
                     }
-                    bonus = (int)((float)this.hx.pp() * (float)aliveCount * this.id.ju());
+                    bonus = (int)((float)this.triggerBattleUnit.ExecuteHp() * (float)aliveCount * this.skill.GetValue());
                     break;
                 }
                 case BattleAction.li:
                 {
                     bonus = this.sacrificeDamage;
-                    target.qn(this.hx, (int)((float)this.hx.pp() * ((target == this.hz) ? this.hx.po().gi : this.hx.po().gj) + (float)bonus), DamageKind.fe, ValueType.ez, true);
+                    target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.po().gi : this.triggerBattleUnit.po().gj) + (float)bonus), DamageKind.real, ValueType.ez, true);
                     AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 443), null);
-                    this.ji(target, Localizer.Translate("", true, 90), 1.5f);
+                    this.GenerateFloatingText(target, Localizer.Translate("", true, 90), 1.5f);
                     continue;
                 }
                 }
-                int dealt = target.qn(this.hx, (int)((float)this.hx.pp() * ((target == this.hz) ? this.hx.po().gi : this.hx.po().gj) + (float)bonus), damageKind, ValueType.ex, false);
+                int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.po().gi : this.triggerBattleUnit.po().gj) + (float)bonus), damageKind, ValueType.ex, false);
                 total += dealt;
                 if (dealt > 0)
                 {
                     AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 41), null);
-                    this.ji(target, Localizer.Translate("", true, 492), 1.5f);
-                    target.rv.fw(StatusEffectType.a.fx).fo(this.iu(BattleAction.ld).gk);
-                    target.px(-this.iu(BattleAction.le).gk, true);
-                    action = this.id.gs;
+                    this.GenerateFloatingText(target, Localizer.Translate("", true, 492), 1.5f);
+                    target.rv.fw(StatusEffectType.a.fx).fo(this.GetSkill(BattleAction.ld).numberCount);
+                    target.ProtectShieldByPoint(-this.GetSkill(BattleAction.le).numberCount, true);
+                    action = this.skill.effect;
                     switch (action)
                     {
                     case BattleAction.lf:
-                        target.rv.fw(StatusEffectType.a.gc).fo(this.id.gk);
+                        target.rv.fw(StatusEffectType.a.gc).fo(this.skill.numberCount);
                         break;
                     case BattleAction.lh:
-                        if (this.id.oa > 0)
+                        if (this.skill.val > 0)
                         {
-                            target.rv.fw(StatusEffectType.a.ga).fo(this.id.gk);
+                            target.rv.fw(StatusEffectType.a.ga).fo(this.skill.numberCount);
                         }
                         break;
                     case BattleAction.mw:
-                        this.hx.qd((int)((float)dealt * this.id.jv()), true, DamageKind.fc, false);
+                        this.triggerBattleUnit.GainHpByPoint((int)((float)dealt * this.skill.GetValue2()), true, DamageKind.inner, false);
                         break;
                     }
                 }
             }
         }
-        if (this.id.gs == BattleAction.li)
+        if (this.skill.effect == BattleAction.li)
         {
-            this.hx.ps().oi(this.hx.po(), 1f, 0);
-            this.hx.pn(null);
+            this.triggerBattleUnit.GetTeam().ReduceCardDurability(this.triggerBattleUnit.po(), 1f, 0);
+            this.triggerBattleUnit.pn(null);
         }
-        this.iu(BattleAction.lh).oa = 0;
+        this.GetSkill(BattleAction.lh).val = 0;
         return total;
     }
 

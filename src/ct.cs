@@ -4,12 +4,12 @@ public class ct : UnitBehavior
     {
     }
 
-    protected override void ir()
+    protected override void ExecuteAction()
     {
-        if (this.id.of == ItemTier.ir)
+        if (this.skill.type == ItemTier.ir)
         {
-            this.id.nz = this.id.gg;
-            this.hx.rq.Jump(AnimationClip.um, 1f, this.id.name);
+            this.skill.duration = this.skill.time;
+            this.triggerBattleUnit.animator.Jump(AnimationClip.skill, 1f, this.skill.name);
         }
         this.jh(Localizer.Translate("", true, 428));
     }
@@ -17,9 +17,9 @@ public class ct : UnitBehavior
     private int StrikeTarget(BattleUnit target, float multiplier = 1f)
     {
         int result = 0;
-        if (target.qg(false) != null)
+        if (target.GetUnit(false) != null)
         {
-            result = target.qn(this.hx, (int)((float)this.hx.qg(false).ls() * multiplier), DamageKind.fc, ValueType.ey, false);
+            result = target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.GetUnit(false).ls() * multiplier), DamageKind.inner, ValueType.ey, false);
             if (result > 0)
             {
                 AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 140), null);
@@ -28,36 +28,36 @@ public class ct : UnitBehavior
         return result;
     }
 
-    protected override int jb()
+    protected override int ScoreTargets()
     {
         int result = 0;
-        BattleAction action = this.id.gs;
+        BattleAction action = this.skill.effect;
         if (action != BattleAction.lj)
         {
             if (action != BattleAction.lk)
             {
-                result = this.StrikeTarget(this.hz, 1f);
+                result = this.StrikeTarget(this.goalBattleUnit, 1f);
             }
             else
             {
-                float scale = 1f - this.id.jx();
-                result = this.StrikeTarget(this.hz, (scale < this.id.jv()) ? this.id.jv() : scale);
+                float scale = 1f - this.skill.jx();
+                result = this.StrikeTarget(this.goalBattleUnit, (scale < this.skill.GetValue2()) ? this.skill.GetValue2() : scale);
             }
         }
         else
         {
-            if (this.hz.rr.qs <= 1)
+            if (this.goalBattleUnit.rr.aliveCount <= 1)
             {
-                result = this.StrikeTarget(this.hz, 1f - this.id.jx());
-                this.id.nz = 0;
+                result = this.StrikeTarget(this.goalBattleUnit, 1f - this.skill.jx());
+                this.skill.duration = 0;
             }
-            else if (this.id.nz > 0)
+            else if (this.skill.duration > 0)
             {
                 this.ij = this.@if / 2;
-                result = this.StrikeTarget(this.hz, 1f - this.id.jx());
-                this.hz = this.hz.rr.nl(this.hz);
-                this.id.nz--;
-                this.id.ob += this.id.gi;
+                result = this.StrikeTarget(this.goalBattleUnit, 1f - this.skill.jx());
+                this.goalBattleUnit = this.goalBattleUnit.rr.PickRandomAllyExcept(this.goalBattleUnit);
+                this.skill.duration--;
+                this.skill.ob += this.skill.gi;
             }
         }
         return result;
@@ -69,24 +69,24 @@ public class ct : UnitBehavior
         {
             return;
         }
-        BattleAction action = this.id.gs;
+        BattleAction action = this.skill.effect;
         if (action != BattleAction.lj)
         {
             if (action == BattleAction.lk)
             {
-                if (this.hx.po().gu > 0)
+                if (this.triggerBattleUnit.po().gu > 0)
                 {
                     UnityEngine.Object.Destroy(this.ic.gameObject);
-                    this.hx.po().gu--;
-                    this.id.ob += this.id.gi;
-                    this.hz = this.hx.ps().oa();
+                    this.triggerBattleUnit.po().gu--;
+                    this.skill.ob += this.skill.gi;
+                    this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
                     this.jh(Localizer.Translate("", true, 349));
                     return;
                 }
-                this.hx.adk.zu(this.hx.adj, this.hx.po());
-                if (this.hx.ps().qh != null)
+                this.triggerBattleUnit.adk.zu(this.triggerBattleUnit.adj, this.triggerBattleUnit.po());
+                if (this.triggerBattleUnit.GetTeam().ai != null)
                 {
-                    this.hx.ps().qh.ou(this.hx.po());
+                    this.triggerBattleUnit.GetTeam().ai.RemoveFromAllLists(this.triggerBattleUnit.po());
                 }
                 base.jd();
                 return;
@@ -94,7 +94,7 @@ public class ct : UnitBehavior
         }
         else
         {
-            if (this.id.nz == 0)
+            if (this.skill.duration == 0)
             {
                 base.jd();
             }
@@ -103,7 +103,7 @@ public class ct : UnitBehavior
         base.jd();
     }
 
-    protected override void @is()
+    protected override void UpdateState()
     {
         this.je();
     }

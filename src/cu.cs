@@ -4,24 +4,24 @@ public class cu : UnitBehavior
     {
     }
 
-    protected override int jb()
+    protected override int ScoreTargets()
     {
-        if (this.hz.qn(this.hx, 0, DamageKind.ff, ValueType.ey, false) > 0 && this.hz.rr.qk != null)
+        if (this.goalBattleUnit.DrainHp(this.triggerBattleUnit, 0, DamageKind.ff, ValueType.ey, false) > 0 && this.goalBattleUnit.rr.currentCard != null)
         {
-            int amount = (int)((float)this.hz.rr.qk.gu * this.hx.po().gi);
-            amount = ((amount < this.hx.po().gk) ? this.hx.po().gk : amount);
-            this.hz.rq.Jump(AnimationClip.um, 1f, Localizer.Translate("", true, 474) + amount);
-            this.hz.rr.nz(-amount);
+            int amount = (int)((float)this.goalBattleUnit.rr.currentCard.gu * this.triggerBattleUnit.po().gi);
+            amount = ((amount < this.triggerBattleUnit.po().gk) ? this.triggerBattleUnit.po().gk : amount);
+            this.goalBattleUnit.animator.Jump(AnimationClip.skill, 1f, Localizer.Translate("", true, 474) + amount);
+            this.goalBattleUnit.rr.AdjustCurrentCard(-amount);
         }
         return 0;
     }
 
-    protected override void ir()
+    protected override void ExecuteAction()
     {
         this.jg(Localizer.Translate("", true, 423), UnityEngine.Color.gray);
     }
 
-    protected override void @is()
+    protected override void UpdateState()
     {
         this.je();
     }

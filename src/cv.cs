@@ -11,168 +11,168 @@ public class cv : UnitBehavior
         int total = 0;
         int bonus = 0;
         ValueType hitType = ValueType.ex;
-        if (target.qg(false) != null)
+        if (target.GetUnit(false) != null)
         {
-            switch (this.id.gs)
+            switch (this.skill.effect)
             {
             case BattleAction.jm:
-                bonus = (int)((float)target.qg(false).ls() * this.id.ju());
+                bonus = (int)((float)target.GetUnit(false).ls() * this.skill.GetValue());
                 break;
             case BattleAction.jp:
-                bonus = (int)((float)this.hx.pp() * this.id.ju());
+                bonus = (int)((float)this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
                 break;
             case BattleAction.jv:
-                bonus = (int)((float)this.hx.pp() * this.id.ju());
+                bonus = (int)((float)this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
                 break;
             case BattleAction.jr:
-                bonus = (int)((float)this.hx.pp() * (float)UnityEngine.Random.Range(-this.id.gj, this.id.gi) / 100f);
+                bonus = (int)((float)this.triggerBattleUnit.ExecuteHp() * (float)UnityEngine.Random.Range(-this.skill.gj, this.skill.gi) / 100f);
                 break;
             case BattleAction.jt:
-                hitType = (this.id.gh > UnityEngine.Random.Range(0, 100)) ? ValueType.ez : hitType;
-                bonus = (int)(this.hx.pp() * ((this.hx.po().gu > 80) ? 80 : this.hx.po().gu) * this.id.ju());
+                hitType = (this.skill.value > UnityEngine.Random.Range(0, 100)) ? ValueType.ez : hitType;
+                bonus = (int)(this.triggerBattleUnit.ExecuteHp() * ((this.triggerBattleUnit.po().gu > 80) ? 80 : this.triggerBattleUnit.po().gu) * this.skill.GetValue());
                 break;
             case BattleAction.jw:
-                hitType = (this.hx.qg(false).lz() < UnityEngine.Random.Range(0.3f, 1f)) ? ValueType.ez : hitType;
-                bonus = (int)((float)(this.hx.pp() + this.hx.qg(false).lr() + this.hx.qg(false).lt()) * this.id.ju() * (1f - this.hx.qg(false).lz()));
+                hitType = (this.triggerBattleUnit.GetUnit(false).lz() < UnityEngine.Random.Range(0.3f, 1f)) ? ValueType.ez : hitType;
+                bonus = (int)((float)(this.triggerBattleUnit.ExecuteHp() + this.triggerBattleUnit.GetUnit(false).lr() + this.triggerBattleUnit.GetUnit(false).lt()) * this.skill.GetValue() * (1f - this.triggerBattleUnit.GetUnit(false).lz()));
                 break;
             case BattleAction.ju:
-                bonus = -(int)((float)this.hx.pp() * this.id.ju());
+                bonus = -(int)((float)this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
                 break;
             case BattleAction.jy:
                 hitType = ValueType.ez;
-                bonus = (int)((float)this.statTotal * this.id.ju());
+                bonus = (int)((float)this.statTotal * this.skill.GetValue());
                 break;
             case BattleAction.jq:
-                if (this.id.od)
+                if (this.skill.od)
                 {
-                    bonus = (int)(this.hx.pp() * target.rv.fw(StatusEffectType.a.fx).fk() * this.id.ju());
+                    bonus = (int)(this.triggerBattleUnit.ExecuteHp() * target.rv.fw(StatusEffectType.a.fx).fk() * this.skill.GetValue());
                 }
                 break;
             }
             int dealt = 0;
-            if (this.hx.pq() > UnityEngine.Random.Range(0, 100))
+            if (this.triggerBattleUnit.pq() > UnityEngine.Random.Range(0, 100))
             {
-                dealt = target.qn(this.hx, (this.hx.pp() + bonus) * 2, DamageKind.fd, hitType, false);
+                dealt = target.DrainHp(this.triggerBattleUnit, (this.triggerBattleUnit.ExecuteHp() + bonus) * 2, DamageKind.fd, hitType, false);
                 total += dealt;
-                if (this.id.gs == BattleAction.js)
+                if (this.skill.effect == BattleAction.js)
                 {
-                    this.id.oa++;
-                    if (this.id.oa >= this.id.gk)
+                    this.skill.val++;
+                    if (this.skill.val >= this.skill.numberCount)
                     {
-                        this.id.nz = 0;
+                        this.skill.duration = 0;
                     }
                 }
                 if (dealt > 0)
                 {
-                    switch (this.id.gs)
+                    switch (this.skill.effect)
                     {
                     case BattleAction.jl:
-                        this.hx.qd((int)(this.id.ju() * (float)(this.hx.qg(false).maxHp - this.hx.qg(false).hp)), true, DamageKind.fc, false);
+                        this.triggerBattleUnit.GainHpByPoint((int)(this.skill.GetValue() * (float)(this.triggerBattleUnit.GetUnit(false).maxHp - this.triggerBattleUnit.GetUnit(false).hp)), true, DamageKind.inner, false);
                         break;
                     case BattleAction.jn:
-                        if (this.id.nu > UnityEngine.Random.Range(0, 100))
+                        if (this.skill.nu > UnityEngine.Random.Range(0, 100))
                         {
                             target.rv.fw(StatusEffectType.a.fy).fq(1);
                         }
                         break;
                     case BattleAction.jj:
                     {
-                        int boost = (int)((float)this.hx.qg(false).atk * this.id.ju());
-                        boost = ((boost < this.id.gk) ? this.id.gk : boost);
-                        this.hx.pv(boost);
+                        int boost = (int)((float)this.triggerBattleUnit.GetUnit(false).atk * this.skill.GetValue());
+                        boost = ((boost < this.skill.numberCount) ? this.skill.numberCount : boost);
+                        this.triggerBattleUnit.pv(boost);
                         break;
                     }
                     case BattleAction.jx:
-                        target.pv(-(int)(this.id.ju() * (float)target.pp()));
+                        target.pv(-(int)(this.skill.GetValue() * (float)target.ExecuteHp()));
                         break;
                     }
                 }
             }
             else
             {
-                bonus += (int)(this.iu(BattleAction.jl).jv() * this.hx.qg(false).spd);
-                dealt = target.qn(this.hx, this.hx.pp() + bonus, DamageKind.fc, hitType, false);
+                bonus += (int)(this.GetSkill(BattleAction.jl).GetValue2() * this.triggerBattleUnit.GetUnit(false).spd);
+                dealt = target.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.ExecuteHp() + bonus, DamageKind.inner, hitType, false);
                 total += dealt;
-                this.hx.pv(this.hx.po().gk);
-                this.iu(BattleAction.ji).nz = 0;
+                this.triggerBattleUnit.pv(this.triggerBattleUnit.po().gk);
+                this.GetSkill(BattleAction.ji).duration = 0;
             }
             if (dealt > 0)
             {
-                switch (this.id.gs)
+                switch (this.skill.effect)
                 {
                 case BattleAction.jo:
                 {
-                    BattleUnit ally = this.hx.ps().nn();
+                    BattleUnit ally = this.triggerBattleUnit.GetTeam().FindLowestHpAlly();
                     if (ally != null)
                     {
-                        ally.qd((int)((float)dealt * this.id.ju()), true, DamageKind.fc, false);
+                        ally.GainHpByPoint((int)((float)dealt * this.skill.GetValue()), true, DamageKind.inner, false);
                     }
                     break;
                 }
                 case BattleAction.jt:
-                    target.pv(-UnityEngine.Mathf.RoundToInt((float)this.hx.po().gu * 0.3f));
+                    target.pv(-UnityEngine.Mathf.RoundToInt((float)this.triggerBattleUnit.po().gu * 0.3f));
                     break;
                 case BattleAction.jq:
-                    if (this.id.nu > UnityEngine.Random.Range(0, 100))
+                    if (this.skill.nu > UnityEngine.Random.Range(0, 100))
                     {
-                        target.rv.fw(StatusEffectType.a.fx).fo(this.id.gk);
+                        target.rv.fw(StatusEffectType.a.fx).fo(this.skill.numberCount);
                     }
                     break;
                 case BattleAction.jk:
                 case BattleAction.jv:
-                    target.pv(-(int)(this.id.jw() * (float)target.pp()));
+                    target.pv(-(int)(this.skill.jw() * (float)target.ExecuteHp()));
                     break;
                 }
                 AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 131), null);
-                this.ji(target, Localizer.Translate("", true, 180), 1.5f);
+                this.GenerateFloatingText(target, Localizer.Translate("", true, 180), 1.5f);
             }
             else
             {
-                this.iu(BattleAction.ji).nz = 0;
+                this.GetSkill(BattleAction.ji).duration = 0;
             }
         }
         return total;
     }
 
-    protected override int jb()
+    protected override int ScoreTargets()
     {
         int total = 0;
-        if (this.iu(BattleAction.jj).gh > UnityEngine.Random.Range(0, 100))
+        if (this.GetSkill(BattleAction.jj).value > UnityEngine.Random.Range(0, 100))
         {
-            foreach (BattleUnit enemy in this.hz.ps().qp)
+            foreach (BattleUnit enemy in this.goalBattleUnit.GetTeam().units)
             {
-                if (enemy.qg(false) != null)
+                if (enemy.GetUnit(false) != null)
                 {
                     total = this.AttackTarget(enemy);
                 }
             }
             return total;
         }
-        if (this.iu(BattleAction.jx).gh > UnityEngine.Random.Range(0, 100))
+        if (this.GetSkill(BattleAction.jx).value > UnityEngine.Random.Range(0, 100))
         {
-            total = this.AttackTarget(this.hz);
-            this.hz.rv.fw(StatusEffectType.a.fz).fq(1);
+            total = this.AttackTarget(this.goalBattleUnit);
+            this.goalBattleUnit.rv.fw(StatusEffectType.a.fz).fq(1);
             return total;
         }
-        switch (this.id.gs)
+        switch (this.skill.effect)
         {
         case BattleAction.jp:
         {
-            if (this.hx.adk.gm % 2 == 0)
+            if (this.triggerBattleUnit.adk.gm % 2 == 0)
             {
-                foreach (BattleUnit ally in this.hx.ps().qp)
+                foreach (BattleUnit ally in this.triggerBattleUnit.GetTeam().units)
                 {
-                    if (ally.qg(false) != null)
+                    if (ally.GetUnit(false) != null)
                     {
-                        ally.pz((int)((float)this.hx.qg(false).lr() * this.hx.qg(false).lp().jv()));
+                        ally.pz((int)((float)this.triggerBattleUnit.GetUnit(false).lr() * this.triggerBattleUnit.GetUnit(false).lp().GetValue2()));
                     }
                 }
             }
             else
             {
-                foreach (BattleUnit enemy in this.hz.ps().qp)
+                foreach (BattleUnit enemy in this.goalBattleUnit.GetTeam().units)
                 {
-                    if (enemy.qg(false) != null)
+                    if (enemy.GetUnit(false) != null)
                     {
                         total = this.AttackTarget(enemy);
                     }
@@ -183,22 +183,22 @@ public class cv : UnitBehavior
         }
         case BattleAction.jv:
         {
-            foreach (BattleUnit enemy in this.hz.ps().qp)
+            foreach (BattleUnit enemy in this.goalBattleUnit.GetTeam().units)
             {
-                if (enemy.qg(false) != null)
+                if (enemy.GetUnit(false) != null)
                 {
                     total = this.AttackTarget(enemy);
                 }
             }
             if (total > 0)
             {
-                List<BattleUnit> allies = this.hx.ps().qp;
-                int share = total / this.hx.ps().qs;
+                List<BattleUnit> allies = this.triggerBattleUnit.GetTeam().units;
+                int share = total / this.triggerBattleUnit.GetTeam().aliveCount;
                 foreach (BattleUnit ally in allies)
                 {
-                    if (ally.qg(false) != null)
+                    if (ally.GetUnit(false) != null)
                     {
-                        ally.qd(share, true, DamageKind.fc, false);
+                        ally.GainHpByPoint(share, true, DamageKind.inner, false);
                     }
                 }
             }
@@ -206,9 +206,9 @@ public class cv : UnitBehavior
         }
         case BattleAction.jt:
         {
-            foreach (BattleUnit enemy in this.hz.ps().qp)
+            foreach (BattleUnit enemy in this.goalBattleUnit.GetTeam().units)
             {
-                if (enemy.qg(false) != null)
+                if (enemy.GetUnit(false) != null)
                 {
                     total = this.AttackTarget(enemy);
                 }
@@ -217,16 +217,16 @@ public class cv : UnitBehavior
         }
         case BattleAction.ju:
         {
-            total = this.AttackTarget(this.hz);
-            this.hz = this.hx.ps().oa();
+            total = this.AttackTarget(this.goalBattleUnit);
+            this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
             if (total > 0)
             {
-                int mode = this.id.nz;
-                List<BattleUnit> allies = this.hx.ps().qp;
-                int share = (int)((float)total / (float)this.hx.ps().qs * this.id.jv());
+                int mode = this.skill.duration;
+                List<BattleUnit> allies = this.triggerBattleUnit.GetTeam().units;
+                int share = (int)((float)total / (float)this.triggerBattleUnit.GetTeam().aliveCount * this.skill.GetValue2());
                 foreach (BattleUnit ally in allies)
                 {
-                    if (ally.qg(false) != null)
+                    if (ally.GetUnit(false) != null)
                     {
                         switch (mode)
                         {
@@ -247,9 +247,9 @@ public class cv : UnitBehavior
         }
         case BattleAction.jy:
         {
-            foreach (BattleUnit enemy in this.hz.ps().qp)
+            foreach (BattleUnit enemy in this.goalBattleUnit.GetTeam().units)
             {
-                if (enemy.qg(false) != null)
+                if (enemy.GetUnit(false) != null)
                 {
                     total = this.AttackTarget(enemy);
                 }
@@ -261,63 +261,63 @@ public class cv : UnitBehavior
         case BattleAction.jr:
         case BattleAction.js:
         {
-            total = this.AttackTarget(this.hz);
-            this.hz = this.hx.ps().oa();
+            total = this.AttackTarget(this.goalBattleUnit);
+            this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
             return total;
         }
         }
-        total = this.AttackTarget(this.hz);
+        total = this.AttackTarget(this.goalBattleUnit);
         return total;
     }
 
-    protected override void @is()
+    protected override void UpdateState()
     {
-        this.iz();
+        this.Last();
     }
 
-    protected override void ir()
+    protected override void ExecuteAction()
     {
-        base.ir();
+        base.ExecuteAction();
         this.statTotal = 0;
-        if (this.id.of == ItemTier.im)
+        if (this.skill.type == ItemTier.im)
         {
-            this.id.nz = this.id.gg;
-            this.hx.rq.Jump(AnimationClip.um, 1f, this.id.name);
-            BattleAction action = this.id.gs;
+            this.skill.duration = this.skill.time;
+            this.triggerBattleUnit.animator.Jump(AnimationClip.skill, 1f, this.skill.name);
+            BattleAction action = this.skill.effect;
             switch (action)
             {
             case BattleAction.jo:
             {
-                BattleUnit first = this.hx.ps().np();
-                BattleUnit second = this.hx.ps().no();
-                if (first.ps() == this.hx.ps() || second.ps() != this.hx.ps())
+                BattleUnit first = this.triggerBattleUnit.GetTeam().FindHighestHpUnit();
+                BattleUnit second = this.triggerBattleUnit.GetTeam().FindLowestHpAnyUnit();
+                if (first.GetTeam() == this.triggerBattleUnit.GetTeam() || second.GetTeam() != this.triggerBattleUnit.GetTeam())
                 {
-                    this.id.nz = this.id.gg;
+                    this.skill.duration = this.skill.time;
                 }
                 else
                 {
-                    this.id.nz = 0;
+                    this.skill.duration = 0;
                 }
                 break;
             }
             case BattleAction.jq:
-                if (!this.id.od)
+                if (!this.skill.od)
                 {
-                    this.hx.qg(false).mc(-this.id.gh);
+                    this.triggerBattleUnit.GetUnit(false).mc(-this.skill.value);
                 }
                 break;
             case BattleAction.jy:
-                foreach (BattleUnit ally in this.hx.ps().qp)
+                foreach (BattleUnit ally in this.triggerBattleUnit.GetTeam().units)
                 {
-                    BattleUnit2 stats = ally.qg(false);
+                    BattleUnit2 stats = ally.GetUnit(false);
                     if (stats != null)
                     {
                         this.statTotal += stats.ls() + stats.lr() + stats.lt();
                     }
                 }
-                foreach (BattleUnit enemy in this.hz.ps().qp)
+                foreach (BattleUnit enemy in this.goalBattleUnit.GetTeam().units)
                 {
-                    BattleUnit2 stats = enemy.qg(false);
+                    BattleUnit2 stats = enemy.GetUnit(false);
                     if (stats != null)
                     {
                         this.statTotal += stats.ls() + stats.lr() + stats.lt();
@@ -331,10 +331,10 @@ public class cv : UnitBehavior
     protected override void ja()
     {
         base.ja();
-        BattleAction action = this.id.gs;
-        if (action == BattleAction.jq && !this.id.od)
+        BattleAction action = this.skill.effect;
+        if (action == BattleAction.jq && !this.skill.od)
         {
-            this.hx.qg(false).mc(this.id.gh);
+            this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
         }
     }
 

@@ -4,7 +4,7 @@ public class cx : UnitBehavior
     {
     }
 
-    protected override void @is()
+    protected override void UpdateState()
     {
         this.je();
     }
@@ -12,28 +12,28 @@ public class cx : UnitBehavior
     private int StrikeTarget(BattleUnit target, float multiplier = 1f)
     {
         int result = 0;
-        if (target.qg(false) != null)
+        if (target.GetUnit(false) != null)
         {
-            multiplier = this.hx.po().gi;
-            int bonus = (int)((float)UnityEngine.Mathf.Abs(target.pf() - this.hx.pf()) * this.iu(BattleAction.kx).ju()) + (int)((float)UnityEngine.Mathf.Abs(target.qg(false).ls() - this.hx.pp()) * this.iu(BattleAction.la).ju());
-            result = target.qn(this.hx, (int)((float)(this.hx.pp() + bonus) * multiplier * (1f + this.iu(BattleAction.kz).jx())), DamageKind.fc, ValueType.ey, false);
+            multiplier = this.triggerBattleUnit.po().gi;
+            int bonus = (int)((float)UnityEngine.Mathf.Abs(target.pf() - this.triggerBattleUnit.pf()) * this.GetSkill(BattleAction.kx).GetValue()) + (int)((float)UnityEngine.Mathf.Abs(target.GetUnit(false).ls() - this.triggerBattleUnit.ExecuteHp()) * this.GetSkill(BattleAction.la).GetValue());
+            result = target.DrainHp(this.triggerBattleUnit, (int)((float)(this.triggerBattleUnit.ExecuteHp() + bonus) * multiplier * (1f + this.GetSkill(BattleAction.kz).jx())), DamageKind.inner, ValueType.ey, false);
             if (result > 0)
             {
                 AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 135), null);
-                switch (this.id.gs)
+                switch (this.skill.effect)
                 {
                 case BattleAction.kw:
-                    target.rv.fw(StatusEffectType.a.fh).fo(this.id.nv);
+                    target.rv.fw(StatusEffectType.a.fh).fo(this.skill.nv);
                     break;
                 case BattleAction.kx:
-                    target.rv.fw(StatusEffectType.a.gc).fo(this.id.gk);
+                    target.rv.fw(StatusEffectType.a.gc).fo(this.skill.numberCount);
                     break;
                 case BattleAction.ky:
-                    target.rv.fw(StatusEffectType.a.fx).fo(this.id.gk);
-                    target.rv.fw(StatusEffectType.a.ga).fo(this.id.gk);
+                    target.rv.fw(StatusEffectType.a.fx).fo(this.skill.numberCount);
+                    target.rv.fw(StatusEffectType.a.ga).fo(this.skill.numberCount);
                     break;
                 case BattleAction.kz:
-                    this.id.nz = 0;
+                    this.skill.duration = 0;
                     break;
                 }
             }
@@ -41,75 +41,75 @@ public class cx : UnitBehavior
         return result;
     }
 
-    protected override int jb()
+    protected override int ScoreTargets()
     {
-        return this.StrikeTarget(this.hz, 1f);
+        return this.StrikeTarget(this.goalBattleUnit, 1f);
     }
 
-    protected override void ir()
+    protected override void ExecuteAction()
     {
-        if (this.id.of == ItemTier.Nu)
+        if (this.skill.type == ItemTier.Nu)
         {
-            this.hx.rq.Jump(AnimationClip.um, 1f, this.id.name);
-            this.id.oa = this.id.gk;
-            this.id.nz = this.id.gg;
+            this.triggerBattleUnit.animator.Jump(AnimationClip.skill, 1f, this.skill.name);
+            this.skill.val = this.skill.numberCount;
+            this.skill.duration = this.skill.time;
         }
         this.jh(Localizer.Translate("", true, 240));
-        if (this.id.gs == BattleAction.kz || this.id.gs == BattleAction.kw)
+        if (this.skill.effect == BattleAction.kz || this.skill.effect == BattleAction.kw)
         {
-            this.hx.qg(false).mc(-this.id.gh);
+            this.triggerBattleUnit.GetUnit(false).mc(-this.skill.value);
         }
-        this.hx.qg(false).mc(-this.hx.po().gh);
+        this.triggerBattleUnit.GetUnit(false).mc(-this.triggerBattleUnit.po().gh);
     }
 
     protected override void jd()
     {
         if (this.iy())
         {
-            this.hx.qg(false).mc(this.hx.po().gh + (this.id.gs == BattleAction.kw || this.id.gs == BattleAction.kz ? this.id.gh : 0));
+            this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh + (this.skill.effect == BattleAction.kw || this.skill.effect == BattleAction.kz ? this.skill.value : 0));
             return;
         }
-        switch (this.id.gs)
+        switch (this.skill.effect)
         {
         case BattleAction.kw:
-            if (this.id.oa > 0)
+            if (this.skill.val > 0)
             {
                 UnityEngine.Object.Destroy(this.ic.gameObject);
-                this.id.oa--;
-                this.id.ob += this.id.gi;
-                this.hz = this.hx.ps().oa();
+                this.skill.val--;
+                this.skill.ob += this.skill.gi;
+                this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
                 this.jh(Localizer.Translate("", true, 28));
                 return;
             }
-            this.hx.qg(false).mc(this.id.gh);
-            this.hx.qg(false).mc(this.hx.po().gh);
+            this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
+            this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh);
             break;
         case BattleAction.kz:
-            if (this.id.nz > 0)
+            if (this.skill.duration > 0)
             {
                 UnityEngine.Object.Destroy(this.ic.gameObject);
-                this.id.nz--;
-                this.id.ob += this.id.gi;
+                this.skill.duration--;
+                this.skill.ob += this.skill.gi;
                 this.jh(Localizer.Translate("", true, 328));
                 return;
             }
-            this.hx.qg(false).mc(this.id.gh);
-            this.hx.qg(false).mc(this.hx.po().gh);
+            this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
+            this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh);
             break;
         case BattleAction.la:
-            if (this.id.nz > 0)
+            if (this.skill.duration > 0)
             {
                 UnityEngine.Object.Destroy(this.ic.gameObject);
-                this.id.nz--;
-                this.id.ob += this.id.gi;
-                this.hz = this.hx.ps().oa();
+                this.skill.duration--;
+                this.skill.ob += this.skill.gi;
+                this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
                 this.jh(Localizer.Translate("", true, 57));
                 return;
             }
-            this.hx.qg(false).mc(this.hx.po().gh);
+            this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh);
             break;
         default:
-            this.hx.qg(false).mc(this.hx.po().gh);
+            this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh);
             break;
         }
         base.jd();

@@ -4,16 +4,16 @@ public class cy : UnitBehavior
     {
     }
 
-    protected override void @is()
+    protected override void UpdateState()
     {
         this.je();
     }
 
-    protected override int jb()
+    protected override int ScoreTargets()
     {
         AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 221), null);
-        int result = this.hz.qn(this.hx, this.hx.po().gl + GameSession.Single().MarketMultiple() * 10, DamageKind.fe, ValueType.ey, false);
-        this.hz.rv.fw(StatusEffectType.a.ga).fo(this.hx.po().gk);
+        int result = this.goalBattleUnit.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.po().gl + GameSession.Single().MarketMultiple() * 10, DamageKind.real, ValueType.ey, false);
+        this.goalBattleUnit.rv.fw(StatusEffectType.a.ga).fo(this.triggerBattleUnit.po().gk);
         return result;
     }
 
@@ -23,14 +23,14 @@ public class cy : UnitBehavior
         {
             return;
         }
-        BattleAction action = this.id.gs;
+        BattleAction action = this.skill.effect;
         if (action == BattleAction.ll)
         {
-            if (this.id.oa > 0)
+            if (this.skill.val > 0)
             {
                 UnityEngine.Object.Destroy(this.ic.gameObject);
-                this.id.oa--;
-                this.hz = this.hx.ps().oa();
+                this.skill.val--;
+                this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
                 this.jg(Localizer.Translate("", true, 438), UnityEngine.Color.clear);
                 return;
             }
@@ -38,13 +38,13 @@ public class cy : UnitBehavior
         base.jd();
     }
 
-    protected override void ir()
+    protected override void ExecuteAction()
     {
         this.jg(Localizer.Translate("", true, 315), UnityEngine.Color.clear);
-        if (this.id.of == ItemTier.@is)
+        if (this.skill.type == ItemTier.@is)
         {
-            this.id.oa = this.id.gk;
-            this.hx.rq.Jump(AnimationClip.um, 1f, this.id.name);
+            this.skill.val = this.skill.numberCount;
+            this.triggerBattleUnit.animator.Jump(AnimationClip.skill, 1f, this.skill.name);
         }
     }
 }
