@@ -73,7 +73,7 @@ public class BattelController : BaseLayout
         side.ProcessUnitTurnStart();
         side.ResolveAttack(next);
         side.ai.RebuildLists();
-        if (next.pm() || !next.rv.fw(StatusEffectType.a.fw).fu())
+        if (next.pm() || !next.rv.Get(StatusEffectType.Kind.fw).IsClear())
         {
             next.qj();
             return;

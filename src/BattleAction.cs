@@ -1,6 +1,7 @@
 /// <summary>
-/// What a skill does. The unit behaviours switch on these: ji..jy (cv), kg (cw), kw..la (cx),
-/// lb..li and mw (cr), lj and lk (ct), ll (cy) and the vampire_* family (ActionBehavior). An action
+/// What a skill does. The unit behaviours switch on these: ji..jy (CritStrikeBehavior), kg
+/// (BoardCardsBehavior), kw..la (ChainStrikeBehavior), lb..li and mw (AreaStrikeBehavior), lj and lk
+/// (BounceStrikeBehavior), ll (SpellBehavior) and the vampire_* family (ActionBehavior). An action
 /// no behaviour serves is a plain strike; none is the skill a unit gets when it learned no other.
 /// </summary>
 public enum BattleAction

@@ -84,13 +84,13 @@ public partial class BattleAi
 	public void TakeTurn()
 	{
 		this.group.ResetTurnFlags();
-		if (!this.group.GetCurrentUnit().rv.fw(StatusEffectType.a.fz).fu())
+		if (!this.group.GetCurrentUnit().rv.Get(StatusEffectType.Kind.fz).IsClear())
 		{
 			this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
 		}
 		else
 		{
-			if (!this.group.GetCurrentUnit().rv.fw(StatusEffectType.a.fy).fu())
+			if (!this.group.GetCurrentUnit().rv.Get(StatusEffectType.Kind.fy).IsClear())
 			{
 				this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
 			}
@@ -155,7 +155,7 @@ public partial class BattleAi
 									{
 										if (current.GetUnit(false) != null)
 										{
-											string text = current.rv.ga();
+											string text = current.rv.GetHelpfulCardHint();
 											if (text != null && UnityEngine.Random.Range(0, 10) > 2)
 											{
 												if (text == "运用击杀卡")

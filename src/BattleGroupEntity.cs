@@ -358,14 +358,14 @@ public partial class BattleGroupEntity : MonoBehaviour
 				case BattleAction.mh:
 					if (current2.GetUnit(false).lq().value > UnityEngine.Random.Range(0, 100))
 					{
-						a.rv.fw(StatusEffectType.a.fz).fq(1);
+						a.rv.Get(StatusEffectType.Kind.fz).HoldFor(1);
 					}
 					break;
 				case BattleAction.mo:
 				{
 					if (current2.GetUnit(false).lq().value > UnityEngine.Random.Range(0, 100))
 					{
-						a.rv.fw(StatusEffectType.a.fz).fq(1);
+						a.rv.Get(StatusEffectType.Kind.fz).HoldFor(1);
 					}
 					int num = (int)((float)a.GetUnit(false).ls() * current2.GetUnit(false).lq().GetValue());
 					num = ((num < current2.GetUnit(false).lq().numberCount) ? current2.GetUnit(false).lq().numberCount : num);

@@ -138,7 +138,7 @@ public class BattleUnit : MonoBehaviour
     {
         pn(a);
         ItemInfo skill = unit.lp();
-        UnitBehavior behavior = a is ConsumableCard ? new cu(this) : UnitBehavior.ip(this, skill.effect);
+        UnitBehavior behavior = a is ConsumableCard ? new ConsumableBehavior(this) : UnitBehavior.Create(this, skill.effect);
         int dealt = behavior.Run(target, skill);
         qj();
         return dealt;

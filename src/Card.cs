@@ -87,21 +87,21 @@ public class SkillCard : Card
 
     public override void gc(BattleUnit unit)
     {
-        string hint = unit.rv.ga();
+        string hint = unit.rv.GetHelpfulCardHint();
         if (hint == StatusEffects.KillCardHint && biy > 0)
         {
             biy--;
-            unit.rv.Clear(StatusEffectType.a.fw, StatusEffectType.a.fy, StatusEffectType.a.fz);
+            unit.rv.Clear(StatusEffectType.Kind.fw, StatusEffectType.Kind.fy, StatusEffectType.Kind.fz);
         }
         else if (hint == StatusEffects.ExecuteCardHint && biz > 0)
         {
             biz--;
-            unit.rv.Clear(StatusEffectType.a.fh, StatusEffectType.a.fx);
+            unit.rv.Clear(StatusEffectType.Kind.fh, StatusEffectType.Kind.fx);
         }
         else if (hint == StatusEffects.CorpseCardHint && bix > 0)
         {
             bix--;
-            unit.rv.Clear(StatusEffectType.a.ga, StatusEffectType.a.gc);
+            unit.rv.Clear(StatusEffectType.Kind.ga, StatusEffectType.Kind.gc);
         }
         else if (biw > 0)
         {

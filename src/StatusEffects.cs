@@ -5,7 +5,7 @@ public class StatusEffectType
 {
     /// <summary>fh bleed, fx poison, ga burn and gc wound hurt by their stacks each turn;
     /// fw stun, fy seal and fz disarm hold the unit for turns.</summary>
-    public enum a
+    public enum Kind
     {
         fh, fw, fx, fy, fz, ga, gc
     }
@@ -14,16 +14,16 @@ public class StatusEffectType
 
     public int turns;
 
-    public void fo(int amount) => stacks += amount;
+    public void AddStacks(int amount) => stacks += amount;
 
-    public void fq(int count) => turns = count > turns ? count : turns;
+    public void HoldFor(int count) => turns = count > turns ? count : turns;
 
-    public void fn(int count) => turns += count;
+    public void AddTurns(int count) => turns += count;
 
-    public int fk() => stacks;
+    public int GetStacks() => stacks;
 
     /// <summary>True while the status does not hold the unit.</summary>
-    public bool fu() => stacks <= 0 && turns <= 0;
+    public bool IsClear() => stacks <= 0 && turns <= 0;
 }
 
 /// <summary>The statuses on one unit.</summary>
@@ -33,9 +33,9 @@ public class StatusEffects
     public const string ExecuteCardHint = "运用斩杀卡";
     public const string CorpseCardHint = "运用尸爆卡";
 
-    private readonly Dictionary<StatusEffectType.a, StatusEffectType> effects = new Dictionary<StatusEffectType.a, StatusEffectType>();
+    private readonly Dictionary<StatusEffectType.Kind, StatusEffectType> effects = new Dictionary<StatusEffectType.Kind, StatusEffectType>();
 
-    public StatusEffectType fw(StatusEffectType.a kind)
+    public StatusEffectType Get(StatusEffectType.Kind kind)
     {
         if (!effects.TryGetValue(kind, out StatusEffectType effect))
         {
@@ -46,26 +46,26 @@ public class StatusEffects
     }
 
     /// <summary>The card that would help this unit, or null when nothing holds it.</summary>
-    public string ga()
+    public string GetHelpfulCardHint()
     {
-        if (!fw(StatusEffectType.a.fw).fu() || !fw(StatusEffectType.a.fy).fu() || !fw(StatusEffectType.a.fz).fu())
+        if (!Get(StatusEffectType.Kind.fw).IsClear() || !Get(StatusEffectType.Kind.fy).IsClear() || !Get(StatusEffectType.Kind.fz).IsClear())
         {
             return KillCardHint;
         }
-        if (!fw(StatusEffectType.a.fh).fu() || !fw(StatusEffectType.a.fx).fu())
+        if (!Get(StatusEffectType.Kind.fh).IsClear() || !Get(StatusEffectType.Kind.fx).IsClear())
         {
             return ExecuteCardHint;
         }
-        if (!fw(StatusEffectType.a.ga).fu() || !fw(StatusEffectType.a.gc).fu())
+        if (!Get(StatusEffectType.Kind.ga).IsClear() || !Get(StatusEffectType.Kind.gc).IsClear())
         {
             return CorpseCardHint;
         }
         return null;
     }
 
-    public void Clear(params StatusEffectType.a[] kinds)
+    public void Clear(params StatusEffectType.Kind[] kinds)
     {
-        foreach (StatusEffectType.a kind in kinds)
+        foreach (StatusEffectType.Kind kind in kinds)
         {
             effects.Remove(kind);
         }
@@ -76,7 +76,7 @@ public class StatusEffects
     public int Tick()
     {
         int damage = 0;
-        foreach (KeyValuePair<StatusEffectType.a, StatusEffectType> pair in effects)
+        foreach (KeyValuePair<StatusEffectType.Kind, StatusEffectType> pair in effects)
         {
             StatusEffectType effect = pair.Value;
             damage += effect.stacks;
@@ -89,9 +89,9 @@ public class StatusEffects
     public override string ToString()
     {
         List<string> shown = new List<string>();
-        foreach (KeyValuePair<StatusEffectType.a, StatusEffectType> pair in effects)
+        foreach (KeyValuePair<StatusEffectType.Kind, StatusEffectType> pair in effects)
         {
-            if (!pair.Value.fu()) shown.Add(pair.Key + "(" + pair.Value.stacks + "/" + pair.Value.turns + ")");
+            if (!pair.Value.IsClear()) shown.Add(pair.Key + "(" + pair.Value.stacks + "/" + pair.Value.turns + ")");
         }
         return string.Join(" ", shown);
     }

@@ -2,10 +2,10 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The base of all skills: one run of a unit's skill against a target. ir (ExecuteAction)
-/// starts it; @is (UpdateState) runs once a step until it is done, by iz (Last: another hit
-/// while hits are left) or je (the effect in flight lands: jb, then jd); jb (ScoreTargets)
-/// strikes and returns the damage; jd decides after a landing; ja closes the run.
+/// The base of all skills: one run of a unit's skill against a target. ExecuteAction starts it;
+/// UpdateState runs once a step until it is done, by Last (another hit while hits are left) or
+/// Land (the effect in flight lands: ScoreTargets, then AfterLanding); ScoreTargets strikes and
+/// returns the damage; AfterLanding decides after a landing; Finish closes the run.
 /// </summary>
 public abstract class UnitBehavior
 {
@@ -19,12 +19,12 @@ public abstract class UnitBehavior
     protected BattleUnit goalBattleUnit;
 
     /// <summary>The effect in flight.</summary>
-    protected Transform ic;
+    protected Transform flyingEffect;
 
     /// <summary>Flight time of an effect, and of the one in flight.</summary>
-    protected float @if = 1f;
+    protected float flightTime = 1f;
 
-    protected float ij = 1f;
+    protected float currentFlightTime = 1f;
 
     protected BattleUnit startBattleUnit;
 
@@ -38,16 +38,16 @@ public abstract class UnitBehavior
     }
 
     /// <summary>The behaviour that serves the action; a plain strike where none does.</summary>
-    public static UnitBehavior ip(BattleUnit unit, BattleAction action)
+    public static UnitBehavior Create(BattleUnit unit, BattleAction action)
     {
-        if (action >= BattleAction.ji && action <= BattleAction.jy) return new cv(unit);
-        if (action == BattleAction.kg) return new cw(unit);
-        if (action >= BattleAction.kw && action <= BattleAction.la) return new cx(unit);
-        if ((action >= BattleAction.lb && action <= BattleAction.li) || action == BattleAction.mw) return new cr(unit);
-        if (action == BattleAction.lj || action == BattleAction.lk) return new ct(unit);
-        if (action == BattleAction.ll) return new cy(unit);
+        if (action >= BattleAction.ji && action <= BattleAction.jy) return new CritStrikeBehavior(unit);
+        if (action == BattleAction.kg) return new BoardCardsBehavior(unit);
+        if (action >= BattleAction.kw && action <= BattleAction.la) return new ChainStrikeBehavior(unit);
+        if ((action >= BattleAction.lb && action <= BattleAction.li) || action == BattleAction.mw) return new AreaStrikeBehavior(unit);
+        if (action == BattleAction.lj || action == BattleAction.lk) return new BounceStrikeBehavior(unit);
+        if (action == BattleAction.ll) return new SpellBehavior(unit);
         if (action >= BattleAction.vampire_3_5 && action <= BattleAction.vampire_3_10) return new ActionBehavior(unit);
-        return new cs(unit);
+        return new StrikeBehavior(unit);
     }
 
     /// <summary>Runs the skill against the target to its end; returns the damage dealt.</summary>
@@ -63,7 +63,7 @@ public abstract class UnitBehavior
         {
             UpdateState();
         }
-        if (running) jc();
+        if (running) Stop();
         return dealt;
     }
 
@@ -81,35 +81,35 @@ public abstract class UnitBehavior
     protected virtual int ScoreTargets() => goalBattleUnit.DrainHp(triggerBattleUnit, 0, DamageKind.ff, ValueType.ex, false);
 
     /// <summary>The run is over: the effect in flight goes.</summary>
-    protected virtual void ja()
+    protected virtual void Finish()
     {
-        if (ic != null)
+        if (flyingEffect != null)
         {
-            Object.Destroy(ic.gameObject);
-            ic = null;
+            Object.Destroy(flyingEffect.gameObject);
+            flyingEffect = null;
         }
     }
 
     /// <summary>After a landing: by default the run ends.</summary>
-    protected virtual void jd()
+    protected virtual void AfterLanding()
     {
-        jc();
+        Stop();
     }
 
-    private void jc()
+    private void Stop()
     {
         running = false;
-        ja();
+        Finish();
     }
 
     /// <summary>Ends the run when the target is gone; true when it did.</summary>
-    protected bool iy()
+    protected bool EndIfTargetGone()
     {
         if (running && goalBattleUnit != null && !goalBattleUnit.pm() && !triggerBattleUnit.pm())
         {
             return false;
         }
-        if (running) jc();
+        if (running) Stop();
         return true;
     }
 
@@ -118,33 +118,33 @@ public abstract class UnitBehavior
     {
         dealt += ScoreTargets();
         skill.duration--;
-        if (skill.duration > 0 && !iy())
+        if (skill.duration > 0 && !EndIfTargetGone())
         {
             return;
         }
-        if (running) jc();
+        if (running) Stop();
     }
 
     /// <summary>The effect in flight lands.</summary>
-    protected void je()
+    protected void Land()
     {
         dealt += ScoreTargets();
-        jd();
+        AfterLanding();
     }
 
     /// <summary>Sends an effect named by the text at the target.</summary>
-    protected void jh(string text)
+    protected void SendEffect(string text)
     {
-        ic = new GameObject(text).transform;
-        ic.SetParent(triggerBattleUnit.transform);
-        ij = @if;
+        flyingEffect = new GameObject(text).transform;
+        flyingEffect.SetParent(triggerBattleUnit.transform);
+        currentFlightTime = flightTime;
     }
 
     /// <summary>Sends an effect with the text in its colour.</summary>
-    protected void jg(string text, Color color)
+    protected void SendColoredEffect(string text, Color color)
     {
-        jh(text);
-        ic.gameObject.AddComponent<Text>().color = color;
+        SendEffect(text);
+        flyingEffect.gameObject.AddComponent<Text>().color = color;
     }
 
     protected void GenerateFloatingText(BattleUnit target, string text, float time)

@@ -1,6 +1,6 @@
-public class ct : UnitBehavior
+public class BounceStrikeBehavior : UnitBehavior
 {
-    public ct(BattleUnit a) : base(a)
+    public BounceStrikeBehavior(BattleUnit a) : base(a)
     {
     }
 
@@ -11,7 +11,7 @@ public class ct : UnitBehavior
             this.skill.duration = this.skill.time;
             this.triggerBattleUnit.animator.Jump(AnimationClip.skill, 1f, this.skill.name);
         }
-        this.jh(Localizer.Translate("", true, 428));
+        this.SendEffect(Localizer.Translate("", true, 428));
     }
 
     private int StrikeTarget(BattleUnit target, float multiplier = 1f)
@@ -53,7 +53,7 @@ public class ct : UnitBehavior
             }
             else if (this.skill.duration > 0)
             {
-                this.ij = this.@if / 2;
+                this.currentFlightTime = this.flightTime / 2;
                 result = this.StrikeTarget(this.goalBattleUnit, 1f - this.skill.jx());
                 this.goalBattleUnit = this.goalBattleUnit.rr.PickRandomAllyExcept(this.goalBattleUnit);
                 this.skill.duration--;
@@ -63,9 +63,9 @@ public class ct : UnitBehavior
         return result;
     }
 
-    protected override void jd()
+    protected override void AfterLanding()
     {
-        if (this.iy())
+        if (this.EndIfTargetGone())
         {
             return;
         }
@@ -76,11 +76,11 @@ public class ct : UnitBehavior
             {
                 if (this.triggerBattleUnit.po().gu > 0)
                 {
-                    UnityEngine.Object.Destroy(this.ic.gameObject);
+                    UnityEngine.Object.Destroy(this.flyingEffect.gameObject);
                     this.triggerBattleUnit.po().gu--;
                     this.skill.ob += this.skill.gi;
                     this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
-                    this.jh(Localizer.Translate("", true, 349));
+                    this.SendEffect(Localizer.Translate("", true, 349));
                     return;
                 }
                 this.triggerBattleUnit.adk.zu(this.triggerBattleUnit.adj, this.triggerBattleUnit.po());
@@ -88,7 +88,7 @@ public class ct : UnitBehavior
                 {
                     this.triggerBattleUnit.GetTeam().ai.RemoveFromAllLists(this.triggerBattleUnit.po());
                 }
-                base.jd();
+                base.AfterLanding();
                 return;
             }
         }
@@ -96,15 +96,15 @@ public class ct : UnitBehavior
         {
             if (this.skill.duration == 0)
             {
-                base.jd();
+                base.AfterLanding();
             }
             return;
         }
-        base.jd();
+        base.AfterLanding();
     }
 
     protected override void UpdateState()
     {
-        this.je();
+        this.Land();
     }
 }

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
-public class cw : UnitBehavior
+public class BoardCardsBehavior : UnitBehavior
 {
-    public cw(BattleUnit a) : base(a)
+    public BoardCardsBehavior(BattleUnit a) : base(a)
     {
     }
 
@@ -73,7 +73,7 @@ public class cw : UnitBehavior
                         if (this.triggerBattleUnit.po().gh > UnityEngine.Random.Range(0, 100))
                         {
                             this.GenerateFloatingText(this.goalBattleUnit, Localizer.Translate("", true, 348), 2f);
-                            this.goalBattleUnit.rv.fw(StatusEffectType.a.fw).fn(1);
+                            this.goalBattleUnit.rv.Get(StatusEffectType.Kind.fw).AddTurns(1);
                         }
                         else
                         {

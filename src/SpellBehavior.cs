@@ -1,25 +1,25 @@
-public class cy : UnitBehavior
+public class SpellBehavior : UnitBehavior
 {
-    public cy(BattleUnit a) : base(a)
+    public SpellBehavior(BattleUnit a) : base(a)
     {
     }
 
     protected override void UpdateState()
     {
-        this.je();
+        this.Land();
     }
 
     protected override int ScoreTargets()
     {
         AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 221), null);
         int result = this.goalBattleUnit.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.po().gl + GameSession.Single().MarketMultiple() * 10, DamageKind.real, ValueType.ey, false);
-        this.goalBattleUnit.rv.fw(StatusEffectType.a.ga).fo(this.triggerBattleUnit.po().gk);
+        this.goalBattleUnit.rv.Get(StatusEffectType.Kind.ga).AddStacks(this.triggerBattleUnit.po().gk);
         return result;
     }
 
-    protected override void jd()
+    protected override void AfterLanding()
     {
-        if (this.iy())
+        if (this.EndIfTargetGone())
         {
             return;
         }
@@ -28,19 +28,19 @@ public class cy : UnitBehavior
         {
             if (this.skill.val > 0)
             {
-                UnityEngine.Object.Destroy(this.ic.gameObject);
+                UnityEngine.Object.Destroy(this.flyingEffect.gameObject);
                 this.skill.val--;
                 this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
-                this.jg(Localizer.Translate("", true, 438), UnityEngine.Color.clear);
+                this.SendColoredEffect(Localizer.Translate("", true, 438), UnityEngine.Color.clear);
                 return;
             }
         }
-        base.jd();
+        base.AfterLanding();
     }
 
     protected override void ExecuteAction()
     {
-        this.jg(Localizer.Translate("", true, 315), UnityEngine.Color.clear);
+        this.SendColoredEffect(Localizer.Translate("", true, 315), UnityEngine.Color.clear);
         if (this.skill.type == ItemTier.@is)
         {
             this.skill.val = this.skill.numberCount;

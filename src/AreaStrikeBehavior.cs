@@ -1,12 +1,12 @@
-public class cr : UnitBehavior
+public class AreaStrikeBehavior : UnitBehavior
 {
-    public cr(BattleUnit a) : base(a)
+    public AreaStrikeBehavior(BattleUnit a) : base(a)
     {
     }
 
-    protected override void ja()
+    protected override void Finish()
     {
-        base.ja();
+        base.Finish();
         if (this.skill.effect == BattleAction.lg)
         {
             this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
@@ -30,7 +30,7 @@ public class cr : UnitBehavior
         switch (action)
         {
         case BattleAction.lh:
-            this.skill.duration = this.goalBattleUnit.rv.fw(StatusEffectType.a.ga).fk() / this.skill.nv;
+            this.skill.duration = this.goalBattleUnit.rv.Get(StatusEffectType.Kind.ga).GetStacks() / this.skill.nv;
             this.skill.val = 1;
             break;
         case BattleAction.lg:
@@ -114,18 +114,18 @@ public class cr : UnitBehavior
                 {
                     AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 41), null);
                     this.GenerateFloatingText(target, Localizer.Translate("", true, 492), 1.5f);
-                    target.rv.fw(StatusEffectType.a.fx).fo(this.GetSkill(BattleAction.ld).numberCount);
+                    target.rv.Get(StatusEffectType.Kind.fx).AddStacks(this.GetSkill(BattleAction.ld).numberCount);
                     target.ProtectShieldByPoint(-this.GetSkill(BattleAction.le).numberCount, true);
                     action = this.skill.effect;
                     switch (action)
                     {
                     case BattleAction.lf:
-                        target.rv.fw(StatusEffectType.a.gc).fo(this.skill.numberCount);
+                        target.rv.Get(StatusEffectType.Kind.gc).AddStacks(this.skill.numberCount);
                         break;
                     case BattleAction.lh:
                         if (this.skill.val > 0)
                         {
-                            target.rv.fw(StatusEffectType.a.ga).fo(this.skill.numberCount);
+                            target.rv.Get(StatusEffectType.Kind.ga).AddStacks(this.skill.numberCount);
                         }
                         break;
                     case BattleAction.mw:

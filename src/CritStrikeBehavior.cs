@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 
-public class cv : UnitBehavior
+public class CritStrikeBehavior : UnitBehavior
 {
-    public cv(BattleUnit a) : base(a)
+    public CritStrikeBehavior(BattleUnit a) : base(a)
     {
     }
 
@@ -45,7 +45,7 @@ public class cv : UnitBehavior
             case BattleAction.jq:
                 if (this.skill.od)
                 {
-                    bonus = (int)(this.triggerBattleUnit.ExecuteHp() * target.rv.fw(StatusEffectType.a.fx).fk() * this.skill.GetValue());
+                    bonus = (int)(this.triggerBattleUnit.ExecuteHp() * target.rv.Get(StatusEffectType.Kind.fx).GetStacks() * this.skill.GetValue());
                 }
                 break;
             }
@@ -72,7 +72,7 @@ public class cv : UnitBehavior
                     case BattleAction.jn:
                         if (this.skill.nu > UnityEngine.Random.Range(0, 100))
                         {
-                            target.rv.fw(StatusEffectType.a.fy).fq(1);
+                            target.rv.Get(StatusEffectType.Kind.fy).HoldFor(1);
                         }
                         break;
                     case BattleAction.jj:
@@ -115,7 +115,7 @@ public class cv : UnitBehavior
                 case BattleAction.jq:
                     if (this.skill.nu > UnityEngine.Random.Range(0, 100))
                     {
-                        target.rv.fw(StatusEffectType.a.fx).fo(this.skill.numberCount);
+                        target.rv.Get(StatusEffectType.Kind.fx).AddStacks(this.skill.numberCount);
                     }
                     break;
                 case BattleAction.jk:
@@ -151,7 +151,7 @@ public class cv : UnitBehavior
         if (this.GetSkill(BattleAction.jx).value > UnityEngine.Random.Range(0, 100))
         {
             total = this.AttackTarget(this.goalBattleUnit);
-            this.goalBattleUnit.rv.fw(StatusEffectType.a.fz).fq(1);
+            this.goalBattleUnit.rv.Get(StatusEffectType.Kind.fz).HoldFor(1);
             return total;
         }
         switch (this.skill.effect)
@@ -328,9 +328,9 @@ public class cv : UnitBehavior
         }
     }
 
-    protected override void ja()
+    protected override void Finish()
     {
-        base.ja();
+        base.Finish();
         BattleAction action = this.skill.effect;
         if (action == BattleAction.jq && !this.skill.od)
         {

@@ -1,12 +1,12 @@
-public class cx : UnitBehavior
+public class ChainStrikeBehavior : UnitBehavior
 {
-    public cx(BattleUnit a) : base(a)
+    public ChainStrikeBehavior(BattleUnit a) : base(a)
     {
     }
 
     protected override void UpdateState()
     {
-        this.je();
+        this.Land();
     }
 
     private int StrikeTarget(BattleUnit target, float multiplier = 1f)
@@ -23,14 +23,14 @@ public class cx : UnitBehavior
                 switch (this.skill.effect)
                 {
                 case BattleAction.kw:
-                    target.rv.fw(StatusEffectType.a.fh).fo(this.skill.nv);
+                    target.rv.Get(StatusEffectType.Kind.fh).AddStacks(this.skill.nv);
                     break;
                 case BattleAction.kx:
-                    target.rv.fw(StatusEffectType.a.gc).fo(this.skill.numberCount);
+                    target.rv.Get(StatusEffectType.Kind.gc).AddStacks(this.skill.numberCount);
                     break;
                 case BattleAction.ky:
-                    target.rv.fw(StatusEffectType.a.fx).fo(this.skill.numberCount);
-                    target.rv.fw(StatusEffectType.a.ga).fo(this.skill.numberCount);
+                    target.rv.Get(StatusEffectType.Kind.fx).AddStacks(this.skill.numberCount);
+                    target.rv.Get(StatusEffectType.Kind.ga).AddStacks(this.skill.numberCount);
                     break;
                 case BattleAction.kz:
                     this.skill.duration = 0;
@@ -54,7 +54,7 @@ public class cx : UnitBehavior
             this.skill.val = this.skill.numberCount;
             this.skill.duration = this.skill.time;
         }
-        this.jh(Localizer.Translate("", true, 240));
+        this.SendEffect(Localizer.Translate("", true, 240));
         if (this.skill.effect == BattleAction.kz || this.skill.effect == BattleAction.kw)
         {
             this.triggerBattleUnit.GetUnit(false).mc(-this.skill.value);
@@ -62,9 +62,9 @@ public class cx : UnitBehavior
         this.triggerBattleUnit.GetUnit(false).mc(-this.triggerBattleUnit.po().gh);
     }
 
-    protected override void jd()
+    protected override void AfterLanding()
     {
-        if (this.iy())
+        if (this.EndIfTargetGone())
         {
             this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh + (this.skill.effect == BattleAction.kw || this.skill.effect == BattleAction.kz ? this.skill.value : 0));
             return;
@@ -74,11 +74,11 @@ public class cx : UnitBehavior
         case BattleAction.kw:
             if (this.skill.val > 0)
             {
-                UnityEngine.Object.Destroy(this.ic.gameObject);
+                UnityEngine.Object.Destroy(this.flyingEffect.gameObject);
                 this.skill.val--;
                 this.skill.ob += this.skill.gi;
                 this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
-                this.jh(Localizer.Translate("", true, 28));
+                this.SendEffect(Localizer.Translate("", true, 28));
                 return;
             }
             this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
@@ -87,10 +87,10 @@ public class cx : UnitBehavior
         case BattleAction.kz:
             if (this.skill.duration > 0)
             {
-                UnityEngine.Object.Destroy(this.ic.gameObject);
+                UnityEngine.Object.Destroy(this.flyingEffect.gameObject);
                 this.skill.duration--;
                 this.skill.ob += this.skill.gi;
-                this.jh(Localizer.Translate("", true, 328));
+                this.SendEffect(Localizer.Translate("", true, 328));
                 return;
             }
             this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
@@ -99,11 +99,11 @@ public class cx : UnitBehavior
         case BattleAction.la:
             if (this.skill.duration > 0)
             {
-                UnityEngine.Object.Destroy(this.ic.gameObject);
+                UnityEngine.Object.Destroy(this.flyingEffect.gameObject);
                 this.skill.duration--;
                 this.skill.ob += this.skill.gi;
                 this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
-                this.jh(Localizer.Translate("", true, 57));
+                this.SendEffect(Localizer.Translate("", true, 57));
                 return;
             }
             this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh);
@@ -112,6 +112,6 @@ public class cx : UnitBehavior
             this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh);
             break;
         }
-        base.jd();
+        base.AfterLanding();
     }
 }

@@ -1,6 +1,6 @@
-public class cu : UnitBehavior
+public class ConsumableBehavior : UnitBehavior
 {
-    public cu(BattleUnit a) : base(a)
+    public ConsumableBehavior(BattleUnit a) : base(a)
     {
     }
 
@@ -18,11 +18,11 @@ public class cu : UnitBehavior
 
     protected override void ExecuteAction()
     {
-        this.jg(Localizer.Translate("", true, 423), UnityEngine.Color.gray);
+        this.SendColoredEffect(Localizer.Translate("", true, 423), UnityEngine.Color.gray);
     }
 
     protected override void UpdateState()
     {
-        this.je();
+        this.Land();
     }
 }
