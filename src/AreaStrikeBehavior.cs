@@ -9,7 +9,7 @@ public class AreaStrikeBehavior : UnitBehavior
         base.Finish();
         if (this.skill.effect == BattleAction.lg)
         {
-            this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.skill.value);
         }
     }
 
@@ -30,14 +30,14 @@ public class AreaStrikeBehavior : UnitBehavior
         switch (action)
         {
         case BattleAction.lh:
-            this.skill.duration = this.goalBattleUnit.rv.Get(StatusEffectType.Kind.ga).GetStacks() / this.skill.nv;
+            this.skill.duration = this.goalBattleUnit.statuses.Get(StatusEffectType.Kind.ga).GetStacks() / this.skill.nv;
             this.skill.val = 1;
             break;
         case BattleAction.lg:
-            this.triggerBattleUnit.GetUnit(false).mc(-this.skill.value);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(-this.skill.value);
             break;
         case BattleAction.li:
-            float ratio = (float)this.triggerBattleUnit.po().gu / (float)(this.triggerBattleUnit.po().gu + 500) * this.skill.GetValue();
+            float ratio = (float)this.triggerBattleUnit.GetCard().gu / (float)(this.triggerBattleUnit.GetCard().gu + 500) * this.skill.GetValue();
             int hpCost = 0;
             if (this.triggerBattleUnit.GetUnit(false).hp > this.triggerBattleUnit.GetUnit(false).maxHp / 2)
             {
@@ -51,7 +51,7 @@ public class AreaStrikeBehavior : UnitBehavior
             }
             if (this.triggerBattleUnit.GetUnit(false).hp > 1)
             {
-                this.triggerBattleUnit.qc(-hpCost, false);
+                this.triggerBattleUnit.ChangeHp(-hpCost, false);
             }
             break;
         }
@@ -102,30 +102,30 @@ public class AreaStrikeBehavior : UnitBehavior
                 case BattleAction.li:
                 {
                     bonus = this.sacrificeDamage;
-                    target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.po().gi : this.triggerBattleUnit.po().gj) + (float)bonus), DamageKind.real, ValueType.ez, true);
+                    target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().gi : this.triggerBattleUnit.GetCard().gj) + (float)bonus), DamageKind.real, ValueType.ez, true);
                     AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 443), null);
                     this.GenerateFloatingText(target, Localizer.Translate("", true, 90), 1.5f);
                     continue;
                 }
                 }
-                int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.po().gi : this.triggerBattleUnit.po().gj) + (float)bonus), damageKind, ValueType.ex, false);
+                int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().gi : this.triggerBattleUnit.GetCard().gj) + (float)bonus), damageKind, ValueType.ex, false);
                 total += dealt;
                 if (dealt > 0)
                 {
                     AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 41), null);
                     this.GenerateFloatingText(target, Localizer.Translate("", true, 492), 1.5f);
-                    target.rv.Get(StatusEffectType.Kind.fx).AddStacks(this.GetSkill(BattleAction.ld).numberCount);
+                    target.statuses.Get(StatusEffectType.Kind.fx).AddStacks(this.GetSkill(BattleAction.ld).numberCount);
                     target.ProtectShieldByPoint(-this.GetSkill(BattleAction.le).numberCount, true);
                     action = this.skill.effect;
                     switch (action)
                     {
                     case BattleAction.lf:
-                        target.rv.Get(StatusEffectType.Kind.gc).AddStacks(this.skill.numberCount);
+                        target.statuses.Get(StatusEffectType.Kind.gc).AddStacks(this.skill.numberCount);
                         break;
                     case BattleAction.lh:
                         if (this.skill.val > 0)
                         {
-                            target.rv.Get(StatusEffectType.Kind.ga).AddStacks(this.skill.numberCount);
+                            target.statuses.Get(StatusEffectType.Kind.ga).AddStacks(this.skill.numberCount);
                         }
                         break;
                     case BattleAction.mw:
@@ -137,8 +137,8 @@ public class AreaStrikeBehavior : UnitBehavior
         }
         if (this.skill.effect == BattleAction.li)
         {
-            this.triggerBattleUnit.GetTeam().ReduceCardDurability(this.triggerBattleUnit.po(), 1f, 0);
-            this.triggerBattleUnit.pn(null);
+            this.triggerBattleUnit.GetTeam().ReduceCardDurability(this.triggerBattleUnit.GetCard(), 1f, 0);
+            this.triggerBattleUnit.SetCard(null);
         }
         this.GetSkill(BattleAction.lh).val = 0;
         return total;

@@ -73,9 +73,9 @@ public class BattelController : BaseLayout
         side.ProcessUnitTurnStart();
         side.ResolveAttack(next);
         side.ai.RebuildLists();
-        if (next.pm() || !next.rv.Get(StatusEffectType.Kind.fw).IsClear())
+        if (next.IsDead() || !next.statuses.Get(StatusEffectType.Kind.fw).IsClear())
         {
-            next.qj();
+            next.EndTurn();
             return;
         }
         side.ai.TakeTurn();
@@ -87,7 +87,7 @@ public class BattelController : BaseLayout
         for (int i = 1; i <= side.units.Count; i++)
         {
             BattleUnit unit = side.units[(at + i) % side.units.Count];
-            if (!unit.pm()) return unit;
+            if (!unit.IsDead()) return unit;
         }
         return side.GetCurrentUnit();
     }
@@ -131,9 +131,9 @@ public class BattelController : BaseLayout
         {
             BattleUnit seat = side.units[i];
             seat.unit = i < units.Count ? units[i] : null;
-            seat.rr = side;
-            seat.adk = this;
-            seat.adj = player;
+            seat.team = side;
+            seat.controller = this;
+            seat.isPlayer = player;
             seat.gameObject.SetActive(seat.unit != null);
             markers.GetChild(i).gameObject.SetActive(seat.unit != null);
         }

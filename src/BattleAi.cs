@@ -84,44 +84,44 @@ public partial class BattleAi
 	public void TakeTurn()
 	{
 		this.group.ResetTurnFlags();
-		if (!this.group.GetCurrentUnit().rv.Get(StatusEffectType.Kind.fz).IsClear())
+		if (!this.group.GetCurrentUnit().statuses.Get(StatusEffectType.Kind.fz).IsClear())
 		{
-			this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
+			this.group.GetCurrentUnit().Attack(this.group.PickRandomOpponent(), this.group.basicCard);
 		}
 		else
 		{
-			if (!this.group.GetCurrentUnit().rv.Get(StatusEffectType.Kind.fy).IsClear())
+			if (!this.group.GetCurrentUnit().statuses.Get(StatusEffectType.Kind.fy).IsClear())
 			{
-				this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
+				this.group.GetCurrentUnit().Attack(this.group.PickRandomOpponent(), this.group.basicCard);
 			}
 			else
 			{
-				if (this.group.GetCurrentUnit().GetUnit(false).lj() == ItemData.fj)
+				if (this.group.GetCurrentUnit().GetUnit(false).GetWeapon() == ItemData.fj)
 				{
-					this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
+					this.group.GetCurrentUnit().Attack(this.group.PickRandomOpponent(), this.group.basicCard);
 				}
 				else
 				{
-					if (this.group.GetCurrentUnit().GetUnit(false).lp().effect == BattleAction.kg)
+					if (this.group.GetCurrentUnit().GetUnit(false).GetMainSkill().effect == BattleAction.kg)
 					{
-						this.group.GetCurrentUnit().qh(this.group.PickRandomOpponent(), this.group.basicCard);
+						this.group.GetCurrentUnit().Attack(this.group.PickRandomOpponent(), this.group.basicCard);
 					}
 					else
 					{
 						bool flag = false;
-						int aliveCount = this.group.GetCurrentUnit().rr.aliveCount;
+						int aliveCount = this.group.GetCurrentUnit().team.aliveCount;
 						if (aliveCount != 1)
 						{
 							if (aliveCount != 2)
 							{
 								if (aliveCount == 3)
 								{
-									flag = (this.group.GetCurrentUnit() == this.group.GetCurrentUnit().rr.units[2]);
+									flag = (this.group.GetCurrentUnit() == this.group.GetCurrentUnit().team.units[2]);
 								}
 							}
 							else
 							{
-								flag = (this.group.GetCurrentUnit() == this.group.GetCurrentUnit().rr.units[1]);
+								flag = (this.group.GetCurrentUnit() == this.group.GetCurrentUnit().team.units[1]);
 							}
 						}
 						else
@@ -134,11 +134,11 @@ public partial class BattleAi
 						}
 						else
 						{
-							if (this.group.GetCurrentUnit() != this.group.GetCurrentUnit().rr.units[0])
+							if (this.group.GetCurrentUnit() != this.group.GetCurrentUnit().team.units[0])
 							{
-								foreach (BattleUnit current in this.group.GetCurrentUnit().rr.units)
+								foreach (BattleUnit current in this.group.GetCurrentUnit().team.units)
 								{
-									if (current.GetUnit(false) != null && (float)current.GetUnit(false).lz() < UnityEngine.Random.Range(0f, 0.6f))
+									if (current.GetUnit(false) != null && (float)current.GetUnit(false).GetHpRatio() < UnityEngine.Random.Range(0f, 0.6f))
 									{
 										foreach (Card current2 in this.skillCards)
 										{
@@ -146,7 +146,7 @@ public partial class BattleAi
 											{
 												current2.gc(current);
 												this.ConsumeFrom(this.skillCards, current2);
-												this.group.GetCurrentUnit().qj();
+												this.group.GetCurrentUnit().EndTurn();
 												return;
 											}
 										}
@@ -155,7 +155,7 @@ public partial class BattleAi
 									{
 										if (current.GetUnit(false) != null)
 										{
-											string text = current.rv.GetHelpfulCardHint();
+											string text = current.statuses.GetHelpfulCardHint();
 											if (text != null && UnityEngine.Random.Range(0, 10) > 2)
 											{
 												if (text == "运用击杀卡")
@@ -166,7 +166,7 @@ public partial class BattleAi
 														{
 															current3.gc(current);
 															this.ConsumeFrom(this.skillCards, current3);
-															this.group.GetCurrentUnit().qj();
+															this.group.GetCurrentUnit().EndTurn();
 															return;
 														}
 													}
@@ -179,7 +179,7 @@ public partial class BattleAi
 														{
 															current4.gc(current);
 															this.ConsumeFrom(this.skillCards, current4);
-															this.group.GetCurrentUnit().qj();
+															this.group.GetCurrentUnit().EndTurn();
 															return;
 														}
 													}
@@ -192,7 +192,7 @@ public partial class BattleAi
 														{
 															current5.gc(current);
 															this.ConsumeFrom(this.skillCards, current5);
-															this.group.GetCurrentUnit().qj();
+															this.group.GetCurrentUnit().EndTurn();
 															return;
 														}
 													}
@@ -204,7 +204,7 @@ public partial class BattleAi
 							}
 							if (flag)
 							{
-								bool flag2 = (float)this.group.GetCurrentUnit().GetUnit(false).lz() < UnityEngine.Random.Range(0f, 0.15f);
+								bool flag2 = (float)this.group.GetCurrentUnit().GetUnit(false).GetHpRatio() < UnityEngine.Random.Range(0f, 0.15f);
 								if (flag2)
 								{
 									foreach (Card current6 in this.skillCards)
@@ -213,14 +213,14 @@ public partial class BattleAi
 										{
 											current6.gc(this.group.GetCurrentUnit());
 											this.ConsumeFrom(this.skillCards, current6);
-											this.group.GetCurrentUnit().qj();
+											this.group.GetCurrentUnit().EndTurn();
 											return;
 										}
 									}
 								}
 							}
 							BattleUnit battleUnit = this.group.PickRandomOpponent();
-							ItemInfo lp = this.group.GetCurrentUnit().GetUnit(false).lp();
+							ItemInfo lp = this.group.GetCurrentUnit().GetUnit(false).GetMainSkill();
 							if (lp != null)
 							{
 								foreach (Card current7 in this.basicCards)
@@ -228,7 +228,7 @@ public partial class BattleAi
 									if (current7.gv == lp.type)
 									{
 										this.ConsumeFrom(this.basicCards, current7);
-										this.group.GetCurrentUnit().qh(battleUnit, current7);
+										this.group.GetCurrentUnit().Attack(battleUnit, current7);
 										return;
 									}
 								}
@@ -237,26 +237,26 @@ public partial class BattleAi
 									if (current8.gv == lp.type)
 									{
 										this.ConsumeFrom(this.consumables, current8);
-										this.group.GetCurrentUnit().qh(battleUnit, current8);
+										this.group.GetCurrentUnit().Attack(battleUnit, current8);
 										return;
 									}
 								}
 							}
 							if (flag)
 							{
-								if (this.group.opponentGroup.currentCard != null && this.specialConsumables.Count > 0 && this.group.GetCurrentUnit().rr.aliveCount > UnityEngine.Random.Range(0, 5))
+								if (this.group.opponentGroup.currentCard != null && this.specialConsumables.Count > 0 && this.group.GetCurrentUnit().team.aliveCount > UnityEngine.Random.Range(0, 5))
 								{
 									Card battleCard = this.specialConsumables[0];
 									this.ConsumeFrom(this.specialConsumables, battleCard);
-									this.group.GetCurrentUnit().qh(battleUnit, battleCard);
+									this.group.GetCurrentUnit().Attack(battleUnit, battleCard);
 								}
 								else
 								{
-									if (this.consumables.Count > 0 && this.group.GetCurrentUnit().rr.aliveCount > 1 && (float)battleUnit.GetUnit(false).lg() > (float)this.group.GetCurrentUnit().GetUnit(false).lg() && UnityEngine.Random.Range(0f, 1f) > 0.5f)
+									if (this.consumables.Count > 0 && this.group.GetCurrentUnit().team.aliveCount > 1 && (float)battleUnit.GetUnit(false).GetStatTotal() > (float)this.group.GetCurrentUnit().GetUnit(false).GetStatTotal() && UnityEngine.Random.Range(0f, 1f) > 0.5f)
 									{
 										Card battleCard2 = this.consumables[UnityEngine.Random.Range(0, this.consumables.Count)];
 										this.ConsumeFrom(this.consumables, battleCard2);
-										this.group.GetCurrentUnit().qh(battleUnit, battleCard2);
+										this.group.GetCurrentUnit().Attack(battleUnit, battleCard2);
 									}
 									else
 									{
@@ -264,11 +264,11 @@ public partial class BattleAi
 										{
 											Card battleCard3 = this.basicCards[UnityEngine.Random.Range(0, this.basicCards.Count)];
 											this.ConsumeFrom(this.basicCards, battleCard3);
-											this.group.GetCurrentUnit().qh(battleUnit, battleCard3);
+											this.group.GetCurrentUnit().Attack(battleUnit, battleCard3);
 										}
 										else
 										{
-											this.group.GetCurrentUnit().qh(battleUnit, this.group.basicCard);
+											this.group.GetCurrentUnit().Attack(battleUnit, this.group.basicCard);
 										}
 									}
 								}
@@ -279,11 +279,11 @@ public partial class BattleAi
 								{
 									Card battleCard4 = this.basicCards[UnityEngine.Random.Range(0, this.basicCards.Count)];
 									this.ConsumeFrom(this.basicCards, battleCard4);
-									this.group.GetCurrentUnit().qh(battleUnit, battleCard4);
+									this.group.GetCurrentUnit().Attack(battleUnit, battleCard4);
 								}
 								else
 								{
-									this.group.GetCurrentUnit().qh(battleUnit, this.group.basicCard);
+									this.group.GetCurrentUnit().Attack(battleUnit, this.group.basicCard);
 								}
 							}
 						}

@@ -222,7 +222,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		List<string> list = new List<string>();
 		for (int i = 0; i < this.units.Count; i++)
 		{
-			this.MergeEntries(this.units[i].qw(a), list);
+			this.MergeEntries(this.units[i].GetDrop(a), list);
 		}
 		string[] array = new string[list.Count];
 		for (int j = 0; j < list.Count; j++)
@@ -244,7 +244,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		}
 		for (int i = 0; i < this.units.Count; i++)
 		{
-			this.MergeEntries(this.units[i].qx(a), list);
+			this.MergeEntries(this.units[i].GetExpText(a), list);
 		}
 		string[] array = new string[list.Count];
 		for (int j = 0; j < list.Count; j++)
@@ -317,68 +317,68 @@ public partial class BattleGroupEntity : MonoBehaviour
 	{
 		this.isAttacking = true;
 		this.activeUnit = a;
-		this.activeUnit.pk();
+		this.activeUnit.BeginAct();
 		this.RefreshUnits();
 		this.opponentGroup.RefreshUnits();
-		a.GetUnit(false).lq().duration = 0;
-		a.GetUnit(false).lq().ob = 0;
-		a.GetUnit(false).lq().val = 0;
-		BattleAction gs = a.GetUnit(false).lq().effect;
+		a.GetUnit(false).GetSideSkill().duration = 0;
+		a.GetUnit(false).GetSideSkill().ob = 0;
+		a.GetUnit(false).GetSideSkill().val = 0;
+		BattleAction gs = a.GetUnit(false).GetSideSkill().effect;
 		if (gs == BattleAction.lt)
 		{
-			a.GetUnit(false).lq().val = (int)(UnityEngine.Random.Range(a.GetUnit(false).lq().GetValue(), a.GetUnit(false).lq().GetValue2()) * (float)a.GetUnit(false).atk);
-			a.pv(a.GetUnit(false).lq().val);
+			a.GetUnit(false).GetSideSkill().val = (int)(UnityEngine.Random.Range(a.GetUnit(false).GetSideSkill().GetValue(), a.GetUnit(false).GetSideSkill().GetValue2()) * (float)a.GetUnit(false).atk);
+			a.AddAtk(a.GetUnit(false).GetSideSkill().val);
 		}
 		foreach (BattleUnit current in this.units)
 		{
 			if (current.GetUnit(false) != null)
 			{
-				gs = current.GetUnit(false).lq().effect;
+				gs = current.GetUnit(false).GetSideSkill().effect;
 				if (gs == BattleAction.lv && this.controller.gm % 2 != 0)
 				{
-					a.GainHpByPoint(current.GetUnit(false).lq().numberCount, true, DamageKind.inner, false);
+					a.GainHpByPoint(current.GetUnit(false).GetSideSkill().numberCount, true, DamageKind.inner, false);
 				}
 			}
 		}
-		gs = a.GetUnit(false).lq().effect;
+		gs = a.GetUnit(false).GetSideSkill().effect;
 		if (gs == BattleAction.lv && this.controller.gm % 2 == 0)
 		{
-			a.GetUnit(false).mb(a.GetUnit(false).lq().value);
+			a.GetUnit(false).AddCrit(a.GetUnit(false).GetSideSkill().value);
 		}
 		foreach (BattleUnit current2 in this.opponentGroup.units)
 		{
 			if (current2.GetUnit(false) != null)
 			{
-				gs = current2.GetUnit(false).lq().effect;
+				gs = current2.GetUnit(false).GetSideSkill().effect;
 				switch (gs)
 				{
 				case BattleAction.mg:
-					current2.GainHpByPoint((int)(Mathf.Abs((float)(current2.GetUnit(false).lt() - this.activeUnit.GetUnit(false).lt())) * current2.GetUnit(false).lq().GetValue2()), true, DamageKind.inner, false);
+					current2.GainHpByPoint((int)(Mathf.Abs((float)(current2.GetUnit(false).GetSpd() - this.activeUnit.GetUnit(false).GetSpd())) * current2.GetUnit(false).GetSideSkill().GetValue2()), true, DamageKind.inner, false);
 					break;
 				case BattleAction.mh:
-					if (current2.GetUnit(false).lq().value > UnityEngine.Random.Range(0, 100))
+					if (current2.GetUnit(false).GetSideSkill().value > UnityEngine.Random.Range(0, 100))
 					{
-						a.rv.Get(StatusEffectType.Kind.fz).HoldFor(1);
+						a.statuses.Get(StatusEffectType.Kind.fz).HoldFor(1);
 					}
 					break;
 				case BattleAction.mo:
 				{
-					if (current2.GetUnit(false).lq().value > UnityEngine.Random.Range(0, 100))
+					if (current2.GetUnit(false).GetSideSkill().value > UnityEngine.Random.Range(0, 100))
 					{
-						a.rv.Get(StatusEffectType.Kind.fz).HoldFor(1);
+						a.statuses.Get(StatusEffectType.Kind.fz).HoldFor(1);
 					}
-					int num = (int)((float)a.GetUnit(false).ls() * current2.GetUnit(false).lq().GetValue());
-					num = ((num < current2.GetUnit(false).lq().numberCount) ? current2.GetUnit(false).lq().numberCount : num);
-					a.pv(-num);
-					current2.pv(num);
-					num = (int)((float)a.GetUnit(false).lr() * current2.GetUnit(false).lq().GetValue());
-					num = ((num < current2.GetUnit(false).lq().numberCount) ? current2.GetUnit(false).lq().numberCount : num);
-					a.qa(-num);
-					current2.qa(num);
-					num = (int)((float)a.GetUnit(false).lt() * current2.GetUnit(false).lq().GetValue());
-					num = ((num < current2.GetUnit(false).lq().numberCount) ? current2.GetUnit(false).lq().numberCount : num);
-					a.qe(-num);
-					current2.qe(num);
+					int num = (int)((float)a.GetUnit(false).GetAtk() * current2.GetUnit(false).GetSideSkill().GetValue());
+					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
+					a.AddAtk(-num);
+					current2.AddAtk(num);
+					num = (int)((float)a.GetUnit(false).GetDef() * current2.GetUnit(false).GetSideSkill().GetValue());
+					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
+					a.AddDef(-num);
+					current2.AddDef(num);
+					num = (int)((float)a.GetUnit(false).GetSpd() * current2.GetUnit(false).GetSideSkill().GetValue());
+					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
+					a.AddSpd(-num);
+					current2.AddSpd(num);
 					break;
 				}
 				}
@@ -388,15 +388,15 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public void EndTurn()
 	{
-		BattleAction gs = this.activeUnit.GetUnit(false).lq().effect;
+		BattleAction gs = this.activeUnit.GetUnit(false).GetSideSkill().effect;
 		if (gs == BattleAction.lv && this.controller.gm % 2 == 0)
 		{
-			this.activeUnit.GetUnit(false).mb(-this.activeUnit.GetUnit(false).lq().value);
+			this.activeUnit.GetUnit(false).AddCrit(-this.activeUnit.GetUnit(false).GetSideSkill().value);
 		}
-		gs = this.activeUnit.GetUnit(false).lq().effect;
+		gs = this.activeUnit.GetUnit(false).GetSideSkill().effect;
 		if (gs == BattleAction.lt)
 		{
-			this.activeUnit.pv(-this.activeUnit.GetUnit(false).lq().val);
+			this.activeUnit.AddAtk(-this.activeUnit.GetUnit(false).GetSideSkill().val);
 		}
 		this.qb = BattleState.ek;
 		this.isReady = true;
@@ -426,7 +426,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		{
 			if (this.isPlayerSide || this.ai.autoEndTurn)
 			{
-				this.GetCurrentUnit().qj();
+				this.GetCurrentUnit().EndTurn();
 			}
 		}
 	}
@@ -531,7 +531,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 	{
 		foreach (BattleUnit current in this.units)
 		{
-			current.pd();
+			current.RefreshView();
 		}
 	}
 
@@ -539,9 +539,9 @@ public partial class BattleGroupEntity : MonoBehaviour
 	{
 		foreach (BattleUnit current in this.units)
 		{
-			if (current.GetUnit(false) != null && current.GetUnit(false).lq() != null)
+			if (current.GetUnit(false) != null && current.GetUnit(false).GetSideSkill() != null)
 			{
-				current.GetUnit(false).lq().jr();
+				current.GetUnit(false).GetSideSkill().jr();
 			}
 		}
 	}
@@ -550,7 +550,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 	{
 		foreach (BattleUnit current in this.units)
 		{
-			current.pe();
+			current.BeginTurn();
 		}
 	}
 
@@ -559,8 +559,8 @@ public partial class BattleGroupEntity : MonoBehaviour
 		int num = 0;
 		foreach (BattleUnit current in this.units)
 		{
-			current.sk = false;
-			if (current.pm() && current.gameObject.activeSelf)
+			current.isActing = false;
+			if (current.IsDead() && current.gameObject.activeSelf)
 			{
 				this.aliveCount--;
 				current.gameObject.SetActive(false);
@@ -624,9 +624,9 @@ public partial class BattleGroupEntity : MonoBehaviour
 	{
 		foreach (BattleUnit current in this.units)
 		{
-			if (!current.pm())
+			if (!current.IsDead())
 			{
-				current.py(0.1f);
+				current.LoseHpShare(0.1f);
 			}
 		}
 	}
@@ -653,7 +653,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 	{
 		foreach (BattleUnit current in this.units)
 		{
-			if (!current.pm())
+			if (!current.IsDead())
 			{
 				return false;
 			}

@@ -135,7 +135,7 @@ public partial class BattleSelectLayout :BaseLayout
 		// The confirm label doubles as the mode switch. A label that matches this localized string
 		// closes the session, and any other label runs the battle checks below.
 		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == ((string)Localizer.Translate("oYWz6Zet", true, 476))) {
-			GameSession.Single ().ej ();
+			GameSession.Single ().Save ();
 			gameObject.SetActive (false);
 		}else {
 			// When GameConfig.pw is set, a single chosen unit with hp at or below zero stops the

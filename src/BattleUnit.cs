@@ -8,19 +8,19 @@ public class BattleUnit : MonoBehaviour
     public BattleUnit2 unit;
 
     /// <summary>The group the unit fights in.</summary>
-    public BattleGroupEntity rr;
+    public BattleGroupEntity team;
 
-    public BattelController adk;
+    public BattelController controller;
 
     /// <summary>True on the player's side.</summary>
-    public bool adj;
+    public bool isPlayer;
 
     public UnitAnimator animator;
 
-    public StatusEffects rv = new StatusEffects();
+    public StatusEffects statuses = new StatusEffects();
 
     /// <summary>Marked as the one acting.</summary>
-    public bool sk;
+    public bool isActing;
 
     public Text hpText;
 
@@ -45,37 +45,37 @@ public class BattleUnit : MonoBehaviour
     public BattleUnit2 GetUnit(bool includeDead) => unit != null && (includeDead || gameObject.activeSelf) ? unit : null;
 
     /// <summary>True when no unit sits here or it has fallen.</summary>
-    public bool pm() => unit == null || unit.hp <= 0;
+    public bool IsDead() => unit == null || unit.hp <= 0;
 
-    public BattleGroupEntity GetTeam() => rr;
+    public BattleGroupEntity GetTeam() => team;
 
-    public Card po() => card;
+    public Card GetCard() => card;
 
-    public void pn(Card a) => card = a;
+    public void SetCard(Card a) => card = a;
 
     /// <summary>Attack power: the unit's own, its buffs, its weapon and its side's magic card.</summary>
     public int ExecuteHp()
     {
-        int power = unit.ls() + atkBonus;
+        int power = unit.GetAtk() + atkBonus;
         if (card is BasicCard weapon) power += weapon.atk;
-        if (rr != null && rr.currentCard != null) power += rr.currentCard.gu;
+        if (team != null && team.currentCard != null) power += team.currentCard.gu;
         return power;
     }
 
     /// <summary>Critical chance in percent.</summary>
-    public int pq() => unit.po + (card is BasicCard weapon ? weapon.crt : 0);
+    public int GetCrit() => unit.po + (card is BasicCard weapon ? weapon.crt : 0);
 
-    public int pf() => unit.lt() + spdBonus;
+    public int GetSpd() => unit.GetSpd() + spdBonus;
 
-    public int pr() => unit.lr() + defBonus;
+    public int GetDef() => unit.GetDef() + defBonus;
 
-    public void pv(int amount) => atkBonus += amount;
+    public void AddAtk(int amount) => atkBonus += amount;
 
-    public void qa(int amount) => defBonus += amount;
+    public void AddDef(int amount) => defBonus += amount;
 
-    public void qe(int amount) => spdBonus += amount;
+    public void AddSpd(int amount) => spdBonus += amount;
 
-    public void pz(int amount) => ProtectShieldByPoint(amount, true);
+    public void AddShield(int amount) => ProtectShieldByPoint(amount, true);
 
     public void ProtectShieldByPoint(int amount, bool show)
     {
@@ -86,17 +86,17 @@ public class BattleUnit : MonoBehaviour
     public void ProtectShieldByPercent(float share) => ProtectShieldByPoint((int)(unit.maxHp * share), true);
 
     /// <summary>Changes hp by the amount, within 0 and maxHp.</summary>
-    public void qc(int amount, bool show)
+    public void ChangeHp(int amount, bool show)
     {
-        if (pm()) return;
+        if (IsDead()) return;
         unit.hp = System.Math.Clamp(unit.hp + amount, 0, unit.maxHp);
         if (show) ShowFloatingText((amount >= 0 ? "+" : "") + amount);
     }
 
-    public void GainHpByPoint(int amount, bool show, DamageKind kind, bool unused) => qc(amount, show);
+    public void GainHpByPoint(int amount, bool show, DamageKind kind, bool unused) => ChangeHp(amount, show);
 
     /// <summary>Loses the share of its hp.</summary>
-    public void py(float share) => qc(-(int)(unit.hp * share), true);
+    public void LoseHpShare(float share) => ChangeHp(-(int)(unit.hp * share), true);
 
     /// <summary>
     /// Takes a hit from the attacker and returns the hp it lost. A dodge (unless sure) takes
@@ -105,15 +105,15 @@ public class BattleUnit : MonoBehaviour
     /// </summary>
     public int DrainHp(BattleUnit attacker, int amount, DamageKind kind, ValueType shown, bool sure)
     {
-        if (pm()) return 0;
+        if (IsDead()) return 0;
         if (!sure && unit.pa > Random.Range(0, 100))
         {
             ShowFloatingText("miss");
             return 0;
         }
         int damage = kind == DamageKind.ff ? attacker.ExecuteHp() + amount : amount;
-        if (kind == DamageKind.fg) damage -= pr() / 2;
-        else if (kind != DamageKind.real) damage -= pr();
+        if (kind == DamageKind.fg) damage -= GetDef() / 2;
+        else if (kind != DamageKind.real) damage -= GetDef();
         damage = System.Math.Max(1, damage);
         int absorbed = System.Math.Min(shield, damage);
         shield -= absorbed;
@@ -121,54 +121,54 @@ public class BattleUnit : MonoBehaviour
         damage = System.Math.Min(damage, unit.hp);
         unit.hp -= damage;
         ShowFloatingText((shown == ValueType.ez ? "!" : "") + "-" + damage);
-        Card weapon = attacker.po();
+        Card weapon = attacker.GetCard();
         if (weapon != null && damage > 0 && weapon.bbv() > 0f)
         {
-            attacker.qc((int)(damage * weapon.bbv()), true);
+            attacker.ChangeHp((int)(damage * weapon.bbv()), true);
         }
         return damage;
     }
 
     /// <summary>A unit's mana is the power of its side's magic card.</summary>
-    public void GainManaByPoint(int amount) => rr.AdjustCurrentCard(amount);
+    public void GainManaByPoint(int amount) => team.AdjustCurrentCard(amount);
 
     /// <summary>Attacks the target with the card: the behaviour of the skill the unit fights with
     /// runs, then the unit's turn ends.</summary>
-    public int qh(BattleUnit target, Card a)
+    public int Attack(BattleUnit target, Card a)
     {
-        pn(a);
-        ItemInfo skill = unit.lp();
+        SetCard(a);
+        ItemInfo skill = unit.GetMainSkill();
         UnitBehavior behavior = a is ConsumableCard ? new ConsumableBehavior(this) : UnitBehavior.Create(this, skill.effect);
         int dealt = behavior.Run(target, skill);
-        qj();
+        EndTurn();
         return dealt;
     }
 
     /// <summary>The unit is done for this turn.</summary>
-    public void qj()
+    public void EndTurn()
     {
-        rr.EndTurn();
+        team.EndTurn();
     }
 
     /// <summary>The unit starts to act.</summary>
-    public void pk()
+    public void BeginAct()
     {
-        sk = true;
+        isActing = true;
     }
 
     /// <summary>Shows name and hp on the unit's view.</summary>
-    public void pd()
+    public void RefreshView()
     {
         if (unit == null) return;
         hpText.text = unit.name + " " + unit.hp + "/" + unit.maxHp;
     }
 
     /// <summary>The unit's turn begins: its statuses take their toll.</summary>
-    public void pe()
+    public void BeginTurn()
     {
-        if (pm()) return;
-        int damage = rv.Tick();
-        if (damage > 0) qc(-damage, true);
+        if (IsDead()) return;
+        int damage = statuses.Tick();
+        if (damage > 0) ChangeHp(-damage, true);
     }
 
     /// <summary>End of a round: the buffs fall away; with a, the shield too.</summary>
@@ -181,10 +181,10 @@ public class BattleUnit : MonoBehaviour
     }
 
     /// <summary>What a fallen unit leaves: its item, n times.</summary>
-    public string qw(int n) => pm() && unit?.oz != null ? unit.oz + "×" + n : null;
+    public string GetDrop(int n) => IsDead() && unit?.oz != null ? unit.oz + "×" + n : null;
 
     /// <summary>What a fallen unit is worth: its share of experience.</summary>
-    public string qx(float share) => pm() && unit != null ? Localizer.po("exp") + "+" + (int)(unit.maxHp * share) : null;
+    public string GetExpText(float share) => IsDead() && unit != null ? Localizer.po("exp") + "+" + (int)(unit.maxHp * share) : null;
 
     public void ShowFloatingText(string text)
     {

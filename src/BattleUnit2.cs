@@ -31,46 +31,46 @@ public class BattleUnit2
 
     public List<ItemInfo> skills = new List<ItemInfo>();
 
-    public void le(ItemData item)
+    public void SetWeapon(ItemData item)
     {
         weapon = item;
     }
 
-    public ItemData lj() => weapon;
+    public ItemData GetWeapon() => weapon;
 
-    public void lm(BattleAction action, int level)
+    public void LearnSkill(BattleAction action, int level)
     {
         skills.Add(new ItemInfo(action, level));
     }
 
     /// <summary>Finishes a new unit: one that learned no skill strikes plainly.</summary>
-    public void lh()
+    public void EnsureSkill()
     {
         if (skills.Count == 0)
         {
-            lm(BattleAction.none, 1);
+            LearnSkill(BattleAction.none, 1);
         }
     }
 
     /// <summary>The skill the unit fights with: the first it learned.</summary>
-    public ItemInfo lp() => skills.Count > 0 ? skills[0] : null;
+    public ItemInfo GetMainSkill() => skills.Count > 0 ? skills[0] : null;
 
     /// <summary>The skill that works beside it: the last it learned.</summary>
-    public ItemInfo lq() => skills.Count > 0 ? skills[skills.Count - 1] : null;
+    public ItemInfo GetSideSkill() => skills.Count > 0 ? skills[skills.Count - 1] : null;
 
-    public int ls() => atk;
+    public int GetAtk() => atk;
 
-    public int lr() => def;
+    public int GetDef() => def;
 
-    public int lt() => spd;
+    public int GetSpd() => spd;
 
-    public int lg() => ls() + lr() + lt();
+    public int GetStatTotal() => GetAtk() + GetDef() + GetSpd();
 
-    public float lz() => maxHp > 0 ? (float)hp / maxHp : 0f;
+    public float GetHpRatio() => maxHp > 0 ? (float)hp / maxHp : 0f;
 
-    public void mb(int amount) => po += amount;
+    public void AddCrit(int amount) => po += amount;
 
-    public void mc(int amount) => pa += amount;
+    public void AddDodge(int amount) => pa += amount;
 
     public int GetHp() => hp;
 }

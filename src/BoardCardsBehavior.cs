@@ -36,11 +36,11 @@ public class BoardCardsBehavior : UnitBehavior
             int total = 0;
             if (this.queuedCards[0] != null)
             {
-                this.triggerBattleUnit.pn(this.queuedCards[0]);
+                this.triggerBattleUnit.SetCard(this.queuedCards[0]);
                 int cost = (int)(this.queuedCards[0].gu * (GameSession.Single().MarketMultiple() + 1) * (1f + this.skill.GetValue()));
-                if (cost <= int.Parse(this.triggerBattleUnit.adk.ss.baz().aci))
+                if (cost <= int.Parse(this.triggerBattleUnit.controller.ss.baz().aci))
                 {
-                    this.triggerBattleUnit.adk.ss.baz().hv(-cost);
+                    this.triggerBattleUnit.controller.ss.baz().hv(-cost);
                 }
                 else
                 {
@@ -49,14 +49,14 @@ public class BoardCardsBehavior : UnitBehavior
                 switch (this.queuedCards[0].gv)
                 {
                 case ItemTier.im:
-                    if (this.triggerBattleUnit.pq() > UnityEngine.Random.Range(0, 100))
+                    if (this.triggerBattleUnit.GetCrit() > UnityEngine.Random.Range(0, 100))
                     {
                         total = this.goalBattleUnit.DrainHp(this.triggerBattleUnit, (this.triggerBattleUnit.ExecuteHp() + cost) * 2, DamageKind.fd, ValueType.ex, false);
                     }
                     else
                     {
                         total = this.goalBattleUnit.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.ExecuteHp() + cost, DamageKind.inner, ValueType.ex, false);
-                        this.triggerBattleUnit.pv(this.triggerBattleUnit.po().gk);
+                        this.triggerBattleUnit.AddAtk(this.triggerBattleUnit.GetCard().gk);
                     }
                     if (total > 0)
                     {
@@ -70,14 +70,14 @@ public class BoardCardsBehavior : UnitBehavior
                     {
                         this.GenerateFloatingText(this.goalBattleUnit, Localizer.Translate("", true, 173), 1.5f);
                         AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 127), null);
-                        if (this.triggerBattleUnit.po().gh > UnityEngine.Random.Range(0, 100))
+                        if (this.triggerBattleUnit.GetCard().gh > UnityEngine.Random.Range(0, 100))
                         {
                             this.GenerateFloatingText(this.goalBattleUnit, Localizer.Translate("", true, 348), 2f);
-                            this.goalBattleUnit.rv.Get(StatusEffectType.Kind.fw).AddTurns(1);
+                            this.goalBattleUnit.statuses.Get(StatusEffectType.Kind.fw).AddTurns(1);
                         }
                         else
                         {
-                            this.triggerBattleUnit.qa(this.triggerBattleUnit.po().gk);
+                            this.triggerBattleUnit.AddDef(this.triggerBattleUnit.GetCard().gk);
                         }
                     }
                     break;
@@ -87,7 +87,7 @@ public class BoardCardsBehavior : UnitBehavior
                     {
                         AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 484), null);
                         this.GenerateFloatingText(this.goalBattleUnit, Localizer.Translate("", true, 467), 1.5f);
-                        this.triggerBattleUnit.GainHpByPoint((int)((float)total * this.triggerBattleUnit.po().bbv()), true, DamageKind.inner, false);
+                        this.triggerBattleUnit.GainHpByPoint((int)((float)total * this.triggerBattleUnit.GetCard().bbv()), true, DamageKind.inner, false);
                     }
                     break;
                 case ItemTier.iq:
@@ -103,7 +103,7 @@ public class BoardCardsBehavior : UnitBehavior
                     {
                         if (target.GetUnit(false) != null)
                         {
-                            int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)(this.triggerBattleUnit.ExecuteHp() + cost) * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.po().gi : this.triggerBattleUnit.po().gj)), DamageKind.inner, ValueType.ex, false);
+                            int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)(this.triggerBattleUnit.ExecuteHp() + cost) * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().gi : this.triggerBattleUnit.GetCard().gj)), DamageKind.inner, ValueType.ex, false);
                             total += dealt;
                             if (dealt > 0)
                             {
@@ -122,7 +122,7 @@ public class BoardCardsBehavior : UnitBehavior
             }
             return total;
         }
-        int result = this.goalBattleUnit.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.GetUnit(false).ls(), DamageKind.inner, ValueType.ex, false);
+        int result = this.goalBattleUnit.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.GetUnit(false).GetAtk(), DamageKind.inner, ValueType.ex, false);
         if (result > 0)
         {
             AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 383), null);

@@ -19,7 +19,7 @@ public class BounceStrikeBehavior : UnitBehavior
         int result = 0;
         if (target.GetUnit(false) != null)
         {
-            result = target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.GetUnit(false).ls() * multiplier), DamageKind.inner, ValueType.ey, false);
+            result = target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.GetUnit(false).GetAtk() * multiplier), DamageKind.inner, ValueType.ey, false);
             if (result > 0)
             {
                 AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 140), null);
@@ -46,7 +46,7 @@ public class BounceStrikeBehavior : UnitBehavior
         }
         else
         {
-            if (this.goalBattleUnit.rr.aliveCount <= 1)
+            if (this.goalBattleUnit.team.aliveCount <= 1)
             {
                 result = this.StrikeTarget(this.goalBattleUnit, 1f - this.skill.jx());
                 this.skill.duration = 0;
@@ -55,7 +55,7 @@ public class BounceStrikeBehavior : UnitBehavior
             {
                 this.currentFlightTime = this.flightTime / 2;
                 result = this.StrikeTarget(this.goalBattleUnit, 1f - this.skill.jx());
-                this.goalBattleUnit = this.goalBattleUnit.rr.PickRandomAllyExcept(this.goalBattleUnit);
+                this.goalBattleUnit = this.goalBattleUnit.team.PickRandomAllyExcept(this.goalBattleUnit);
                 this.skill.duration--;
                 this.skill.ob += this.skill.gi;
             }
@@ -74,19 +74,19 @@ public class BounceStrikeBehavior : UnitBehavior
         {
             if (action == BattleAction.lk)
             {
-                if (this.triggerBattleUnit.po().gu > 0)
+                if (this.triggerBattleUnit.GetCard().gu > 0)
                 {
                     UnityEngine.Object.Destroy(this.flyingEffect.gameObject);
-                    this.triggerBattleUnit.po().gu--;
+                    this.triggerBattleUnit.GetCard().gu--;
                     this.skill.ob += this.skill.gi;
                     this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
                     this.SendEffect(Localizer.Translate("", true, 349));
                     return;
                 }
-                this.triggerBattleUnit.adk.zu(this.triggerBattleUnit.adj, this.triggerBattleUnit.po());
+                this.triggerBattleUnit.controller.zu(this.triggerBattleUnit.isPlayer, this.triggerBattleUnit.GetCard());
                 if (this.triggerBattleUnit.GetTeam().ai != null)
                 {
-                    this.triggerBattleUnit.GetTeam().ai.RemoveFromAllLists(this.triggerBattleUnit.po());
+                    this.triggerBattleUnit.GetTeam().ai.RemoveFromAllLists(this.triggerBattleUnit.GetCard());
                 }
                 base.AfterLanding();
                 return;

@@ -42,7 +42,7 @@ public class Card
     /// <summary>Uses the card on a unit: the unit takes it in hand.</summary>
     public virtual void gc(BattleUnit unit)
     {
-        unit.pn(this);
+        unit.SetCard(this);
     }
 
     /// <summary>Share of the damage dealt that heals the one who strikes.</summary>
@@ -87,21 +87,21 @@ public class SkillCard : Card
 
     public override void gc(BattleUnit unit)
     {
-        string hint = unit.rv.GetHelpfulCardHint();
+        string hint = unit.statuses.GetHelpfulCardHint();
         if (hint == StatusEffects.KillCardHint && biy > 0)
         {
             biy--;
-            unit.rv.Clear(StatusEffectType.Kind.fw, StatusEffectType.Kind.fy, StatusEffectType.Kind.fz);
+            unit.statuses.Clear(StatusEffectType.Kind.fw, StatusEffectType.Kind.fy, StatusEffectType.Kind.fz);
         }
         else if (hint == StatusEffects.ExecuteCardHint && biz > 0)
         {
             biz--;
-            unit.rv.Clear(StatusEffectType.Kind.fh, StatusEffectType.Kind.fx);
+            unit.statuses.Clear(StatusEffectType.Kind.fh, StatusEffectType.Kind.fx);
         }
         else if (hint == StatusEffects.CorpseCardHint && bix > 0)
         {
             bix--;
-            unit.rv.Clear(StatusEffectType.Kind.ga, StatusEffectType.Kind.gc);
+            unit.statuses.Clear(StatusEffectType.Kind.ga, StatusEffectType.Kind.gc);
         }
         else if (biw > 0)
         {

@@ -14,8 +14,8 @@ public class ChainStrikeBehavior : UnitBehavior
         int result = 0;
         if (target.GetUnit(false) != null)
         {
-            multiplier = this.triggerBattleUnit.po().gi;
-            int bonus = (int)((float)UnityEngine.Mathf.Abs(target.pf() - this.triggerBattleUnit.pf()) * this.GetSkill(BattleAction.kx).GetValue()) + (int)((float)UnityEngine.Mathf.Abs(target.GetUnit(false).ls() - this.triggerBattleUnit.ExecuteHp()) * this.GetSkill(BattleAction.la).GetValue());
+            multiplier = this.triggerBattleUnit.GetCard().gi;
+            int bonus = (int)((float)UnityEngine.Mathf.Abs(target.GetSpd() - this.triggerBattleUnit.GetSpd()) * this.GetSkill(BattleAction.kx).GetValue()) + (int)((float)UnityEngine.Mathf.Abs(target.GetUnit(false).GetAtk() - this.triggerBattleUnit.ExecuteHp()) * this.GetSkill(BattleAction.la).GetValue());
             result = target.DrainHp(this.triggerBattleUnit, (int)((float)(this.triggerBattleUnit.ExecuteHp() + bonus) * multiplier * (1f + this.GetSkill(BattleAction.kz).jx())), DamageKind.inner, ValueType.ey, false);
             if (result > 0)
             {
@@ -23,14 +23,14 @@ public class ChainStrikeBehavior : UnitBehavior
                 switch (this.skill.effect)
                 {
                 case BattleAction.kw:
-                    target.rv.Get(StatusEffectType.Kind.fh).AddStacks(this.skill.nv);
+                    target.statuses.Get(StatusEffectType.Kind.fh).AddStacks(this.skill.nv);
                     break;
                 case BattleAction.kx:
-                    target.rv.Get(StatusEffectType.Kind.gc).AddStacks(this.skill.numberCount);
+                    target.statuses.Get(StatusEffectType.Kind.gc).AddStacks(this.skill.numberCount);
                     break;
                 case BattleAction.ky:
-                    target.rv.Get(StatusEffectType.Kind.fx).AddStacks(this.skill.numberCount);
-                    target.rv.Get(StatusEffectType.Kind.ga).AddStacks(this.skill.numberCount);
+                    target.statuses.Get(StatusEffectType.Kind.fx).AddStacks(this.skill.numberCount);
+                    target.statuses.Get(StatusEffectType.Kind.ga).AddStacks(this.skill.numberCount);
                     break;
                 case BattleAction.kz:
                     this.skill.duration = 0;
@@ -57,16 +57,16 @@ public class ChainStrikeBehavior : UnitBehavior
         this.SendEffect(Localizer.Translate("", true, 240));
         if (this.skill.effect == BattleAction.kz || this.skill.effect == BattleAction.kw)
         {
-            this.triggerBattleUnit.GetUnit(false).mc(-this.skill.value);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(-this.skill.value);
         }
-        this.triggerBattleUnit.GetUnit(false).mc(-this.triggerBattleUnit.po().gh);
+        this.triggerBattleUnit.GetUnit(false).AddDodge(-this.triggerBattleUnit.GetCard().gh);
     }
 
     protected override void AfterLanding()
     {
         if (this.EndIfTargetGone())
         {
-            this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh + (this.skill.effect == BattleAction.kw || this.skill.effect == BattleAction.kz ? this.skill.value : 0));
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().gh + (this.skill.effect == BattleAction.kw || this.skill.effect == BattleAction.kz ? this.skill.value : 0));
             return;
         }
         switch (this.skill.effect)
@@ -81,8 +81,8 @@ public class ChainStrikeBehavior : UnitBehavior
                 this.SendEffect(Localizer.Translate("", true, 28));
                 return;
             }
-            this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
-            this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.skill.value);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().gh);
             break;
         case BattleAction.kz:
             if (this.skill.duration > 0)
@@ -93,8 +93,8 @@ public class ChainStrikeBehavior : UnitBehavior
                 this.SendEffect(Localizer.Translate("", true, 328));
                 return;
             }
-            this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
-            this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.skill.value);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().gh);
             break;
         case BattleAction.la:
             if (this.skill.duration > 0)
@@ -106,10 +106,10 @@ public class ChainStrikeBehavior : UnitBehavior
                 this.SendEffect(Localizer.Translate("", true, 57));
                 return;
             }
-            this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().gh);
             break;
         default:
-            this.triggerBattleUnit.GetUnit(false).mc(this.triggerBattleUnit.po().gh);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().gh);
             break;
         }
         base.AfterLanding();

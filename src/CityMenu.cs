@@ -675,7 +675,7 @@ public partial class CityMenu : BaseCityMenu
                     if (LayoutUtil.nf() - Context.Owner.ot > 3000d)
                     {
                         Context.Owner.oo.bfm.st(string.Concat((object)Localizer.Translate ("", true, 442), (object)this.RandomAmount), true);
-                        GameSession.Single ().dd(this.RandomAmount);
+                        GameSession.Single ().AddGold(this.RandomAmount);
                     }
                     Context.Owner.ot = LayoutUtil.nf();
                     Context.Owner.on.rt ();

@@ -6,12 +6,12 @@ public class ConsumableBehavior : UnitBehavior
 
     protected override int ScoreTargets()
     {
-        if (this.goalBattleUnit.DrainHp(this.triggerBattleUnit, 0, DamageKind.ff, ValueType.ey, false) > 0 && this.goalBattleUnit.rr.currentCard != null)
+        if (this.goalBattleUnit.DrainHp(this.triggerBattleUnit, 0, DamageKind.ff, ValueType.ey, false) > 0 && this.goalBattleUnit.team.currentCard != null)
         {
-            int amount = (int)((float)this.goalBattleUnit.rr.currentCard.gu * this.triggerBattleUnit.po().gi);
-            amount = ((amount < this.triggerBattleUnit.po().gk) ? this.triggerBattleUnit.po().gk : amount);
+            int amount = (int)((float)this.goalBattleUnit.team.currentCard.gu * this.triggerBattleUnit.GetCard().gi);
+            amount = ((amount < this.triggerBattleUnit.GetCard().gk) ? this.triggerBattleUnit.GetCard().gk : amount);
             this.goalBattleUnit.animator.Jump(AnimationClip.skill, 1f, Localizer.Translate("", true, 474) + amount);
-            this.goalBattleUnit.rr.AdjustCurrentCard(-amount);
+            this.goalBattleUnit.team.AdjustCurrentCard(-amount);
         }
         return 0;
     }

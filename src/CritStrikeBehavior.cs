@@ -16,7 +16,7 @@ public class CritStrikeBehavior : UnitBehavior
             switch (this.skill.effect)
             {
             case BattleAction.jm:
-                bonus = (int)((float)target.GetUnit(false).ls() * this.skill.GetValue());
+                bonus = (int)((float)target.GetUnit(false).GetAtk() * this.skill.GetValue());
                 break;
             case BattleAction.jp:
                 bonus = (int)((float)this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
@@ -29,11 +29,11 @@ public class CritStrikeBehavior : UnitBehavior
                 break;
             case BattleAction.jt:
                 hitType = (this.skill.value > UnityEngine.Random.Range(0, 100)) ? ValueType.ez : hitType;
-                bonus = (int)(this.triggerBattleUnit.ExecuteHp() * ((this.triggerBattleUnit.po().gu > 80) ? 80 : this.triggerBattleUnit.po().gu) * this.skill.GetValue());
+                bonus = (int)(this.triggerBattleUnit.ExecuteHp() * ((this.triggerBattleUnit.GetCard().gu > 80) ? 80 : this.triggerBattleUnit.GetCard().gu) * this.skill.GetValue());
                 break;
             case BattleAction.jw:
-                hitType = (this.triggerBattleUnit.GetUnit(false).lz() < UnityEngine.Random.Range(0.3f, 1f)) ? ValueType.ez : hitType;
-                bonus = (int)((float)(this.triggerBattleUnit.ExecuteHp() + this.triggerBattleUnit.GetUnit(false).lr() + this.triggerBattleUnit.GetUnit(false).lt()) * this.skill.GetValue() * (1f - this.triggerBattleUnit.GetUnit(false).lz()));
+                hitType = (this.triggerBattleUnit.GetUnit(false).GetHpRatio() < UnityEngine.Random.Range(0.3f, 1f)) ? ValueType.ez : hitType;
+                bonus = (int)((float)(this.triggerBattleUnit.ExecuteHp() + this.triggerBattleUnit.GetUnit(false).GetDef() + this.triggerBattleUnit.GetUnit(false).GetSpd()) * this.skill.GetValue() * (1f - this.triggerBattleUnit.GetUnit(false).GetHpRatio()));
                 break;
             case BattleAction.ju:
                 bonus = -(int)((float)this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
@@ -45,12 +45,12 @@ public class CritStrikeBehavior : UnitBehavior
             case BattleAction.jq:
                 if (this.skill.od)
                 {
-                    bonus = (int)(this.triggerBattleUnit.ExecuteHp() * target.rv.Get(StatusEffectType.Kind.fx).GetStacks() * this.skill.GetValue());
+                    bonus = (int)(this.triggerBattleUnit.ExecuteHp() * target.statuses.Get(StatusEffectType.Kind.fx).GetStacks() * this.skill.GetValue());
                 }
                 break;
             }
             int dealt = 0;
-            if (this.triggerBattleUnit.pq() > UnityEngine.Random.Range(0, 100))
+            if (this.triggerBattleUnit.GetCrit() > UnityEngine.Random.Range(0, 100))
             {
                 dealt = target.DrainHp(this.triggerBattleUnit, (this.triggerBattleUnit.ExecuteHp() + bonus) * 2, DamageKind.fd, hitType, false);
                 total += dealt;
@@ -72,18 +72,18 @@ public class CritStrikeBehavior : UnitBehavior
                     case BattleAction.jn:
                         if (this.skill.nu > UnityEngine.Random.Range(0, 100))
                         {
-                            target.rv.Get(StatusEffectType.Kind.fy).HoldFor(1);
+                            target.statuses.Get(StatusEffectType.Kind.fy).HoldFor(1);
                         }
                         break;
                     case BattleAction.jj:
                     {
                         int boost = (int)((float)this.triggerBattleUnit.GetUnit(false).atk * this.skill.GetValue());
                         boost = ((boost < this.skill.numberCount) ? this.skill.numberCount : boost);
-                        this.triggerBattleUnit.pv(boost);
+                        this.triggerBattleUnit.AddAtk(boost);
                         break;
                     }
                     case BattleAction.jx:
-                        target.pv(-(int)(this.skill.GetValue() * (float)target.ExecuteHp()));
+                        target.AddAtk(-(int)(this.skill.GetValue() * (float)target.ExecuteHp()));
                         break;
                     }
                 }
@@ -93,7 +93,7 @@ public class CritStrikeBehavior : UnitBehavior
                 bonus += (int)(this.GetSkill(BattleAction.jl).GetValue2() * this.triggerBattleUnit.GetUnit(false).spd);
                 dealt = target.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.ExecuteHp() + bonus, DamageKind.inner, hitType, false);
                 total += dealt;
-                this.triggerBattleUnit.pv(this.triggerBattleUnit.po().gk);
+                this.triggerBattleUnit.AddAtk(this.triggerBattleUnit.GetCard().gk);
                 this.GetSkill(BattleAction.ji).duration = 0;
             }
             if (dealt > 0)
@@ -110,17 +110,17 @@ public class CritStrikeBehavior : UnitBehavior
                     break;
                 }
                 case BattleAction.jt:
-                    target.pv(-UnityEngine.Mathf.RoundToInt((float)this.triggerBattleUnit.po().gu * 0.3f));
+                    target.AddAtk(-UnityEngine.Mathf.RoundToInt((float)this.triggerBattleUnit.GetCard().gu * 0.3f));
                     break;
                 case BattleAction.jq:
                     if (this.skill.nu > UnityEngine.Random.Range(0, 100))
                     {
-                        target.rv.Get(StatusEffectType.Kind.fx).AddStacks(this.skill.numberCount);
+                        target.statuses.Get(StatusEffectType.Kind.fx).AddStacks(this.skill.numberCount);
                     }
                     break;
                 case BattleAction.jk:
                 case BattleAction.jv:
-                    target.pv(-(int)(this.skill.jw() * (float)target.ExecuteHp()));
+                    target.AddAtk(-(int)(this.skill.jw() * (float)target.ExecuteHp()));
                     break;
                 }
                 AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 131), null);
@@ -151,20 +151,20 @@ public class CritStrikeBehavior : UnitBehavior
         if (this.GetSkill(BattleAction.jx).value > UnityEngine.Random.Range(0, 100))
         {
             total = this.AttackTarget(this.goalBattleUnit);
-            this.goalBattleUnit.rv.Get(StatusEffectType.Kind.fz).HoldFor(1);
+            this.goalBattleUnit.statuses.Get(StatusEffectType.Kind.fz).HoldFor(1);
             return total;
         }
         switch (this.skill.effect)
         {
         case BattleAction.jp:
         {
-            if (this.triggerBattleUnit.adk.gm % 2 == 0)
+            if (this.triggerBattleUnit.controller.gm % 2 == 0)
             {
                 foreach (BattleUnit ally in this.triggerBattleUnit.GetTeam().units)
                 {
                     if (ally.GetUnit(false) != null)
                     {
-                        ally.pz((int)((float)this.triggerBattleUnit.GetUnit(false).lr() * this.triggerBattleUnit.GetUnit(false).lp().GetValue2()));
+                        ally.AddShield((int)((float)this.triggerBattleUnit.GetUnit(false).GetDef() * this.triggerBattleUnit.GetUnit(false).GetMainSkill().GetValue2()));
                     }
                 }
             }
@@ -231,13 +231,13 @@ public class CritStrikeBehavior : UnitBehavior
                         switch (mode)
                         {
                         case 0:
-                            ally.qe(share);
+                            ally.AddSpd(share);
                             break;
                         case 1:
-                            ally.qa(share);
+                            ally.AddDef(share);
                             break;
                         case 2:
-                            ally.pv(share);
+                            ally.AddAtk(share);
                             break;
                         }
                     }
@@ -303,7 +303,7 @@ public class CritStrikeBehavior : UnitBehavior
             case BattleAction.jq:
                 if (!this.skill.od)
                 {
-                    this.triggerBattleUnit.GetUnit(false).mc(-this.skill.value);
+                    this.triggerBattleUnit.GetUnit(false).AddDodge(-this.skill.value);
                 }
                 break;
             case BattleAction.jy:
@@ -312,7 +312,7 @@ public class CritStrikeBehavior : UnitBehavior
                     BattleUnit2 stats = ally.GetUnit(false);
                     if (stats != null)
                     {
-                        this.statTotal += stats.ls() + stats.lr() + stats.lt();
+                        this.statTotal += stats.GetAtk() + stats.GetDef() + stats.GetSpd();
                     }
                 }
                 foreach (BattleUnit enemy in this.goalBattleUnit.GetTeam().units)
@@ -320,7 +320,7 @@ public class CritStrikeBehavior : UnitBehavior
                     BattleUnit2 stats = enemy.GetUnit(false);
                     if (stats != null)
                     {
-                        this.statTotal += stats.ls() + stats.lr() + stats.lt();
+                        this.statTotal += stats.GetAtk() + stats.GetDef() + stats.GetSpd();
                     }
                 }
                 break;
@@ -334,7 +334,7 @@ public class CritStrikeBehavior : UnitBehavior
         BattleAction action = this.skill.effect;
         if (action == BattleAction.jq && !this.skill.od)
         {
-            this.triggerBattleUnit.GetUnit(false).mc(this.skill.value);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.skill.value);
         }
     }
 

@@ -183,7 +183,7 @@ public class DuanZaoLayout : BaseLayout
         if (ifRecord)
         {
             GameSession.Single().aax.Add(msg);
-            GameSession.Single().ej();
+            GameSession.Single().Save();
         }
     }
 
@@ -408,9 +408,9 @@ public class DuanZaoLayout : BaseLayout
             int tglv = msg.bcd();
             int cost = (500) + (tglv * 500);
             ss.bfm.ta(string.Format("升级{0}金币", cost), delegate () {
-              if (GameSession.Single().cx() >= cost)
+              if (GameSession.Single().GetGold() >= cost)
                 {
-                    GameSession.Single().dd(-cost);
+                    GameSession.Single().AddGold(-cost);
                 }
               else
                 {

@@ -17,7 +17,7 @@ public class EditLayout : BaseLayout
 
 	public void RefreshLabelFromFlag()
 	{
-		toggleButton.GetComponentInChildren<Text>().text = (GameSession.Single().dq() ? Localizer.Translate("꣏푰쿥黋䣑김⾴", false, 84) : Localizer.Translate("෱৸㣺궣长䆦占", true, -92));
+		toggleButton.GetComponentInChildren<Text>().text = (GameSession.Single().GetFlag() ? Localizer.Translate("꣏푰쿥黋䣑김⾴", false, 84) : Localizer.Translate("෱৸㣺궣长䆦占", true, -92));
 	}
 
 	private void Update()
@@ -41,13 +41,13 @@ public class EditLayout : BaseLayout
 
 	private void OnToggleClicked()
 	{
-		GameSession.Single().dp(!GameSession.Single().dq());
+		GameSession.Single().SetFlag(!GameSession.Single().GetFlag());
 		RefreshToggleText();
 	}
 
 	public void RefreshToggleText()
 	{
-		toggleButton.GetComponentInChildren<Text>().text = (GameSession.Single().dq() ? Localizer.Translate("Ն૏㠖鰝黾卡깖", true, 74) : Localizer.Translate("ጞ૱㠠鰀鐢厘蹔", true, 13));
+		toggleButton.GetComponentInChildren<Text>().text = (GameSession.Single().GetFlag() ? Localizer.Translate("Ն૏㠖鰝黾卡깖", true, 74) : Localizer.Translate("ጞ૱㠠鰀鐢厘蹔", true, 13));
 	}
 
 	[Serializable]

@@ -138,5 +138,5 @@ public class PlayerBag
     /// <summary>Drops the pieces worn out for good.</summary>
     public void gl() => equipment.RemoveAll(c => c.maxDurable <= 0);
 
-    public void gm() => GameSession.Single().ej();
+    public void gm() => GameSession.Single().Save();
 }

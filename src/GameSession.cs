@@ -45,25 +45,25 @@ public class GameSession
     /// <summary>Starts over from the save file.</summary>
     public static void Reload() => instance = null;
 
-    public void ej() => File.WriteAllText(SavePath, JsonSerializer.Serialize(this, Options));
+    public void Save() => File.WriteAllText(SavePath, JsonSerializer.Serialize(this, Options));
 
     public int MarketMultiple() => level;
 
-    public BattleUnit2 bx(string name) => units.Find(u => u.name == name);
+    public BattleUnit2 FindUnit(string name) => units.Find(u => u.name == name);
 
-    public bool dq() => flag;
+    public bool GetFlag() => flag;
 
-    public void dp(bool value) => flag = value;
+    public void SetFlag(bool value) => flag = value;
 
-    public int cx() => gold;
+    public int GetGold() => gold;
 
-    public void dd(int amount) => gold += amount;
+    public void AddGold(int amount) => gold += amount;
 
-    public bool cn(string code) => usedCodes.Contains(code);
+    public bool IsCodeUsed(string code) => usedCodes.Contains(code);
 
-    public void cm(string code) => usedCodes.Add(code);
+    public void UseCode(string code) => usedCodes.Add(code);
 
-    public bool cl(string code) => giftCodes.Contains(code);
+    public bool IsGiftCodeUsed(string code) => giftCodes.Contains(code);
 
-    public void ck(string code) => giftCodes.Add(code);
+    public void UseGiftCode(string code) => giftCodes.Add(code);
 }

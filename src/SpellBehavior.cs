@@ -12,8 +12,8 @@ public class SpellBehavior : UnitBehavior
     protected override int ScoreTargets()
     {
         AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 221), null);
-        int result = this.goalBattleUnit.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.po().gl + GameSession.Single().MarketMultiple() * 10, DamageKind.real, ValueType.ey, false);
-        this.goalBattleUnit.rv.Get(StatusEffectType.Kind.ga).AddStacks(this.triggerBattleUnit.po().gk);
+        int result = this.goalBattleUnit.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.GetCard().gl + GameSession.Single().MarketMultiple() * 10, DamageKind.real, ValueType.ey, false);
+        this.goalBattleUnit.statuses.Get(StatusEffectType.Kind.ga).AddStacks(this.triggerBattleUnit.GetCard().gk);
         return result;
     }
 

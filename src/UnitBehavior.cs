@@ -105,7 +105,7 @@ public abstract class UnitBehavior
     /// <summary>Ends the run when the target is gone; true when it did.</summary>
     protected bool EndIfTargetGone()
     {
-        if (running && goalBattleUnit != null && !goalBattleUnit.pm() && !triggerBattleUnit.pm())
+        if (running && goalBattleUnit != null && !goalBattleUnit.IsDead() && !triggerBattleUnit.IsDead())
         {
             return false;
         }

@@ -34,7 +34,7 @@ public class UnitFactory {
         if (overridden != null) {
             return overridden;
         }
-        BattleUnit2 stored = GameSession.Single().bx(unitName);
+        BattleUnit2 stored = GameSession.Single().FindUnit(unitName);
         if (stored != null) {
             return stored;
         }
@@ -58,7 +58,7 @@ public class UnitFactory {
                 unit.def = 6;
                 unit.spd = 35;
                 unit.sex = 1;
-                unit.lm(BattleAction.lv, 1);
+                unit.LearnSkill(BattleAction.lv, 1);
             }
             break;
         case 1231771161u:
@@ -70,8 +70,8 @@ public class UnitFactory {
                 unit.def = 60;
                 unit.spd = 50;
                 unit.menPai = Localizer.Translate("", true, 469);
-                unit.lm(BattleAction.jp, 3);
-                unit.lm(BattleAction.lq, 3);
+                unit.LearnSkill(BattleAction.jp, 3);
+                unit.LearnSkill(BattleAction.lq, 3);
             }
             break;
         case 2313006921u:
@@ -86,7 +86,7 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 0);
                 unit.pn = Localizer.Translate("", true, 363);
                 unit.menPai = Localizer.Translate("", true, 89);
-                unit.lm(BattleAction.kq, 3);
+                unit.LearnSkill(BattleAction.kq, 3);
             }
             break;
         case 3400401384u:
@@ -100,7 +100,7 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 40);
                 unit.pn = Localizer.Translate("", true, 208);
                 unit.menPai = Localizer.Translate("", true, 61);
-                unit.lm(BattleAction.my, 3);
+                unit.LearnSkill(BattleAction.my, 3);
             }
             break;
         case 2500615552u:
@@ -115,7 +115,7 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 462);
                 unit.pn = Localizer.Translate("", true, 91);
                 unit.menPai = Localizer.Translate("", true, 229);
-                unit.lm(BattleAction.jl, 5);
+                unit.LearnSkill(BattleAction.jl, 5);
             }
             break;
         case 379670463u:
@@ -129,7 +129,7 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 504);
                 unit.pn = Localizer.Translate("", true, 119);
                 unit.menPai = Localizer.Translate("", true, 187);
-                unit.lm(BattleAction.ms, 5);
+                unit.LearnSkill(BattleAction.ms, 5);
             }
             break;
         case 3287522030u:
@@ -143,7 +143,7 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 472);
                 unit.pn = Localizer.Translate("", true, 507);
                 unit.menPai = Localizer.Translate("", true, 286);
-                unit.lm(BattleAction.lp, 5);
+                unit.LearnSkill(BattleAction.lp, 5);
             }
             break;
         case 857762815u:
@@ -157,8 +157,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 388);
                 unit.pn = Localizer.Translate("", true, 53);
                 unit.menPai = Localizer.Translate("", true, 207);
-                unit.lm(BattleAction.ji, 4);
-                unit.lm(BattleAction.lq, 5);
+                unit.LearnSkill(BattleAction.ji, 4);
+                unit.LearnSkill(BattleAction.lq, 5);
             }
             break;
         case 2243808350u:
@@ -173,8 +173,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 56);
                 unit.pn = Localizer.Translate("", true, 238);
                 unit.menPai = Localizer.Translate("", true, 49);
-                unit.lm(BattleAction.jm, 4);
-                unit.lm(BattleAction.lq, 4);
+                unit.LearnSkill(BattleAction.jm, 4);
+                unit.LearnSkill(BattleAction.lq, 4);
             }
             break;
         case 3461449681u:
@@ -189,8 +189,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 280);
                 unit.pn = Localizer.Translate("", true, 76);
                 unit.menPai = Localizer.Translate("", true, 283);
-                unit.lm(BattleAction.jj, 4);
-                unit.lm(BattleAction.lp, 4);
+                unit.LearnSkill(BattleAction.jj, 4);
+                unit.LearnSkill(BattleAction.lp, 4);
             }
             break;
         case 427371923u:
@@ -204,8 +204,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 482);
                 unit.pn = Localizer.Translate("", true, 135);
                 unit.menPai = Localizer.Translate("", true, 315);
-                unit.lm(BattleAction.jk, 3);
-                unit.lm(BattleAction.lq, 4);
+                unit.LearnSkill(BattleAction.jk, 3);
+                unit.LearnSkill(BattleAction.lq, 4);
             }
             break;
         case 1448238587u:
@@ -217,8 +217,8 @@ public class UnitFactory {
                 unit.def = 70;
                 unit.spd = 52;
                 unit.menPai = Localizer.Translate("", true, 427);
-                unit.lm(BattleAction.kl, 4);
-                unit.lm(BattleAction.mb, 5);
+                unit.LearnSkill(BattleAction.kl, 4);
+                unit.LearnSkill(BattleAction.mb, 5);
             }
             break;
         case 2729319074u:
@@ -232,8 +232,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 283);
                 unit.pn = Localizer.Translate("", true, 251);
                 unit.menPai = Localizer.Translate("", true, 350);
-                unit.lm(BattleAction.ki, 3);
-                unit.lm(BattleAction.mb, 4);
+                unit.LearnSkill(BattleAction.ki, 3);
+                unit.LearnSkill(BattleAction.mb, 4);
             }
             break;
         case 165086095u:
@@ -247,8 +247,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 341);
                 unit.pn = Localizer.Translate("", true, 385);
                 unit.menPai = Localizer.Translate("", true, 449);
-                unit.lm(BattleAction.kh, 4);
-                unit.lm(BattleAction.mb, 4);
+                unit.LearnSkill(BattleAction.kh, 4);
+                unit.LearnSkill(BattleAction.mb, 4);
             }
             break;
         case 3458321237u:
@@ -262,8 +262,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 500);
                 unit.pn = Localizer.Translate("", true, 160);
                 unit.menPai = Localizer.Translate("", true, 423);
-                unit.lm(BattleAction.kk, 4);
-                unit.lm(BattleAction.mb, 3);
+                unit.LearnSkill(BattleAction.kk, 4);
+                unit.LearnSkill(BattleAction.mb, 3);
             }
             break;
         case 4166835237u:
@@ -277,8 +277,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 449);
                 unit.pn = Localizer.Translate("", true, 454);
                 unit.menPai = Localizer.Translate("", true, 257);
-                unit.lm(BattleAction.kj, 6);
-                unit.lm(BattleAction.mb, 3);
+                unit.LearnSkill(BattleAction.kj, 6);
+                unit.LearnSkill(BattleAction.mb, 3);
             }
             break;
         case 1474790654u:
@@ -292,7 +292,7 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 201);
                 unit.pn = Localizer.Translate("", true, 147);
                 unit.menPai = Localizer.Translate("", true, 171);
-                unit.lm(BattleAction.ld, 3);
+                unit.LearnSkill(BattleAction.ld, 3);
             }
             break;
         case 2178506666u:
@@ -303,7 +303,7 @@ public class UnitFactory {
                 unit.atk = 5;
                 unit.def = 3;
                 unit.spd = 38;
-                unit.lm(BattleAction.lr, 2);
+                unit.LearnSkill(BattleAction.lr, 2);
             }
             break;
         case 3544021718u:
@@ -317,8 +317,8 @@ public class UnitFactory {
                 unit.sex = 1;
                 unit.pa = 1;
                 unit.menPai = Localizer.Translate("", true, 330);
-                unit.lm(BattleAction.ka, 1);
-                unit.lm(BattleAction.ly, 2);
+                unit.LearnSkill(BattleAction.ka, 1);
+                unit.LearnSkill(BattleAction.ly, 2);
             }
             break;
         case 3973661927u:
@@ -329,7 +329,7 @@ public class UnitFactory {
                 unit.atk = 30;
                 unit.def = 15;
                 unit.spd = 46;
-                unit.lm(BattleAction.mx, 2);
+                unit.LearnSkill(BattleAction.mx, 2);
             }
             break;
         case 400626948u:
@@ -343,8 +343,8 @@ public class UnitFactory {
                 unit.menPai = Localizer.Translate("", true, 160);
                 unit.pm = Localizer.Translate("", true, 14);
                 unit.pn = Localizer.Translate("", true, 485);
-                unit.lm(BattleAction.lm, 5);
-                unit.lm(BattleAction.mr, 4);
+                unit.LearnSkill(BattleAction.lm, 5);
+                unit.LearnSkill(BattleAction.mr, 4);
             }
             break;
         case 1413974304u:
@@ -359,8 +359,8 @@ public class UnitFactory {
                 unit.menPai = Localizer.Translate("", true, 247);
                 unit.pm = Localizer.Translate("", true, 347);
                 unit.pn = Localizer.Translate("", true, 192);
-                unit.lm(BattleAction.lk, 4);
-                unit.lm(BattleAction.mr, 4);
+                unit.LearnSkill(BattleAction.lk, 4);
+                unit.LearnSkill(BattleAction.mr, 4);
             }
             break;
         case 4056882015u:
@@ -375,8 +375,8 @@ public class UnitFactory {
                 unit.menPai = Localizer.Translate("", true, 120);
                 unit.pm = Localizer.Translate("", true, 127);
                 unit.pn = Localizer.Translate("", true, 447);
-                unit.lm(BattleAction.ll, 5);
-                unit.lm(BattleAction.mr, 4);
+                unit.LearnSkill(BattleAction.ll, 5);
+                unit.LearnSkill(BattleAction.mr, 4);
             }
             break;
         case 3399277520u:
@@ -390,8 +390,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 206);
                 unit.pn = Localizer.Translate("", true, 34);
                 unit.menPai = Localizer.Translate("", true, 207);
-                unit.lm(BattleAction.lj, 5);
-                unit.lm(BattleAction.mr, 4);
+                unit.LearnSkill(BattleAction.lj, 5);
+                unit.LearnSkill(BattleAction.mr, 4);
             }
             break;
         case 1391043575u:
@@ -404,8 +404,8 @@ public class UnitFactory {
                 unit.spd = 65;
                 unit.sex = 1;
                 unit.menPai = Localizer.Translate("", true, 259);
-                unit.lm(BattleAction.kb, 2);
-                unit.lm(BattleAction.mp, 3);
+                unit.LearnSkill(BattleAction.kb, 2);
+                unit.LearnSkill(BattleAction.mp, 3);
             }
             break;
         case 1270260101u:
@@ -420,8 +420,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 181);
                 unit.pn = Localizer.Translate("", true, 453);
                 unit.menPai = Localizer.Translate("", true, 222);
-                unit.lm(BattleAction.ke, 5);
-                unit.lm(BattleAction.lt, 5);
+                unit.LearnSkill(BattleAction.ke, 5);
+                unit.LearnSkill(BattleAction.lt, 5);
             }
             break;
         case 763168029u:
@@ -434,8 +434,8 @@ public class UnitFactory {
                 unit.spd = 85;
                 unit.pm = Localizer.Translate("", true, 73);
                 unit.pn = Localizer.Translate("", true, 228);
-                unit.lm(BattleAction.kd, 5);
-                unit.lm(BattleAction.lt, 5);
+                unit.LearnSkill(BattleAction.kd, 5);
+                unit.LearnSkill(BattleAction.lt, 5);
                 unit.menPai = Localizer.Translate("", true, 158);
             }
             break;
@@ -450,8 +450,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 330);
                 unit.pn = Localizer.Translate("", true, 359);
                 unit.menPai = Localizer.Translate("", true, 169);
-                unit.lm(BattleAction.kf, 3);
-                unit.lm(BattleAction.lt, 5);
+                unit.LearnSkill(BattleAction.kf, 3);
+                unit.LearnSkill(BattleAction.lt, 5);
             }
             break;
         case 4169143565u:
@@ -465,8 +465,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 411);
                 unit.pn = Localizer.Translate("", true, 242);
                 unit.menPai = Localizer.Translate("", true, 393);
-                unit.lm(BattleAction.kc, 4);
-                unit.lm(BattleAction.lt, 5);
+                unit.LearnSkill(BattleAction.kc, 4);
+                unit.LearnSkill(BattleAction.lt, 5);
             }
             break;
         case 3678916160u:
@@ -481,8 +481,8 @@ public class UnitFactory {
                 unit.menPai = Localizer.Translate("", true, 198);
                 unit.pm = Localizer.Translate("", true, 22);
                 unit.pn = Localizer.Translate("", true, 458);
-                unit.lm(BattleAction.kp, 5);
-                unit.lm(BattleAction.nq, 4);
+                unit.LearnSkill(BattleAction.kp, 5);
+                unit.LearnSkill(BattleAction.nq, 4);
             }
             break;
         case 1023680537u:
@@ -497,8 +497,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 157);
                 unit.pn = Localizer.Translate("", true, 365);
                 unit.menPai = Localizer.Translate("", true, 55);
-                unit.lm(BattleAction.km, 5);
-                unit.lm(BattleAction.nq, 4);
+                unit.LearnSkill(BattleAction.km, 5);
+                unit.LearnSkill(BattleAction.nq, 4);
             }
             break;
         case 2922038620u:
@@ -512,8 +512,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 292);
                 unit.pn = Localizer.Translate("", true, 20);
                 unit.menPai = Localizer.Translate("", true, 70);
-                unit.lm(BattleAction.jn, 4);
-                unit.lm(BattleAction.nq, 5);
+                unit.LearnSkill(BattleAction.jn, 4);
+                unit.LearnSkill(BattleAction.nq, 5);
             }
             break;
         case 631738356u:
@@ -527,8 +527,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 505);
                 unit.pn = Localizer.Translate("", true, 181);
                 unit.menPai = Localizer.Translate("", true, 503);
-                unit.lm(BattleAction.kw, 4);
-                unit.lm(BattleAction.nq, 5);
+                unit.LearnSkill(BattleAction.kw, 4);
+                unit.LearnSkill(BattleAction.nq, 5);
             }
             break;
         case 341370080u:
@@ -542,8 +542,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 344);
                 unit.pn = Localizer.Translate("", true, 459);
                 unit.menPai = Localizer.Translate("", true, 250);
-                unit.lm(BattleAction.kt, 5);
-                unit.lm(BattleAction.ln, 5);
+                unit.LearnSkill(BattleAction.kt, 5);
+                unit.LearnSkill(BattleAction.ln, 5);
             }
             break;
         case 2060914714u:
@@ -556,8 +556,8 @@ public class UnitFactory {
                 unit.spd = 98;
                 unit.pn = Localizer.Translate("", true, 11);
                 unit.menPai = Localizer.Translate("", true, 383);
-                unit.lm(BattleAction.mn, 5);
-                unit.lm(BattleAction.mo, 5);
+                unit.LearnSkill(BattleAction.mn, 5);
+                unit.LearnSkill(BattleAction.mo, 5);
             }
             break;
         case 3211553482u:
@@ -572,8 +572,8 @@ public class UnitFactory {
                 unit.pn = Localizer.Translate("", true, 203);
                 unit.menPai = Localizer.Translate("", true, 244);
                 unit.sex = 1;
-                unit.lm(BattleAction.ku, 4);
-                unit.lm(BattleAction.ma, 5);
+                unit.LearnSkill(BattleAction.ku, 4);
+                unit.LearnSkill(BattleAction.ma, 5);
             }
             break;
         case 3733508416u:
@@ -587,8 +587,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 106);
                 unit.pn = Localizer.Translate("", true, 411);
                 unit.menPai = Localizer.Translate("", true, 318);
-                unit.lm(BattleAction.mw, 5);
-                unit.lm(BattleAction.lz, 5);
+                unit.LearnSkill(BattleAction.mw, 5);
+                unit.LearnSkill(BattleAction.lz, 5);
             }
             break;
         case 3745555321u:
@@ -624,8 +624,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 479);
                 unit.pn = Localizer.Translate("", true, 42);
                 unit.menPai = Localizer.Translate("", true, 452);
-                unit.lm(BattleAction.mv, 3);
-                unit.lm(BattleAction.nr, 1);
+                unit.LearnSkill(BattleAction.mv, 3);
+                unit.LearnSkill(BattleAction.nr, 1);
             }
             break;
         case 2565875877u:
@@ -639,8 +639,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 251);
                 unit.pn = Localizer.Translate("", true, 104);
                 unit.menPai = Localizer.Translate("", true, 288);
-                unit.lm(BattleAction.mu, 3);
-                unit.lm(BattleAction.nr, 1);
+                unit.LearnSkill(BattleAction.mu, 3);
+                unit.LearnSkill(BattleAction.nr, 1);
             }
             break;
         case 2583048999u:
@@ -654,8 +654,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 473);
                 unit.pn = Localizer.Translate("", true, 104);
                 unit.menPai = Localizer.Translate("", true, 306);
-                unit.lm(BattleAction.mt, 5);
-                unit.lm(BattleAction.nr, 1);
+                unit.LearnSkill(BattleAction.mt, 5);
+                unit.LearnSkill(BattleAction.nr, 1);
             }
             break;
         case 2708517903u:
@@ -668,8 +668,8 @@ public class UnitFactory {
                 unit.spd = 70;
                 unit.pm = Localizer.Translate("", true, 275);
                 unit.pn = Localizer.Translate("", true, 107);
-                unit.lm(BattleAction.lh, 3);
-                unit.lm(BattleAction.ls, 3);
+                unit.LearnSkill(BattleAction.lh, 3);
+                unit.LearnSkill(BattleAction.ls, 3);
                 unit.menPai = Localizer.Translate("", true, 74);
             }
             break;
@@ -684,8 +684,8 @@ public class UnitFactory {
                 unit.po = 5;
                 unit.pm = Localizer.Translate("", true, 165);
                 unit.pn = Localizer.Translate("", true, 93);
-                unit.lm(BattleAction.lf, 3);
-                unit.lm(BattleAction.ly, 5);
+                unit.LearnSkill(BattleAction.lf, 3);
+                unit.LearnSkill(BattleAction.ly, 5);
                 unit.menPai = Localizer.Translate("", true, 466);
             }
             break;
@@ -699,8 +699,8 @@ public class UnitFactory {
                 unit.spd = 50;
                 unit.pm = Localizer.Translate("", true, 209);
                 unit.pn = Localizer.Translate("", true, 66);
-                unit.lm(BattleAction.lb, 5);
-                unit.lm(BattleAction.lx, 3);
+                unit.LearnSkill(BattleAction.lb, 5);
+                unit.LearnSkill(BattleAction.lx, 3);
                 unit.menPai = Localizer.Translate("", true, 162);
             }
             break;
@@ -714,8 +714,8 @@ public class UnitFactory {
                 unit.spd = 58;
                 unit.pm = Localizer.Translate("", true, 271);
                 unit.pn = Localizer.Translate("", true, 108);
-                unit.lm(BattleAction.lg, 4);
-                unit.lm(BattleAction.ly, 3);
+                unit.LearnSkill(BattleAction.lg, 4);
+                unit.LearnSkill(BattleAction.ly, 3);
                 unit.menPai = Localizer.Translate("", true, 69);
             }
             break;
@@ -729,8 +729,8 @@ public class UnitFactory {
                 unit.spd = 60;
                 unit.pm = Localizer.Translate("", true, 355);
                 unit.pn = Localizer.Translate("", true, 108);
-                unit.lm(BattleAction.le, 3);
-                unit.lm(BattleAction.lx, 4);
+                unit.LearnSkill(BattleAction.le, 3);
+                unit.LearnSkill(BattleAction.lx, 4);
                 unit.menPai = Localizer.Translate("", true, 438);
             }
             break;
@@ -745,8 +745,8 @@ public class UnitFactory {
                 unit.sex = 1;
                 unit.pm = Localizer.Translate("", true, 239);
                 unit.pn = Localizer.Translate("", true, 73);
-                unit.lm(BattleAction.kn, 5);
-                unit.lm(BattleAction.mq, 5);
+                unit.LearnSkill(BattleAction.kn, 5);
+                unit.LearnSkill(BattleAction.mq, 5);
                 unit.menPai = Localizer.Translate("", true, 465);
             }
             break;
@@ -761,8 +761,8 @@ public class UnitFactory {
                 unit.sex = 1;
                 unit.pm = Localizer.Translate("", true, 258);
                 unit.pn = Localizer.Translate("", true, 90);
-                unit.lm(BattleAction.kr, 5);
-                unit.lm(BattleAction.mq, 3);
+                unit.LearnSkill(BattleAction.kr, 5);
+                unit.LearnSkill(BattleAction.mq, 3);
                 unit.menPai = Localizer.Translate("", true, 414);
             }
             break;
@@ -777,8 +777,8 @@ public class UnitFactory {
                 unit.sex = 1;
                 unit.pm = Localizer.Translate("", true, 491);
                 unit.pn = Localizer.Translate("", true, 43);
-                unit.lm(BattleAction.ko, 8);
-                unit.lm(BattleAction.lw, 5);
+                unit.LearnSkill(BattleAction.ko, 8);
+                unit.LearnSkill(BattleAction.lw, 5);
                 unit.menPai = Localizer.Translate("", true, 46);
             }
             break;
@@ -793,8 +793,8 @@ public class UnitFactory {
                 unit.sex = 1;
                 unit.pm = Localizer.Translate("", true, 459);
                 unit.pn = Localizer.Translate("", true, 153);
-                unit.lm(BattleAction.kv, 5);
-                unit.lm(BattleAction.mj, 5);
+                unit.LearnSkill(BattleAction.kv, 5);
+                unit.LearnSkill(BattleAction.mj, 5);
                 unit.menPai = Localizer.Translate("", true, 216);
             }
             break;
@@ -810,8 +810,8 @@ public class UnitFactory {
                 unit.po = 5;
                 unit.pm = Localizer.Translate("", true, 500);
                 unit.pn = Localizer.Translate("", true, 404);
-                unit.lm(BattleAction.ks, 5);
-                unit.lm(BattleAction.mq, 6);
+                unit.LearnSkill(BattleAction.ks, 5);
+                unit.LearnSkill(BattleAction.mq, 6);
                 unit.menPai = Localizer.Translate("", true, 261);
             }
             break;
@@ -824,8 +824,8 @@ public class UnitFactory {
                 unit.def = 30;
                 unit.spd = 50;
                 unit.sex = 1;
-                unit.lm(BattleAction.la, 1);
-                unit.lm(BattleAction.mc, 1);
+                unit.LearnSkill(BattleAction.la, 1);
+                unit.LearnSkill(BattleAction.mc, 1);
                 unit.menPai = Localizer.Translate("", true, 317);
             }
             break;
@@ -840,8 +840,8 @@ public class UnitFactory {
                 unit.sex = 1;
                 unit.pm = Localizer.Translate("", true, 185);
                 unit.pn = Localizer.Translate("", true, 202);
-                unit.lm(BattleAction.ky, 5);
-                unit.lm(BattleAction.mc, 5);
+                unit.LearnSkill(BattleAction.ky, 5);
+                unit.LearnSkill(BattleAction.mc, 5);
                 unit.menPai = Localizer.Translate("", true, 113);
             }
             break;
@@ -855,8 +855,8 @@ public class UnitFactory {
                 unit.spd = 50;
                 unit.pm = Localizer.Translate("", true, 477);
                 unit.pn = Localizer.Translate("", true, 135);
-                unit.lm(BattleAction.kx, 5);
-                unit.lm(BattleAction.mc, 4);
+                unit.LearnSkill(BattleAction.kx, 5);
+                unit.LearnSkill(BattleAction.mc, 4);
                 unit.menPai = Localizer.Translate("", true, 144);
             }
             break;
@@ -870,8 +870,8 @@ public class UnitFactory {
                 unit.spd = 95;
                 unit.pm = Localizer.Translate("", true, 359);
                 unit.pn = Localizer.Translate("", true, 9);
-                unit.lm(BattleAction.kz, 5);
-                unit.lm(BattleAction.md, 5);
+                unit.LearnSkill(BattleAction.kz, 5);
+                unit.LearnSkill(BattleAction.md, 5);
                 unit.menPai = Localizer.Translate("", true, 440);
             }
             break;
@@ -885,8 +885,8 @@ public class UnitFactory {
                 unit.spd = 70;
                 unit.pm = Localizer.Translate("", true, 233);
                 unit.pn = Localizer.Translate("", true, 336);
-                unit.lm(BattleAction.la, 5);
-                unit.lm(BattleAction.md, 5);
+                unit.LearnSkill(BattleAction.la, 5);
+                unit.LearnSkill(BattleAction.md, 5);
                 unit.menPai = Localizer.Translate("", true, 498);
             }
             break;
@@ -900,8 +900,8 @@ public class UnitFactory {
                 unit.spd = 80;
                 unit.pm = Localizer.Translate("", true, 329);
                 unit.pn = Localizer.Translate("", true, 454);
-                unit.lm(BattleAction.jq, 3);
-                unit.lm(BattleAction.mg, 5);
+                unit.LearnSkill(BattleAction.jq, 3);
+                unit.LearnSkill(BattleAction.mg, 5);
                 unit.menPai = Localizer.Translate("", true, 56);
             }
             break;
@@ -916,8 +916,8 @@ public class UnitFactory {
                 unit.sex = 1;
                 unit.pm = Localizer.Translate("", true, 173);
                 unit.pn = Localizer.Translate("", true, 138);
-                unit.lm(BattleAction.jq, 4);
-                unit.lm(BattleAction.mf, 5);
+                unit.LearnSkill(BattleAction.jq, 4);
+                unit.LearnSkill(BattleAction.mf, 5);
                 unit.menPai = Localizer.Translate("", true, 462);
             }
             break;
@@ -932,8 +932,8 @@ public class UnitFactory {
                 unit.sex = 1;
                 unit.pm = Localizer.Translate("", true, 179);
                 unit.pn = Localizer.Translate("", true, 207);
-                unit.lm(BattleAction.jq, 4);
-                unit.lm(BattleAction.me, 5);
+                unit.LearnSkill(BattleAction.jq, 4);
+                unit.LearnSkill(BattleAction.me, 5);
                 unit.menPai = Localizer.Translate("", true, 137);
             }
             break;
@@ -948,8 +948,8 @@ public class UnitFactory {
                 unit.sex = 1;
                 unit.pm = Localizer.Translate("", true, 16);
                 unit.pn = Localizer.Translate("", true, 316);
-                unit.lm(BattleAction.jq, 4);
-                unit.lm(BattleAction.mh, 5);
+                unit.LearnSkill(BattleAction.jq, 4);
+                unit.LearnSkill(BattleAction.mh, 5);
                 unit.menPai = Localizer.Translate("", true, 400);
             }
             break;
@@ -964,8 +964,8 @@ public class UnitFactory {
                 unit.sex = 1;
                 unit.pm = Localizer.Translate("", true, 272);
                 unit.pn = Localizer.Translate("", true, 205);
-                unit.lm(BattleAction.jq, 5);
-                unit.lm(BattleAction.mi, 5);
+                unit.LearnSkill(BattleAction.jq, 5);
+                unit.LearnSkill(BattleAction.mi, 5);
                 unit.menPai = Localizer.Translate("", true, 380);
             }
             break;
@@ -982,8 +982,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 149);
                 unit.pn = Localizer.Translate("", true, 226);
                 unit.menPai = Localizer.Translate("", true, 90);
-                unit.lm(BattleAction.jv, 5);
-                unit.lm(BattleAction.mm, 4);
+                unit.LearnSkill(BattleAction.jv, 5);
+                unit.LearnSkill(BattleAction.mm, 4);
             }
             break;
         case 2041035493u:
@@ -998,8 +998,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 208);
                 unit.pn = Localizer.Translate("", true, 460);
                 unit.menPai = Localizer.Translate("", true, 402);
-                unit.lm(BattleAction.jx, 5);
-                unit.lm(BattleAction.mm, 4);
+                unit.LearnSkill(BattleAction.jx, 5);
+                unit.LearnSkill(BattleAction.mm, 4);
             }
             break;
         case 868554322u:
@@ -1013,8 +1013,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 395);
                 unit.pn = Localizer.Translate("", true, 420);
                 unit.menPai = Localizer.Translate("", true, 126);
-                unit.lm(BattleAction.jw, 5);
-                unit.lm(BattleAction.mm, 4);
+                unit.LearnSkill(BattleAction.jw, 5);
+                unit.LearnSkill(BattleAction.mm, 4);
             }
             break;
         case 1215866812u:
@@ -1028,8 +1028,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 187);
                 unit.pn = Localizer.Translate("", true, 73);
                 unit.menPai = Localizer.Translate("", true, 67);
-                unit.lm(BattleAction.ju, 5);
-                unit.lm(BattleAction.mm, 5);
+                unit.LearnSkill(BattleAction.ju, 5);
+                unit.LearnSkill(BattleAction.mm, 5);
             }
             break;
         case 2983004029u:
@@ -1043,8 +1043,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 71);
                 unit.pn = Localizer.Translate("", true, 41);
                 unit.menPai = Localizer.Translate("", true, 339);
-                unit.lm(BattleAction.jr, 5);
-                unit.lm(BattleAction.mm, 5);
+                unit.LearnSkill(BattleAction.jr, 5);
+                unit.LearnSkill(BattleAction.mm, 5);
             }
             break;
         case 2032789340u:
@@ -1060,8 +1060,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 376);
                 unit.pn = Localizer.Translate("", true, 126);
                 unit.menPai = Localizer.Translate("", true, 215);
-                unit.lm(BattleAction.jt, 6);
-                unit.lm(BattleAction.mm, 5);
+                unit.LearnSkill(BattleAction.jt, 6);
+                unit.LearnSkill(BattleAction.mm, 5);
             }
             break;
         case 2977913759u:
@@ -1075,8 +1075,8 @@ public class UnitFactory {
                 unit.pm = Localizer.Translate("", true, 195);
                 unit.pn = Localizer.Translate("", true, 197);
                 unit.menPai = Localizer.Translate("", true, 130);
-                unit.lm(BattleAction.js, 5);
-                unit.lm(BattleAction.ml, 4);
+                unit.LearnSkill(BattleAction.js, 5);
+                unit.LearnSkill(BattleAction.ml, 4);
             }
             break;
         case 2494003484u:
@@ -1089,8 +1089,8 @@ public class UnitFactory {
                 unit.spd = 130;
                 unit.pn = Localizer.Translate("", true, 374);
                 unit.menPai = Localizer.Translate("", true, 424);
-                unit.lm(BattleAction.jy, 5);
-                unit.lm(BattleAction.ml, 5);
+                unit.LearnSkill(BattleAction.jy, 5);
+                unit.LearnSkill(BattleAction.ml, 5);
             }
             break;
         case 1752236436u:
@@ -1101,7 +1101,7 @@ public class UnitFactory {
                 unit.atk = 20;
                 unit.def = 12;
                 unit.spd = 45;
-                unit.lm(BattleAction.kj, 3);
+                unit.LearnSkill(BattleAction.kj, 3);
             }
             break;
         case 152405877u:
@@ -1134,8 +1134,8 @@ public class UnitFactory {
                 unit.def = 50;
                 unit.spd = 65;
                 unit.sex = 1;
-                unit.lm(BattleAction.jo, 5);
-                unit.lm(BattleAction.lv, 9);
+                unit.LearnSkill(BattleAction.jo, 5);
+                unit.LearnSkill(BattleAction.lv, 9);
             }
             break;
         case 1815375564u:
@@ -1147,8 +1147,8 @@ public class UnitFactory {
                 unit.def = 50;
                 unit.spd = 65;
                 unit.sex = 1;
-                unit.lm(BattleAction.jo, 5);
-                unit.lm(BattleAction.lv, 9);
+                unit.LearnSkill(BattleAction.jo, 5);
+                unit.LearnSkill(BattleAction.lv, 9);
             }
             break;
         case 3122445468u:
@@ -1159,8 +1159,8 @@ public class UnitFactory {
                 unit.atk = 88;
                 unit.def = 75;
                 unit.spd = 78;
-                unit.lm(BattleAction.mz, 5);
-                unit.lm(BattleAction.mk, 5);
+                unit.LearnSkill(BattleAction.mz, 5);
+                unit.LearnSkill(BattleAction.mk, 5);
             }
             break;
         case 2727244258u:
@@ -1170,7 +1170,7 @@ public class UnitFactory {
                 unit.maxHp = 50;
                 unit.atk = 8;
                 unit.def = 3;
-                unit.le(ItemData.fj);
+                unit.SetWeapon(ItemData.fj);
                 unit.oz = Localizer.Translate("", true, 384);
             }
             break;
@@ -1182,8 +1182,8 @@ public class UnitFactory {
                 unit.atk = 30;
                 unit.def = 60;
                 unit.spd = 40;
-                unit.lm(BattleAction.ne, 3);
-                unit.le(ItemData.fj);
+                unit.LearnSkill(BattleAction.ne, 3);
+                unit.SetWeapon(ItemData.fj);
                 unit.oz = Localizer.Translate("", true, 283);
             }
             break;
@@ -1195,8 +1195,8 @@ public class UnitFactory {
                 unit.atk = 60;
                 unit.def = 20;
                 unit.spd = 60;
-                unit.lm(BattleAction.ne, 4);
-                unit.le(ItemData.fj);
+                unit.LearnSkill(BattleAction.ne, 4);
+                unit.SetWeapon(ItemData.fj);
                 unit.oz = Localizer.Translate("", true, 196);
             }
             break;
@@ -1209,9 +1209,9 @@ public class UnitFactory {
                 unit.def = 50;
                 unit.spd = 50;
                 unit.oz = Localizer.Translate("", true, 128);
-                unit.le(ItemData.fj);
-                unit.lm(BattleAction.ne, 5);
-                unit.lm(BattleAction.nl, 5);
+                unit.SetWeapon(ItemData.fj);
+                unit.LearnSkill(BattleAction.ne, 5);
+                unit.LearnSkill(BattleAction.nl, 5);
             }
             break;
         case 2406392347u:
@@ -1222,9 +1222,9 @@ public class UnitFactory {
                 unit.atk = 70;
                 unit.def = 50;
                 unit.spd = 95;
-                unit.le(ItemData.fj);
-                unit.lm(BattleAction.ne, 5);
-                unit.lm(BattleAction.ln, 6);
+                unit.SetWeapon(ItemData.fj);
+                unit.LearnSkill(BattleAction.ne, 5);
+                unit.LearnSkill(BattleAction.ln, 6);
             }
             break;
         case 3156160353u:
@@ -1236,9 +1236,9 @@ public class UnitFactory {
                 unit.def = 50;
                 unit.spd = 60;
                 unit.oz = Localizer.Translate("", true, 308);
-                unit.le(ItemData.fj);
-                unit.lm(BattleAction.ne, 5);
-                unit.lm(BattleAction.nm, 5);
+                unit.SetWeapon(ItemData.fj);
+                unit.LearnSkill(BattleAction.ne, 5);
+                unit.LearnSkill(BattleAction.nm, 5);
             }
             break;
         case 3076922762u:
@@ -1250,8 +1250,8 @@ public class UnitFactory {
                 unit.def = 45;
                 unit.spd = 40;
                 unit.oz = Localizer.Translate("", true, 362);
-                unit.le(ItemData.fj);
-                unit.lm(BattleAction.no, 3);
+                unit.SetWeapon(ItemData.fj);
+                unit.LearnSkill(BattleAction.no, 3);
             }
             break;
         case 3915757006u:
@@ -1262,8 +1262,8 @@ public class UnitFactory {
                 unit.atk = 15;
                 unit.def = 15;
                 unit.spd = 40;
-                unit.le(ItemData.fj);
-                unit.lm(BattleAction.no, 2);
+                unit.SetWeapon(ItemData.fj);
+                unit.LearnSkill(BattleAction.no, 2);
             }
             break;
         case 3731100029u:
@@ -1275,8 +1275,8 @@ public class UnitFactory {
                 unit.def = 5;
                 unit.spd = 42;
                 unit.oz = Localizer.Translate("", true, 151);
-                unit.le(ItemData.fj);
-                unit.lm(BattleAction.no, 1);
+                unit.SetWeapon(ItemData.fj);
+                unit.LearnSkill(BattleAction.no, 1);
             }
             break;
         case 3529988861u:
@@ -1287,7 +1287,7 @@ public class UnitFactory {
                 unit.atk = 10;
                 unit.def = 6;
                 unit.spd = 42;
-                unit.lm(BattleAction.lo, 1);
+                unit.LearnSkill(BattleAction.lo, 1);
                 unit.name = Localizer.Translate("", true, 440);
             }
             break;
@@ -1365,7 +1365,7 @@ public class UnitFactory {
                 unit.def = 45;
                 unit.spd = 40;
                 unit.menPai = Localizer.Translate("", true, 177);
-                unit.lm(BattleAction.mb, 1);
+                unit.LearnSkill(BattleAction.mb, 1);
             }
             break;
         case 1010736746u:
@@ -1377,7 +1377,7 @@ public class UnitFactory {
                 unit.def = 15;
                 unit.spd = 45;
                 unit.menPai = Localizer.Translate("", true, 190);
-                unit.lm(BattleAction.ji, 1);
+                unit.LearnSkill(BattleAction.ji, 1);
             }
             break;
         case 635244303u:
@@ -1389,7 +1389,7 @@ public class UnitFactory {
                 unit.def = 15;
                 unit.spd = 45;
                 unit.menPai = Localizer.Translate("", true, 355);
-                unit.lm(BattleAction.nr, 1);
+                unit.LearnSkill(BattleAction.nr, 1);
             }
             break;
         case 539556021u:
@@ -1401,7 +1401,7 @@ public class UnitFactory {
                 unit.def = 10;
                 unit.spd = 55;
                 unit.menPai = Localizer.Translate("", true, 373);
-                unit.lm(BattleAction.mr, 2);
+                unit.LearnSkill(BattleAction.mr, 2);
             }
             break;
         case 480151214u:
@@ -1414,7 +1414,7 @@ public class UnitFactory {
                 unit.spd = 75;
                 unit.sex = 1;
                 unit.menPai = Localizer.Translate("", true, 461);
-                unit.lm(BattleAction.me, 2);
+                unit.LearnSkill(BattleAction.me, 2);
             }
             break;
         case 662649989u:
@@ -1426,7 +1426,7 @@ public class UnitFactory {
                 unit.def = 50;
                 unit.spd = 60;
                 unit.menPai = Localizer.Translate("", true, 373);
-                unit.lm(BattleAction.mr, 3);
+                unit.LearnSkill(BattleAction.mr, 3);
             }
             break;
         case 2552974822u:
@@ -1438,7 +1438,7 @@ public class UnitFactory {
                 unit.def = 35;
                 unit.spd = 55;
                 unit.menPai = Localizer.Translate("", true, 502);
-                unit.lm(BattleAction.no, 1);
+                unit.LearnSkill(BattleAction.no, 1);
             }
             break;
         case 3488433001u:
@@ -1450,7 +1450,7 @@ public class UnitFactory {
                 unit.def = 50;
                 unit.spd = 60;
                 unit.menPai = Localizer.Translate("", true, 63);
-                unit.lm(BattleAction.mm, 3);
+                unit.LearnSkill(BattleAction.mm, 3);
             }
             break;
         case 146549328u:
@@ -1463,8 +1463,8 @@ public class UnitFactory {
                 unit.spd = 57;
                 unit.sex = 1;
                 unit.menPai = Localizer.Translate("", true, 18);
-                unit.lm(BattleAction.ko, 2);
-                unit.lm(BattleAction.lw, 3);
+                unit.LearnSkill(BattleAction.ko, 2);
+                unit.LearnSkill(BattleAction.lw, 3);
             }
             break;
         case 2617371874u:
@@ -1476,7 +1476,7 @@ public class UnitFactory {
                 unit.def = 10;
                 unit.spd = 60;
                 unit.menPai = Localizer.Translate("", true, 369);
-                unit.lm(BattleAction.mp, 2);
+                unit.LearnSkill(BattleAction.mp, 2);
             }
             break;
         case 1924690220u:
@@ -1488,7 +1488,7 @@ public class UnitFactory {
                 unit.def = 20;
                 unit.spd = 45;
                 unit.menPai = Localizer.Translate("", true, 84);
-                unit.lm(BattleAction.lx, 2);
+                unit.LearnSkill(BattleAction.lx, 2);
             }
             break;
         case 2211456312u:
@@ -1552,8 +1552,8 @@ public class UnitFactory {
                 unit.def = 5;
                 unit.spd = 40;
                 unit.oz = Localizer.Translate("", true, 374);
-                unit.le(ItemData.fj);
-                unit.lm(BattleAction.nk, 3);
+                unit.SetWeapon(ItemData.fj);
+                unit.LearnSkill(BattleAction.nk, 3);
             }
             break;
         case 4108781444u:
@@ -1565,8 +1565,8 @@ public class UnitFactory {
                 unit.def = 20;
                 unit.spd = 50;
                 unit.oz = Localizer.Translate("", true, 356);
-                unit.le(ItemData.fj);
-                unit.lm(BattleAction.nk, 5);
+                unit.SetWeapon(ItemData.fj);
+                unit.LearnSkill(BattleAction.nk, 5);
             }
             break;
         }
@@ -1583,7 +1583,7 @@ public class UnitFactory {
                 unit.spd = (int)(unit.spd * (1f + 0.2f * level));
             }
         }
-        unit.lh();
+        unit.EnsureSkill();
         return unit;
     }
 }

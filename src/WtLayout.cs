@@ -74,7 +74,7 @@ public class WtLayout : BaseLayout
 		{
 			base.ss.bfm.st(Localizer.Translate("بى أز إيثهك بى عكهبهحش", true, 245), true);
 		}
-		else if (GameSession.Single().cn(CodeInput.text))
+		else if (GameSession.Single().IsCodeUsed(CodeInput.text))
 		{
 			base.ss.bfm.st(Localizer.Translate("بر إى ثهح ى ش بهرإى ثهح", true, 237), true);
 		}
@@ -87,22 +87,22 @@ public class WtLayout : BaseLayout
 			string text2 = text.Substring(5, text.IndexOf('_') - 5);
 			if (text2.StartsWith(Localizer.Translate("ع", true, 93)))
 			{
-				if (GameSession.Single().cl(CodeInput.text))
+				if (GameSession.Single().IsGiftCodeUsed(CodeInput.text))
 				{
 					base.ss.bfm.st(Localizer.Translate("بق ااعبفكزرحئيي", true, 329), true);
 					return;
 				}
 				int num = int.Parse(text2.Substring(3));
-				GameSession.Single().dd(num);
+				GameSession.Single().AddGold(num);
 				base.ss.bfm.st(Localizer.Translate("٠٢", true, 57) + num + Localizer.Translate("يئم", true, 25), true);
-				GameSession.Single().ck(CodeInput.text);
+				GameSession.Single().UseGiftCode(CodeInput.text);
 				return;
 			}
 			int num2 = int.Parse(text2);
-			GameSession.Single().dd(num2);
+			GameSession.Single().AddGold(num2);
 			base.ss.bfm.st(Localizer.Translate("٠٢", true, 335) + num2 + Localizer.Translate("٠٠٣٨٠", true, 146), true);
 			Navigator.boj(base.ss, num2, false);
-			GameSession.Single().cm(CodeInput.text);
+			GameSession.Single().UseCode(CodeInput.text);
 		}
 	}
 }

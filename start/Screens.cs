@@ -88,12 +88,12 @@ public static class Screens
                 edit.panel = Program.Make<WtLayout>();
                 edit.panel.gameObject.SetActive(false);
                 Program.Send(edit, "Start");
-                Console.WriteLine("label: " + edit.toggleButton.GetComponentInChildren<Text>().text + " flag: " + GameSession.Single().dq());
+                Console.WriteLine("label: " + edit.toggleButton.GetComponentInChildren<Text>().text + " flag: " + GameSession.Single().GetFlag());
                 foreach (string step in a)
                 {
                     (step == "toggle" ? edit.toggleButton : step == "help" ? edit.helpButton : edit.qqButton).onClick.Invoke();
                 }
-                Console.WriteLine($"label: {edit.toggleButton.GetComponentInChildren<Text>().text} flag: {GameSession.Single().dq()} help: {edit.panel.gameObject.activeSelf} chat link requested: {AppHost.Single().lastRequest?.Length ?? 0} chars");
+                Console.WriteLine($"label: {edit.toggleButton.GetComponentInChildren<Text>().text} flag: {GameSession.Single().GetFlag()} help: {edit.panel.gameObject.activeSelf} chat link requested: {AppHost.Single().lastRequest?.Length ?? 0} chars");
                 break;
             }
             case "redeem":

@@ -56,13 +56,13 @@ public class JobTests
         {
             // A Nu chain (kw) hands back the dodge it took.
             Run("battle", seed, "x_Qiu", "vs", "x_Lan", "x_Shi");
-            Assert.Equal(0, GameSession.Single().bx("Qiu").pa);
+            Assert.Equal(0, GameSession.Single().FindUnit("Qiu").pa);
             // The even-turn crit of lv comes off only on the turn that gave it, on either side.
             foreach (string[] sides in new[] { new[] { "x_Yan", "vs", "x_Lan" }, new[] { "x_Lan", "vs", "x_Yan" } })
             {
                 GameSession.Reload();
-                BattleUnit2 yan = GameSession.Single().bx("Yan");
-                yan.lm(BattleAction.lv, 1);
+                BattleUnit2 yan = GameSession.Single().FindUnit("Yan");
+                yan.LearnSkill(BattleAction.lv, 1);
                 Program.Run("battle", sides.Prepend(seed).ToArray());
                 Assert.Equal(20, yan.po);
             }
