@@ -37,7 +37,7 @@ public class AreaStrikeBehavior : UnitBehavior
             this.triggerBattleUnit.GetUnit(false).AddDodge(-this.skill.value);
             break;
         case BattleAction.li:
-            float ratio = (float)this.triggerBattleUnit.GetCard().gu / (float)(this.triggerBattleUnit.GetCard().gu + 500) * this.skill.GetValue();
+            float ratio = (float)this.triggerBattleUnit.GetCard().durable / (float)(this.triggerBattleUnit.GetCard().durable + 500) * this.skill.GetValue();
             int hpCost = 0;
             if (this.triggerBattleUnit.GetUnit(false).hp > this.triggerBattleUnit.GetUnit(false).maxHp / 2)
             {
@@ -102,13 +102,13 @@ public class AreaStrikeBehavior : UnitBehavior
                 case BattleAction.li:
                 {
                     bonus = this.sacrificeDamage;
-                    target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().gi : this.triggerBattleUnit.GetCard().gj) + (float)bonus), DamageKind.real, ValueType.ez, true);
+                    target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().targetRate : this.triggerBattleUnit.GetCard().splashRate) + (float)bonus), DamageKind.real, ValueType.ez, true);
                     AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 443), null);
                     this.GenerateFloatingText(target, Localizer.Translate("", true, 90), 1.5f);
                     continue;
                 }
                 }
-                int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().gi : this.triggerBattleUnit.GetCard().gj) + (float)bonus), damageKind, ValueType.ex, false);
+                int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().targetRate : this.triggerBattleUnit.GetCard().splashRate) + (float)bonus), damageKind, ValueType.ex, false);
                 total += dealt;
                 if (dealt > 0)
                 {

@@ -120,7 +120,7 @@ public class BattelController : BaseLayout
         Seat(ber, players, bfa, true);
         Seat(bes, enemies, bfb, false);
         ber.GetDeck().AddRange(cards);
-        foreach (Card card in enemyCards) card.gt = new GameObject(card.name).AddComponent<Text>().transform;
+        foreach (Card card in enemyCards) card.view = new GameObject(card.name).AddComponent<Text>().transform;
         bes.GetBoard().AddRange(enemyCards);
         ber.qb = BattleState.ek;
     }

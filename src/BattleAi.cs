@@ -40,7 +40,7 @@ public partial class BattleAi
 
 	private void PruneSpent(System.Collections.Generic.List<Card> a, Card b)
 	{
-		if (a.Contains(b) && b.gu <= 0)
+		if (a.Contains(b) && b.durable <= 0)
 		{
 			a.Remove(b);
 		}
@@ -144,7 +144,7 @@ public partial class BattleAi
 										{
 											if (current2 is SkillCard && ((SkillCard)current2).biw > 0)
 											{
-												current2.gc(current);
+												current2.Use(current);
 												this.ConsumeFrom(this.skillCards, current2);
 												this.group.GetCurrentUnit().EndTurn();
 												return;
@@ -164,7 +164,7 @@ public partial class BattleAi
 													{
 														if (current3 is SkillCard && ((SkillCard)current3).biy > 0)
 														{
-															current3.gc(current);
+															current3.Use(current);
 															this.ConsumeFrom(this.skillCards, current3);
 															this.group.GetCurrentUnit().EndTurn();
 															return;
@@ -177,7 +177,7 @@ public partial class BattleAi
 													{
 														if (current4 is SkillCard && ((SkillCard)current4).biz > 0)
 														{
-															current4.gc(current);
+															current4.Use(current);
 															this.ConsumeFrom(this.skillCards, current4);
 															this.group.GetCurrentUnit().EndTurn();
 															return;
@@ -190,7 +190,7 @@ public partial class BattleAi
 													{
 														if (current5 is SkillCard && ((SkillCard)current5).bix > 0)
 														{
-															current5.gc(current);
+															current5.Use(current);
 															this.ConsumeFrom(this.skillCards, current5);
 															this.group.GetCurrentUnit().EndTurn();
 															return;
@@ -211,7 +211,7 @@ public partial class BattleAi
 									{
 										if (current6 is SkillCard && ((SkillCard)current6).biw > 0)
 										{
-											current6.gc(this.group.GetCurrentUnit());
+											current6.Use(this.group.GetCurrentUnit());
 											this.ConsumeFrom(this.skillCards, current6);
 											this.group.GetCurrentUnit().EndTurn();
 											return;
@@ -225,7 +225,7 @@ public partial class BattleAi
 							{
 								foreach (Card current7 in this.basicCards)
 								{
-									if (current7.gv == lp.type)
+									if (current7.tier == lp.type)
 									{
 										this.ConsumeFrom(this.basicCards, current7);
 										this.group.GetCurrentUnit().Attack(battleUnit, current7);
@@ -234,7 +234,7 @@ public partial class BattleAi
 								}
 								foreach (Card current8 in this.consumables)
 								{
-									if (current8.gv == lp.type)
+									if (current8.tier == lp.type)
 									{
 										this.ConsumeFrom(this.consumables, current8);
 										this.group.GetCurrentUnit().Attack(battleUnit, current8);
@@ -314,7 +314,7 @@ public partial class BattleAi
 	private void ConsumeFrom(System.Collections.Generic.List<Card> a, Card b)
 	{
 		this.group.ConsumeCard(b);
-		if (b.gu <= 0)
+		if (b.durable <= 0)
 		{
 			a.Remove(b);
 		}

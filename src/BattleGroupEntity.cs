@@ -46,7 +46,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 	{
 		this.basicCard = new BasicCard();
 		this.basicCard.name = Localizer.Translate("", true, 62);
-		this.basicCard.gr = Localizer.Translate("", true, 297);
+		this.basicCard.text = Localizer.Translate("", true, 297);
 		this.startPosition = base.transform.position;
 		this.activeUnit = this.units[0];
 		this.ai = new BattleAi(this, this.infoText);
@@ -418,7 +418,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 	{
 		this.cardText = a;
 		this.currentCard = (DeckCard)b;
-		a.text = "<" + this.currentCard.name + ">魔法冲击力量：" + this.currentCard.gu;
+		a.text = "<" + this.currentCard.name + ">魔法冲击力量：" + this.currentCard.durable;
 		AppHost.Single().SayWithNoBalloon("purchasedsuccess1", null);
 		this.GetCurrentUnit().animator.Jump(AnimationClip.uo, 1f, this.currentCard.name);
 		this.ConsumeCard(b);
@@ -437,8 +437,8 @@ public partial class BattleGroupEntity : MonoBehaviour
 		{
 			return;
 		}
-		this.currentCard.gu += a;
-		if (this.currentCard.gu <= 0)
+		this.currentCard.durable += a;
+		if (this.currentCard.durable <= 0)
 		{
 			if (!this.isPlayerSide)
 			{
@@ -449,7 +449,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		}
 		if (this.cardText != null)
 		{
-			this.cardText.text = "<" + this.currentCard.name + ">魔法冲击力量：" + this.currentCard.gu;
+			this.cardText.text = "<" + this.currentCard.name + ">魔法冲击力量：" + this.currentCard.durable;
 		}
 	}
 
@@ -481,13 +481,13 @@ public partial class BattleGroupEntity : MonoBehaviour
 				this.ai.RemoveFromAllLists(a);
 				if (!this.isPlayerSide)
 				{
-					UnityEngine.Object.Destroy(a.gt.gameObject);
+					UnityEngine.Object.Destroy(a.view.gameObject);
 				}
 			}
 			else
 			{
-				a.gu--;
-				if (a.gu <= 0)
+				a.durable--;
+				if (a.durable <= 0)
 				{
 					this.board.Remove(a);
 					this.ai.RemoveFromAllLists(a);
@@ -497,12 +497,12 @@ public partial class BattleGroupEntity : MonoBehaviour
 						{
 							this.controller.zw().Remove(a);
 						}
-						UnityEngine.Object.Destroy(a.gt.gameObject);
+						UnityEngine.Object.Destroy(a.view.gameObject);
 					}
 				}
 				else if (!this.isPlayerSide)
 				{
-					a.gt.GetComponentInChildren<Text>().text = a.ge() + Localizer.Translate("", true, 339) + a.gu;
+					a.view.GetComponentInChildren<Text>().text = a.GetName() + Localizer.Translate("", true, 339) + a.durable;
 				}
 			}
 		}
@@ -591,13 +591,13 @@ public partial class BattleGroupEntity : MonoBehaviour
 		{
 			if (c > 0)
 			{
-				a.gu -= c;
+				a.durable -= c;
 			}
 			else
 			{
-				a.gu -= (int)((float)a.gu * b) + 1;
+				a.durable -= (int)((float)a.durable * b) + 1;
 			}
-			if (a.gu <= 0)
+			if (a.durable <= 0)
 			{
 				this.board.Remove(a);
 				this.ai.RemoveFromAllLists(a);
@@ -607,15 +607,15 @@ public partial class BattleGroupEntity : MonoBehaviour
 					{
 						this.controller.zw().Remove(a);
 					}
-					if (a.gt != null)
+					if (a.view != null)
 					{
-						UnityEngine.Object.Destroy(a.gt.gameObject);
+						UnityEngine.Object.Destroy(a.view.gameObject);
 					}
 				}
 			}
 			else if (!this.isPlayerSide)
 			{
-				a.gt.GetComponentInChildren<Text>().text = a.ge() + "غ" + a.gu;
+				a.view.GetComponentInChildren<Text>().text = a.GetName() + "غ" + a.durable;
 			}
 		}
 	}

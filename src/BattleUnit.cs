@@ -58,7 +58,7 @@ public class BattleUnit : MonoBehaviour
     {
         int power = unit.GetAtk() + atkBonus;
         if (card is BasicCard weapon) power += weapon.atk;
-        if (team != null && team.currentCard != null) power += team.currentCard.gu;
+        if (team != null && team.currentCard != null) power += team.currentCard.durable;
         return power;
     }
 
@@ -122,9 +122,9 @@ public class BattleUnit : MonoBehaviour
         unit.hp -= damage;
         ShowFloatingText((shown == ValueType.ez ? "!" : "") + "-" + damage);
         Card weapon = attacker.GetCard();
-        if (weapon != null && damage > 0 && weapon.bbv() > 0f)
+        if (weapon != null && damage > 0 && weapon.GetDrainShare() > 0f)
         {
-            attacker.ChangeHp((int)(damage * weapon.bbv()), true);
+            attacker.ChangeHp((int)(damage * weapon.GetDrainShare()), true);
         }
         return damage;
     }

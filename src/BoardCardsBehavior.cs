@@ -37,7 +37,7 @@ public class BoardCardsBehavior : UnitBehavior
             if (this.queuedCards[0] != null)
             {
                 this.triggerBattleUnit.SetCard(this.queuedCards[0]);
-                int cost = (int)(this.queuedCards[0].gu * (GameSession.Single().MarketMultiple() + 1) * (1f + this.skill.GetValue()));
+                int cost = (int)(this.queuedCards[0].durable * (GameSession.Single().MarketMultiple() + 1) * (1f + this.skill.GetValue()));
                 if (cost <= int.Parse(this.triggerBattleUnit.controller.ss.baz().aci))
                 {
                     this.triggerBattleUnit.controller.ss.baz().hv(-cost);
@@ -46,7 +46,7 @@ public class BoardCardsBehavior : UnitBehavior
                 {
                     cost = 0;
                 }
-                switch (this.queuedCards[0].gv)
+                switch (this.queuedCards[0].tier)
                 {
                 case ItemTier.im:
                     if (this.triggerBattleUnit.GetCrit() > UnityEngine.Random.Range(0, 100))
@@ -56,7 +56,7 @@ public class BoardCardsBehavior : UnitBehavior
                     else
                     {
                         total = this.goalBattleUnit.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.ExecuteHp() + cost, DamageKind.inner, ValueType.ex, false);
-                        this.triggerBattleUnit.AddAtk(this.triggerBattleUnit.GetCard().gk);
+                        this.triggerBattleUnit.AddAtk(this.triggerBattleUnit.GetCard().amount);
                     }
                     if (total > 0)
                     {
@@ -70,14 +70,14 @@ public class BoardCardsBehavior : UnitBehavior
                     {
                         this.GenerateFloatingText(this.goalBattleUnit, Localizer.Translate("", true, 173), 1.5f);
                         AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 127), null);
-                        if (this.triggerBattleUnit.GetCard().gh > UnityEngine.Random.Range(0, 100))
+                        if (this.triggerBattleUnit.GetCard().chance > UnityEngine.Random.Range(0, 100))
                         {
                             this.GenerateFloatingText(this.goalBattleUnit, Localizer.Translate("", true, 348), 2f);
                             this.goalBattleUnit.statuses.Get(StatusEffectType.Kind.fw).AddTurns(1);
                         }
                         else
                         {
-                            this.triggerBattleUnit.AddDef(this.triggerBattleUnit.GetCard().gk);
+                            this.triggerBattleUnit.AddDef(this.triggerBattleUnit.GetCard().amount);
                         }
                     }
                     break;
@@ -87,7 +87,7 @@ public class BoardCardsBehavior : UnitBehavior
                     {
                         AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 484), null);
                         this.GenerateFloatingText(this.goalBattleUnit, Localizer.Translate("", true, 467), 1.5f);
-                        this.triggerBattleUnit.GainHpByPoint((int)((float)total * this.triggerBattleUnit.GetCard().bbv()), true, DamageKind.inner, false);
+                        this.triggerBattleUnit.GainHpByPoint((int)((float)total * this.triggerBattleUnit.GetCard().GetDrainShare()), true, DamageKind.inner, false);
                     }
                     break;
                 case ItemTier.iq:
@@ -103,7 +103,7 @@ public class BoardCardsBehavior : UnitBehavior
                     {
                         if (target.GetUnit(false) != null)
                         {
-                            int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)(this.triggerBattleUnit.ExecuteHp() + cost) * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().gi : this.triggerBattleUnit.GetCard().gj)), DamageKind.inner, ValueType.ex, false);
+                            int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)(this.triggerBattleUnit.ExecuteHp() + cost) * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().targetRate : this.triggerBattleUnit.GetCard().splashRate)), DamageKind.inner, ValueType.ex, false);
                             total += dealt;
                             if (dealt > 0)
                             {

@@ -74,10 +74,10 @@ public class BounceStrikeBehavior : UnitBehavior
         {
             if (action == BattleAction.lk)
             {
-                if (this.triggerBattleUnit.GetCard().gu > 0)
+                if (this.triggerBattleUnit.GetCard().durable > 0)
                 {
                     UnityEngine.Object.Destroy(this.flyingEffect.gameObject);
-                    this.triggerBattleUnit.GetCard().gu--;
+                    this.triggerBattleUnit.GetCard().durable--;
                     this.skill.ob += this.skill.gi;
                     this.goalBattleUnit = this.triggerBattleUnit.GetTeam().PickRandomOpponent();
                     this.SendEffect(Localizer.Translate("", true, 349));

@@ -37,7 +37,7 @@ public class BtlInfoLayout : BaseLayout
 			Card index = a [i];
 			((go.transform).GetComponent (type: typeof(Button)) as Button).onClick.AddListener (delegate() {
 				AppHost.Single ().SayWithNoBalloon ((string)Localizer.Translate("kHV0dG9u", true, 484), null);
-				ss.bfm.st (index.gd (), true);
+				ss.bfm.st (index.GetText (), true);
 			});
 		}
 	}

@@ -6,47 +6,47 @@ public class Card
     public string name;
 
     /// <summary>The card's text.</summary>
-    public string gr;
+    public string text;
 
     public string alias;
 
-    public ItemTier gv;
+    public ItemTier tier;
 
     /// <summary>Uses left (durability); a magic card's power.</summary>
-    public int gu = 1;
+    public int durable = 1;
 
     public int maxDurable;
 
     /// <summary>How many of it there are.</summary>
-    public int gg = 1;
+    public int count = 1;
 
     /// <summary>Damage on the chosen target and on the others beside it.</summary>
-    public float gi = 1f;
+    public float targetRate = 1f;
 
-    public float gj = 0.5f;
+    public float splashRate = 0.5f;
 
-    public int gk = 1;
+    public int amount = 1;
 
     /// <summary>Chance in percent of its side effect.</summary>
-    public int gh = 10;
+    public int chance = 10;
 
     public int gl;
 
     /// <summary>The card's view on the screen.</summary>
-    public Transform gt;
+    public Transform view;
 
-    public string ge() => alias ?? name;
+    public string GetName() => alias ?? name;
 
-    public string gd() => gr;
+    public string GetText() => text;
 
     /// <summary>Uses the card on a unit: the unit takes it in hand.</summary>
-    public virtual void gc(BattleUnit unit)
+    public virtual void Use(BattleUnit unit)
     {
         unit.SetCard(this);
     }
 
     /// <summary>Share of the damage dealt that heals the one who strikes.</summary>
-    public virtual float bbv() => 0f;
+    public virtual float GetDrainShare() => 0f;
 }
 
 /// <summary>A weapon or piece of equipment, which the forge improves.</summary>
@@ -58,16 +58,16 @@ public class BasicCard : Card
     public int crt;
     public int bz;
     public int fh;
-    public new int gc;
+    public int gc;
     public int ga;
 
     /// <summary>The level of the piece, from all that was put into it.</summary>
-    public int bcd() => (atk + pierce + suck + crt + bz + fh + gc + ga) / 10;
+    public int GetLevel() => (atk + pierce + suck + crt + bz + fh + gc + ga) / 10;
 
-    public override float bbv() => suck / 100f;
+    public override float GetDrainShare() => suck / 100f;
 }
 
-/// <summary>A magic card laid in front of a side; gu is its power.</summary>
+/// <summary>A magic card laid in front of a side; durable is its power.</summary>
 public class DeckCard : Card
 {
 }
@@ -85,7 +85,7 @@ public class SkillCard : Card
     public int biy;
     public int biz;
 
-    public override void gc(BattleUnit unit)
+    public override void Use(BattleUnit unit)
     {
         string hint = unit.statuses.GetHelpfulCardHint();
         if (hint == StatusEffects.KillCardHint && biy > 0)

@@ -14,7 +14,7 @@ public class ChainStrikeBehavior : UnitBehavior
         int result = 0;
         if (target.GetUnit(false) != null)
         {
-            multiplier = this.triggerBattleUnit.GetCard().gi;
+            multiplier = this.triggerBattleUnit.GetCard().targetRate;
             int bonus = (int)((float)UnityEngine.Mathf.Abs(target.GetSpd() - this.triggerBattleUnit.GetSpd()) * this.GetSkill(BattleAction.kx).GetValue()) + (int)((float)UnityEngine.Mathf.Abs(target.GetUnit(false).GetAtk() - this.triggerBattleUnit.ExecuteHp()) * this.GetSkill(BattleAction.la).GetValue());
             result = target.DrainHp(this.triggerBattleUnit, (int)((float)(this.triggerBattleUnit.ExecuteHp() + bonus) * multiplier * (1f + this.GetSkill(BattleAction.kz).jx())), DamageKind.inner, ValueType.ey, false);
             if (result > 0)
@@ -59,14 +59,14 @@ public class ChainStrikeBehavior : UnitBehavior
         {
             this.triggerBattleUnit.GetUnit(false).AddDodge(-this.skill.value);
         }
-        this.triggerBattleUnit.GetUnit(false).AddDodge(-this.triggerBattleUnit.GetCard().gh);
+        this.triggerBattleUnit.GetUnit(false).AddDodge(-this.triggerBattleUnit.GetCard().chance);
     }
 
     protected override void AfterLanding()
     {
         if (this.EndIfTargetGone())
         {
-            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().gh + (this.skill.effect == BattleAction.kw || this.skill.effect == BattleAction.kz ? this.skill.value : 0));
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().chance + (this.skill.effect == BattleAction.kw || this.skill.effect == BattleAction.kz ? this.skill.value : 0));
             return;
         }
         switch (this.skill.effect)
@@ -82,7 +82,7 @@ public class ChainStrikeBehavior : UnitBehavior
                 return;
             }
             this.triggerBattleUnit.GetUnit(false).AddDodge(this.skill.value);
-            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().gh);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().chance);
             break;
         case BattleAction.kz:
             if (this.skill.duration > 0)
@@ -94,7 +94,7 @@ public class ChainStrikeBehavior : UnitBehavior
                 return;
             }
             this.triggerBattleUnit.GetUnit(false).AddDodge(this.skill.value);
-            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().gh);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().chance);
             break;
         case BattleAction.la:
             if (this.skill.duration > 0)
@@ -106,10 +106,10 @@ public class ChainStrikeBehavior : UnitBehavior
                 this.SendEffect(Localizer.Translate("", true, 57));
                 return;
             }
-            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().gh);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().chance);
             break;
         default:
-            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().gh);
+            this.triggerBattleUnit.GetUnit(false).AddDodge(this.triggerBattleUnit.GetCard().chance);
             break;
         }
         base.AfterLanding();

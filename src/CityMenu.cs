@@ -569,7 +569,7 @@ public partial class CityMenu : BaseCityMenu
                 Owner.ko (Localizer.Translate ("", true, 74), Localizer.Translate ("", true, 152), null);
                 return;
             }
-            int count = card.gg;
+            int count = card.count;
             Owner.op.gy (Localizer.Translate ("", true, 484), count);
             Owner.oo.baz ().ij (45 * count);
             Owner.oo.baz ().im (2 * count);

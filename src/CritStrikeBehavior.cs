@@ -29,7 +29,7 @@ public class CritStrikeBehavior : UnitBehavior
                 break;
             case BattleAction.jt:
                 hitType = (this.skill.value > UnityEngine.Random.Range(0, 100)) ? ValueType.ez : hitType;
-                bonus = (int)(this.triggerBattleUnit.ExecuteHp() * ((this.triggerBattleUnit.GetCard().gu > 80) ? 80 : this.triggerBattleUnit.GetCard().gu) * this.skill.GetValue());
+                bonus = (int)(this.triggerBattleUnit.ExecuteHp() * ((this.triggerBattleUnit.GetCard().durable > 80) ? 80 : this.triggerBattleUnit.GetCard().durable) * this.skill.GetValue());
                 break;
             case BattleAction.jw:
                 hitType = (this.triggerBattleUnit.GetUnit(false).GetHpRatio() < UnityEngine.Random.Range(0.3f, 1f)) ? ValueType.ez : hitType;
@@ -93,7 +93,7 @@ public class CritStrikeBehavior : UnitBehavior
                 bonus += (int)(this.GetSkill(BattleAction.jl).GetValue2() * this.triggerBattleUnit.GetUnit(false).spd);
                 dealt = target.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.ExecuteHp() + bonus, DamageKind.inner, hitType, false);
                 total += dealt;
-                this.triggerBattleUnit.AddAtk(this.triggerBattleUnit.GetCard().gk);
+                this.triggerBattleUnit.AddAtk(this.triggerBattleUnit.GetCard().amount);
                 this.GetSkill(BattleAction.ji).duration = 0;
             }
             if (dealt > 0)
@@ -110,7 +110,7 @@ public class CritStrikeBehavior : UnitBehavior
                     break;
                 }
                 case BattleAction.jt:
-                    target.AddAtk(-UnityEngine.Mathf.RoundToInt((float)this.triggerBattleUnit.GetCard().gu * 0.3f));
+                    target.AddAtk(-UnityEngine.Mathf.RoundToInt((float)this.triggerBattleUnit.GetCard().durable * 0.3f));
                     break;
                 case BattleAction.jq:
                     if (this.skill.nu > UnityEngine.Random.Range(0, 100))

@@ -153,7 +153,7 @@ public class DuanZaoLayout : BaseLayout
 
     public void RefreshView(BasicCard msg, bool ifRecord = true)
     {
-        NameText.text = "种类：" + ItemNameFormatter.i().l(msg.gv, false);
+        NameText.text = "种类：" + ItemNameFormatter.i().l(msg.tier, false);
         AliasText.text = "名称：" + msg.alias;
         AttackText.text = "攻击：" + msg.atk;
         AttackText.transform.Find("ImproveLabel").GetComponentInChildren<Text>().text = msg.atk > 0 ? "增加" : "强化";
@@ -405,7 +405,7 @@ public class DuanZaoLayout : BaseLayout
 
         if (btn.GetComponentInChildren<Text>().text == "升级")
         {
-            int tglv = msg.bcd();
+            int tglv = msg.GetLevel();
             int cost = (500) + (tglv * 500);
             ss.bfm.ta(string.Format("升级{0}金币", cost), delegate () {
               if (GameSession.Single().GetGold() >= cost)

@@ -121,18 +121,18 @@ public class PlayerBag
     public void gj(string name, int count)
     {
         Card card = items.Find(c => c.name == name);
-        if (card == null) items.Add(new Card { name = name, gg = count });
-        else card.gg += count;
+        if (card == null) items.Add(new Card { name = name, count = count });
+        else card.count += count;
     }
 
-    public Card gx(string name, int count) => items.Find(c => c.name == name && c.gg >= count);
+    public Card gx(string name, int count) => items.Find(c => c.name == name && c.count >= count);
 
     public void gy(string name, int count)
     {
         Card card = items.Find(c => c.name == name);
         if (card == null) return;
-        card.gg -= count;
-        if (card.gg <= 0) items.Remove(card);
+        card.count -= count;
+        if (card.count <= 0) items.Remove(card);
     }
 
     /// <summary>Drops the pieces worn out for good.</summary>

@@ -13,7 +13,7 @@ public class SpellBehavior : UnitBehavior
     {
         AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 221), null);
         int result = this.goalBattleUnit.DrainHp(this.triggerBattleUnit, this.triggerBattleUnit.GetCard().gl + GameSession.Single().MarketMultiple() * 10, DamageKind.real, ValueType.ey, false);
-        this.goalBattleUnit.statuses.Get(StatusEffectType.Kind.ga).AddStacks(this.triggerBattleUnit.GetCard().gk);
+        this.goalBattleUnit.statuses.Get(StatusEffectType.Kind.ga).AddStacks(this.triggerBattleUnit.GetCard().amount);
         return result;
     }
 

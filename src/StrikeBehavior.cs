@@ -12,7 +12,7 @@ public class StrikeBehavior : UnitBehavior
     protected override int ScoreTargets()
     {
         AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 408), null);
-        this.goalBattleUnit.statuses.Get(StatusEffectType.Kind.fh).AddStacks(this.triggerBattleUnit.GetCard().gk);
+        this.goalBattleUnit.statuses.Get(StatusEffectType.Kind.fh).AddStacks(this.triggerBattleUnit.GetCard().amount);
         this.goalBattleUnit.DrainHp(this.triggerBattleUnit, 0, DamageKind.ff, ValueType.ey, false);
         return 0;
     }

@@ -37,7 +37,7 @@ public static class Screens
             {
                 // info CARD... [tap N] [close]
                 BtlInfoLayout info = Program.Make<BtlInfoLayout>();
-                info.ShowEntries(a.TakeWhile(s => s != "tap" && s != "close").Select(n => new Card { name = n, gr = n + " text" }).ToList<Card>());
+                info.ShowEntries(a.TakeWhile(s => s != "tap" && s != "close").Select(n => new Card { name = n, text = n + " text" }).ToList<Card>());
                 for (int i = 0; i < info.EntryRoot.childCount; i++) Console.WriteLine("row: " + info.EntryRoot.GetChild(i).Find("vmV4dENvbnRlbnQ=").GetComponent<Text>().text);
                 int tap = Array.IndexOf(a, "tap");
                 if (tap >= 0) info.EntryRoot.GetChild(int.Parse(a[tap + 1])).GetComponent<Button>().onClick.Invoke();
@@ -59,7 +59,7 @@ public static class Screens
                         new GameObject("label").AddComponent<Text>().transform.SetParent(go.transform);
                     }
                 }
-                controller.baz().acj.ha().Add(new BasicCard { name = "sword", alias = "Qing", maxDurable = 18, atk = 5, gv = ItemTier.im });
+                controller.baz().acj.ha().Add(new BasicCard { name = "sword", alias = "Qing", maxDurable = 18, atk = 5, tier = ItemTier.im });
                 Game.o().layouts.Add(forge);
                 Program.Send(forge, "Start");
                 Game.o().p(Game.LayoutState.be, null);
