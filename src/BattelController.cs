@@ -122,7 +122,7 @@ public class BattelController : BaseLayout
         ber.GetDeck().AddRange(cards);
         foreach (Card card in enemyCards) card.view = new GameObject(card.name).AddComponent<Text>().transform;
         bes.GetBoard().AddRange(enemyCards);
-        ber.qb = BattleState.ek;
+        ber.turnState = BattleState.TurnEnded;
     }
 
     private void Seat(BattleGroupEntity side, List<BattleUnit2> units, Transform markers, bool player)

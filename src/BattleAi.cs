@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
-public partial class BattleAi
+public class BattleAi
 {
 	public bool hasPriority;
 

@@ -398,7 +398,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		{
 			this.activeUnit.AddAtk(-this.activeUnit.GetUnit(false).GetSideSkill().val);
 		}
-		this.qb = BattleState.ek;
+		this.turnState = BattleState.TurnEnded;
 		this.isReady = true;
 		Game.o().p(Game.LayoutState.cg, null);
 	}

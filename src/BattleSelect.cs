@@ -49,21 +49,21 @@ public partial class BattleSelectLayout :BaseLayout
 	{
 		switch (a) {
 		case Game.LayoutState.t:
-			bmz = a;
+			openedState = a;
 			EmptyHint.gameObject.SetActive (false);
 			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("o7yA5aeL", true, 273);
 			pendingArgument = b;
 			gameObject.SetActive (true);
-			bnw ();
+			RefreshSlots ();
 			ExtraButton.gameObject.SetActive (true);
 			break;
 		case Game.LayoutState.bq:
-			bmz = a;
+			openedState = a;
 			if (gameObject.activeSelf)
 				return;
 			EmptyHint.gameObject.SetActive (false);
 			gameObject.SetActive (true);
-			bnw ();
+			RefreshSlots ();
 			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("PoWz6Zet", true, 311);
 			ExtraButton.gameObject.SetActive (true);
                 break;
@@ -150,7 +150,7 @@ public partial class BattleSelectLayout :BaseLayout
 			}
 			// In state t at most one unit may go. Two selected units here show a message and do
 			// not start.
-			if (bmz == Game.LayoutState.t && SelectedSlots.childCount > 1) {
+			if (openedState == Game.LayoutState.t && SelectedSlots.childCount > 1) {
 				ss.bfm.su (null, (string)Localizer.Translate("nY2V5oyR5Y+q6IO9MeS6uuWHuuaImA==", true, 37), true);
 			}else if (SelectedSlots.childCount == 0){
 				ss.bfm.su (null, (string)Localizer.Translate("Moez5bCRMeS6uuWHuuaImA==", true, 207), true);
@@ -195,12 +195,12 @@ public partial class BattleSelectLayout :BaseLayout
 		if (!slotViews.Contains (binding.Unit)) {
 			slotViews.Add (binding.Unit, binding.SlotView);
 		}
-		((Button)binding.SlotView.transform.Find ((string)Localizer.Translate("33RuUmVjb3Zlcg==", true, 271)).GetComponent (type: typeof(Button))).onClick.AddListener (binding.bnv);
+		((Button)binding.SlotView.transform.Find ((string)Localizer.Translate("33RuUmVjb3Zlcg==", true, 271)).GetComponent (type: typeof(Button))).onClick.AddListener (binding.OnSlotTap);
 	}
 
 	void Awake ()
 	{
-		ExtraButton.onClick.AddListener (boa);
+		ExtraButton.onClick.AddListener (ClearSelection);
 		ConfirmButton.onClick.AddListener (OnConfirmClicked);
 
 	}

@@ -30,5 +30,5 @@ public enum ItemData
 
 public enum BattleState
 {
-    ej, ek
+    Waiting, TurnEnded
 }

@@ -191,7 +191,7 @@ public partial class CityMenu : BaseCityMenu
                 menu = kp (new string[]{Localizer.Translate ("", true, 49), string.Format (Localizer.Translate ("", true, 15), (object)state.TotalValue), Localizer.Translate ("", true, 343),
                     Localizer.Translate ("", true, 21), Localizer.Translate ("", true, 387)});
             }
-            menu.bjj += new ActionHandler(state.bkp);
+            menu.bjj += new ActionHandler(state.OnSellChoice);
         }
         else if (action == Localizer.Translate ("", true, 335))
         {

@@ -3,10 +3,10 @@ using UnityEngine;
 public partial class BattleSelectLayout
 {
     /// <summary>The state the screen was opened for.</summary>
-    public Game.LayoutState bmz;
+    public Game.LayoutState openedState;
 
     /// <summary>Lays the team's units out as slots, the chosen ones among the selected.</summary>
-    void bnw()
+    void RefreshSlots()
     {
         if (!needsRefresh) return;
         needsRefresh = false;
@@ -23,19 +23,19 @@ public partial class BattleSelectLayout
     }
 
     /// <summary>The extra button takes every unit back out of the selection.</summary>
-    void boa()
+    void ClearSelection()
     {
         foreach (BattleUnit2 unit in ss.baz().hg()) unit.oy = false;
         needsRefresh = true;
-        bnw();
+        RefreshSlots();
     }
 
     private sealed partial class SlotBinding
     {
         /// <summary>A tap on the slot moves it: with the cap of 5 when opened for bq, else of 3.</summary>
-        internal void bnv()
+        internal void OnSlotTap()
         {
-            if (Owner.bmz == Game.LayoutState.bq) Owner.MoveSlotInverted(SlotView.transform, Unit);
+            if (Owner.openedState == Game.LayoutState.bq) Owner.MoveSlotInverted(SlotView.transform, Unit);
             else Owner.MoveSlot(SlotView.transform, Unit);
         }
     }

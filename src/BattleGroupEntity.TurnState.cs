@@ -1,15 +1,13 @@
-using System.Collections.Generic;
-
 public partial class BattleGroupEntity
 {
-    public BattleState qb;
+    public BattleState turnState;
 
     /// <summary>Once a turn has ended, the side hands the turn on.</summary>
     private void Update()
     {
-        if (qb == BattleState.ek)
+        if (turnState == BattleState.TurnEnded)
         {
-            qb = BattleState.ej;
+            turnState = BattleState.Waiting;
             CompleteTurn();
         }
     }

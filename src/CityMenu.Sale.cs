@@ -3,7 +3,7 @@ public partial class CityMenu
     sealed private partial class ActionState
     {
         /// <summary>The second button sells the offer for its total value; any other closes it.</summary>
-        internal void bkp(int choice, System.Collections.Generic.List<UnityEngine.UI.Button> buttons)
+        internal void OnSellChoice(int choice, System.Collections.Generic.List<UnityEngine.UI.Button> buttons)
         {
             if (choice == 1)
             {
