@@ -20,9 +20,9 @@ public class AssetLoader
         views = JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string[]>>>(File.ReadAllText(ViewsPath));
     }
 
-    public static AssetLoader z() => instance ?? (instance = new AssetLoader());
+    public static AssetLoader GetInstance() => instance ?? (instance = new AssetLoader());
 
-    public GameObject ba(string name)
+    public GameObject LoadView(string name)
     {
         GameObject root = new GameObject(name);
         foreach (KeyValuePair<string, string[]> part in views[name])
@@ -54,5 +54,5 @@ public class AssetLoader
         }
     }
 
-    public Sprite bb(string name) => new Sprite { name = name };
+    public Sprite LoadSprite(string name) => new Sprite { name = name };
 }

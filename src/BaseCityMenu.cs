@@ -71,7 +71,7 @@ public class BaseCityMenu
         this.parent = parent;
     }
 
-    public PlayerBag op => oo.baz().acj;
+    public PlayerBag op => oo.GetTeam().bag;
 
     public void kg(string key, string text) => title = AppendLocaleSuffix(key) + text;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>The base of every screen.</summary>
 public class BaseLayout : MonoBehaviour
 {
-    public GameController ss => GameController.Instance;
+    public GameController gameController => GameController.Instance;
 
     public virtual void HandleUiMessage(Game.LayoutState state, object data)
     {
@@ -35,6 +35,6 @@ public class BaseLayout : MonoBehaviour
     /// <summary>A screen that closes takes its message with it.</summary>
     protected void OnDisable()
     {
-        if (ss != null && ss.bfm != null) ss.bfm.gameObject.SetActive(false);
+        if (gameController != null && gameController.messageBox != null) gameController.messageBox.gameObject.SetActive(false);
     }
 }

@@ -98,7 +98,7 @@ public class BattelController : BaseLayout
     {
         if (a != Game.LayoutState.u || b == null) return;
         List<BattleUnit2> chosen = new List<BattleUnit2>();
-        foreach (BattleUnit2 unit in ss.baz().hg())
+        foreach (BattleUnit2 unit in gameController.GetTeam().GetUnits())
         {
             if (unit.oy) chosen.Add(unit);
         }
@@ -107,7 +107,7 @@ public class BattelController : BaseLayout
         {
             enemies.Add(UnitFactory.GetInstance().Create(name, false));
         }
-        Begin(chosen, enemies, ss.baz().acj.ha());
+        Begin(chosen, enemies, gameController.GetTeam().bag.GetEquipment());
     }
 
     /// <summary>Seats both sides, deals the player's cards and the enemy's, and hands the first

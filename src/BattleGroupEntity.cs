@@ -400,7 +400,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		}
 		this.turnState = BattleState.TurnEnded;
 		this.isReady = true;
-		Game.o().p(Game.LayoutState.cg, null);
+		Game.GetInstance().ChangeState(Game.LayoutState.cg, null);
 	}
 
 	public bool IsReady()

@@ -86,12 +86,12 @@ public partial class BattleSelectLayout :BaseLayout
 	void MoveSlot(Transform a, BattleUnit2 b)
 	{
 		AppHost.Single ().SayWithNoBalloon ((string)Localizer.Translate("sXV0dG9u", true, 55), null);
-		ss.baz ();
+		gameController.GetTeam ();
 		if (a.parent == AvailableSlots) {
 			// The check is an exact match on 3, so it only holds as a cap if nothing else parents
 			// more than 3 slots under SelectedSlots.
 			if (SelectedSlots.childCount == 3) {
-				ss.bfm.st (Localizer.Translate("x5yA5aSaM+S6uuWHuuaImA==", true, 449), true);
+				gameController.messageBox.Show (Localizer.Translate("x5yA5aSaM+S6uuWHuuaImA==", true, 449), true);
 			} else {
 				b.oy = true;
 				a.SetParent (SelectedSlots);
@@ -111,10 +111,10 @@ public partial class BattleSelectLayout :BaseLayout
 	void MoveSlotInverted(Transform cho, BattleUnit2 chp)
 	{
 		AppHost.Single ().SayWithNoBalloon (Localizer.Translate("j3VxtxtVXYq3Dn9/rczrtfmWCfO7wk3hLbQpmPv3VYI=", false, 85), null);
-		ss.baz ();
+		gameController.GetTeam ();
 		if (cho.parent == AvailableSlots) {
 			if (SelectedSlots.childCount == 5) {
-				ss.bfm.st (Localizer.Translate("kjTHXWPLVeUeXyg3lyrBZFMTQhHNJ4+JZyzFj8C5/dQ=", false, -67), true);
+				gameController.messageBox.Show (Localizer.Translate("kjTHXWPLVeUeXyg3lyrBZFMTQhHNJ4+JZyzFj8C5/dQ=", false, -67), true);
 			} else {
 				chp.oy = false;
 				cho.SetParent (SelectedSlots);
@@ -140,10 +140,10 @@ public partial class BattleSelectLayout :BaseLayout
 		}else {
 			// When GameConfig.pw is set, a single chosen unit with hp at or below zero stops the
 			// whole confirm before the count checks run.
-			if (GameConfig.pw) {
-				foreach (BattleUnit2 current in ss.baz().hg()) {
+			if (GameConfig.blockFallenUnits) {
+				foreach (BattleUnit2 current in gameController.GetTeam().GetUnits()) {
 					if (current.oy && current.hp <= 0) {
-						ss.bfm.su (null, (string)Localizer.Translate("HZSf5ZG95Li6MOS4jeiDveWGjeasoeWHuuaImA==", true, 202), true);
+						gameController.messageBox.ShowTitled (null, (string)Localizer.Translate("HZSf5ZG95Li6MOS4jeiDveWGjeasoeWHuuaImA==", true, 202), true);
 						return;
 					}
 				}
@@ -151,13 +151,13 @@ public partial class BattleSelectLayout :BaseLayout
 			// In state t at most one unit may go. Two selected units here show a message and do
 			// not start.
 			if (openedState == Game.LayoutState.t && SelectedSlots.childCount > 1) {
-				ss.bfm.su (null, (string)Localizer.Translate("nY2V5oyR5Y+q6IO9MeS6uuWHuuaImA==", true, 37), true);
+				gameController.messageBox.ShowTitled (null, (string)Localizer.Translate("nY2V5oyR5Y+q6IO9MeS6uuWHuuaImA==", true, 37), true);
 			}else if (SelectedSlots.childCount == 0){
-				ss.bfm.su (null, (string)Localizer.Translate("Moez5bCRMeS6uuWHuuaImA==", true, 207), true);
+				gameController.messageBox.ShowTitled (null, (string)Localizer.Translate("Moez5bCRMeS6uuWHuuaImA==", true, 207), true);
 			} else {
 				// pendingArgument is only assigned when Open runs in state t. In state bq it keeps
 				// whatever an earlier open left.
-				Game.o ().p (Game.LayoutState.u, pendingArgument);
+				Game.GetInstance ().ChangeState (Game.LayoutState.u, pendingArgument);
 				gameObject.SetActive (false);
 
 			}
@@ -178,8 +178,8 @@ public partial class BattleSelectLayout :BaseLayout
 	public void FillSlotView (GameObject a, BattleUnit2 b)
 	{
 		a.transform.localScale = Vector3.one;
-		((Image)a.transform.Find ((string)Localizer.Translate("j21hZ2U=", true, 405)).GetComponent (type: typeof(Image))).sprite = AssetLoader.z ().bb (b.imgName);
-		((Text)a.transform.Find ((string)Localizer.Translate("xmV4dE5hbWU=", true, 166)).GetComponent (type: typeof(Text))).text = GameConfig.mj (b.name);
+		((Image)a.transform.Find ((string)Localizer.Translate("j21hZ2U=", true, 405)).GetComponent (type: typeof(Image))).sprite = AssetLoader.GetInstance ().LoadSprite (b.imgName);
+		((Text)a.transform.Find ((string)Localizer.Translate("xmV4dE5hbWU=", true, 166)).GetComponent (type: typeof(Text))).text = GameConfig.DisplayName (b.name);
 		((Slider)a.transform.Find ((string)Localizer.Translate("BFA=", true, 280)).GetComponent (type: typeof(Slider))).value = (float)b.hp / (float)b.maxHp;
 
 	}
@@ -225,7 +225,7 @@ public partial class BattleSelectLayout :BaseLayout
 		internal void OnOpenDetail ()
 		{
 			AppHost.Single ().SayWithNoBalloon (Localizer.Translate("z3V0dG9u", true, 82), null);
-			Game.o ().p (Game.LayoutState.bt, Unit);
+			Game.GetInstance ().ChangeState (Game.LayoutState.bt, Unit);
 		}
 
 		internal void OnToggleSlotAlt ()

@@ -10,22 +10,22 @@ public partial class BattleSelectLayout
     {
         if (!needsRefresh) return;
         needsRefresh = false;
-        LayoutUtil.my(SelectedSlots);
-        LayoutUtil.my(AvailableSlots);
-        foreach (BattleUnit2 unit in ss.baz().hg())
+        LayoutUtil.ClearChildren(SelectedSlots);
+        LayoutUtil.ClearChildren(AvailableSlots);
+        foreach (BattleUnit2 unit in gameController.GetTeam().GetUnits())
         {
-            GameObject slot = AssetLoader.z().ba("SlotView");
+            GameObject slot = AssetLoader.GetInstance().LoadView("SlotView");
             slot.transform.SetParent(unit.oy ? SelectedSlots : AvailableSlots);
             FillSlotView(slot, unit);
             BindSlotClick(slot, unit);
         }
-        EmptyHint.gameObject.SetActive(ss.baz().hg().Count == 0);
+        EmptyHint.gameObject.SetActive(gameController.GetTeam().GetUnits().Count == 0);
     }
 
     /// <summary>The extra button takes every unit back out of the selection.</summary>
     void ClearSelection()
     {
-        foreach (BattleUnit2 unit in ss.baz().hg()) unit.oy = false;
+        foreach (BattleUnit2 unit in gameController.GetTeam().GetUnits()) unit.oy = false;
         needsRefresh = true;
         RefreshSlots();
     }

@@ -184,7 +184,7 @@ public class BattleUnit : MonoBehaviour
     public string GetDrop(int n) => IsDead() && unit?.oz != null ? unit.oz + "×" + n : null;
 
     /// <summary>What a fallen unit is worth: its share of experience.</summary>
-    public string GetExpText(float share) => IsDead() && unit != null ? Localizer.po("exp") + "+" + (int)(unit.maxHp * share) : null;
+    public string GetExpText(float share) => IsDead() && unit != null ? Localizer.Lookup("exp") + "+" + (int)(unit.maxHp * share) : null;
 
     public void ShowFloatingText(string text)
     {

@@ -38,9 +38,9 @@ public class BoardCardsBehavior : UnitBehavior
             {
                 this.triggerBattleUnit.SetCard(this.queuedCards[0]);
                 int cost = (int)(this.queuedCards[0].durable * (GameSession.Single().MarketMultiple() + 1) * (1f + this.skill.GetValue()));
-                if (cost <= int.Parse(this.triggerBattleUnit.controller.ss.baz().aci))
+                if (cost <= int.Parse(this.triggerBattleUnit.controller.gameController.GetTeam().money))
                 {
-                    this.triggerBattleUnit.controller.ss.baz().hv(-cost);
+                    this.triggerBattleUnit.controller.gameController.GetTeam().AddMoney(-cost);
                 }
                 else
                 {

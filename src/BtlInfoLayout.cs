@@ -25,10 +25,10 @@ public class BtlInfoLayout : BaseLayout
 	/// </summary>
 	public void ShowEntries (List<Card> a)
 	{
-		LayoutUtil.my (EntryRoot);
+		LayoutUtil.ClearChildren (EntryRoot);
 		for (int i = 0; i < a.Count; i++) {
 			string txt = a [i].name;
-			GameObject go = AssetLoader.z ().ba ((string)Localizer.Translate("GHRlbVRleHQ=", true, 218));
+			GameObject go = AssetLoader.GetInstance ().LoadView ((string)Localizer.Translate("GHRlbVRleHQ=", true, 218));
 			go.transform.SetParent (EntryRoot);
 			go.transform.localScale = Vector3.one;
 			((Text)go.transform.Find ((string)Localizer.Translate("vmV4dENvbnRlbnQ=", true, 497)).GetComponent (type: typeof(Text))).text = txt;
@@ -37,7 +37,7 @@ public class BtlInfoLayout : BaseLayout
 			Card index = a [i];
 			((go.transform).GetComponent (type: typeof(Button)) as Button).onClick.AddListener (delegate() {
 				AppHost.Single ().SayWithNoBalloon ((string)Localizer.Translate("kHV0dG9u", true, 484), null);
-				ss.bfm.st (index.GetText (), true);
+				gameController.messageBox.Show (index.GetText (), true);
 			});
 		}
 	}

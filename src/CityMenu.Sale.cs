@@ -7,8 +7,8 @@ public partial class CityMenu
         {
             if (choice == 1)
             {
-                Context.Owner.oo.baz().ij(TotalValue);
-                Context.Owner.ko(Localizer.po("gold"), "+" + TotalValue, null);
+                Context.Owner.oo.GetTeam().AddGold(TotalValue);
+                Context.Owner.ko(Localizer.Lookup("gold"), "+" + TotalValue, null);
                 return;
             }
             Context.Owner.on.rt();

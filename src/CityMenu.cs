@@ -110,8 +110,8 @@ public partial class CityMenu : BaseCityMenu
 
         if (action == Localizer.Translate ("", true, 329))
         {
-            GameConfig.pz = s.ep;
-            oo.bhg.bnf (true);
+            GameConfig.lastCityAction = s.ep;
+            oo.smallMap.bnf (true);
         }
         else if (action == Localizer.Translate ("", true, 323))
         {
@@ -179,7 +179,7 @@ public partial class CityMenu : BaseCityMenu
             }
             ko (Localizer.Translate ("", true, 179), Localizer.Translate ("", true, 359), null);
             ko (Localizer.Translate ("", true, 148), string.Format (Localizer.Translate ("", true, 51), (object)rate), null);
-            state.TotalValue = oo.baz ().hg ().Count * rate;
+            state.TotalValue = oo.GetTeam ().GetUnits ().Count * rate;
             cityState = @or.rc ();
             if (cityState == Localizer.Translate ("", true, 497) || cityState == Localizer.Translate ("", true, 139))
             {
@@ -272,15 +272,15 @@ public partial class CityMenu : BaseCityMenu
             state.Context.gold = UnityEngine.Random.Range (10, 51);
             ko (Localizer.Translate ("", true, 0), string.Format (Localizer.Translate ("", true, 417), (object)state.Context.gold), null);
             ko (Localizer.Translate ("", true, 309), Localizer.Translate ("", true, 260), null);
-            oo.baz ().ij (state.Context.gold);
+            oo.GetTeam ().AddGold (state.Context.gold);
         }
         else if (action == Localizer.Translate ("", true, 310))
         {
             int goldGain = UnityEngine.Random.Range (10, 36);
             int itemGain = UnityEngine.Random.Range (2, 8);
             ko (Localizer.Translate ("", true, 436), string.Format (Localizer.Translate ("", true, 52), (object)goldGain, (object)itemGain), null);
-            oo.baz ().ij (goldGain);
-            oo.baz ().ik (itemGain);
+            oo.GetTeam ().AddGold (goldGain);
+            oo.GetTeam ().AddSupplies (itemGain);
         }
         else if (action == Localizer.Translate ("", true, 402))
         {
@@ -364,13 +364,13 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    Owner.oo.baz ().ik (5);
-                    Owner.oo.baz ().im (2);
+                    Owner.oo.GetTeam ().AddSupplies (5);
+                    Owner.oo.GetTeam ().AddRenown (2);
                     Owner.ko (Localizer.Translate ("", true, 214), Localizer.Translate ("", true, 441), null);
                     return;
                 case 1:
-                    Owner.oo.baz ().ij (70);
-                    Owner.oo.baz ().im (-4);
+                    Owner.oo.GetTeam ().AddGold (70);
+                    Owner.oo.GetTeam ().AddRenown (-4);
                     Owner.ko (Localizer.Translate ("", true, 235), Localizer.Translate ("", true, 9), null);
                     return;
             }
@@ -380,13 +380,13 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    if (Owner.oo.baz ().hi () >= gold)
+                    if (Owner.oo.GetTeam ().GetGold () >= gold)
                     {
-                        Owner.oo.baz ().ij (-gold);
+                        Owner.oo.GetTeam ().AddGold (-gold);
                         Owner.ko (Localizer.Translate ("", true, 79), Localizer.Translate ("", true, 93), null);
                         return;
                     }
-                    Owner.oo.bfm.st (Localizer.Translate ("", true, 29), true);
+                    Owner.oo.messageBox.Show (Localizer.Translate ("", true, 29), true);
                     Owner.kv (this.Quantity, new string[]{Localizer.Translate ("", true, 402)});
                     return;
                 case 1:
@@ -401,12 +401,12 @@ public partial class CityMenu : BaseCityMenu
             {
                 case 0:
                     Owner.ko (Localizer.Translate ("", true, 372), Localizer.Translate ("", true, 453), null);
-                    Owner.oo.baz ().im (2);
-                    Owner.oo.baz ().ik (5);
+                    Owner.oo.GetTeam ().AddRenown (2);
+                    Owner.oo.GetTeam ().AddSupplies (5);
                     return;
                 case 1:
-                    Owner.oo.baz ().im (-4);
-                    Owner.op.gj (Localizer.Translate ("", true, 478), 3);
+                    Owner.oo.GetTeam ().AddRenown (-4);
+                    Owner.op.AddItem (Localizer.Translate ("", true, 478), 3);
                     Owner.ko (Localizer.Translate ("", true, 110), Localizer.Translate ("", true, 94), null);
                     return;
             }
@@ -422,13 +422,13 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    if (Owner.oo.baz ().hi () >= gold)
+                    if (Owner.oo.GetTeam ().GetGold () >= gold)
                     {
-                        Owner.oo.baz ().ij (-gold);
+                        Owner.oo.GetTeam ().AddGold (-gold);
                         Owner.ko (Localizer.Translate ("", true, 379), Localizer.Translate ("", true, 276), null);
                         return;
                     }
-                    Owner.oo.bfm.st (Localizer.Translate ("", true, 127), true);
+                    Owner.oo.messageBox.Show (Localizer.Translate ("", true, 127), true);
                     Owner.kv (this.Quantity, new string[]{Localizer.Translate ("", true, 233)});
                     return;
                 case 1:
@@ -442,13 +442,13 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    Owner.oo.baz ().ik (3);
+                    Owner.oo.GetTeam ().AddSupplies (3);
                     Owner.ko (Localizer.Translate ("", true, 154), Localizer.Translate ("", true, 121), null);
                     return;
                 case 1:
                     Owner.ko (Localizer.Translate ("", true, 73), Localizer.Translate ("", true, 93), null);
-                    Owner.op.gj (Localizer.Translate ("", true, 193), 1);
-                    Owner.oo.baz ().im (-3);
+                    Owner.op.AddItem (Localizer.Translate ("", true, 193), 1);
+                    Owner.oo.GetTeam ().AddRenown (-3);
                     return;
             }
         }
@@ -461,7 +461,7 @@ public partial class CityMenu : BaseCityMenu
                     Owner.ko (Localizer.Translate ("", true, 255), Localizer.Translate ("", true, 365), null);
                     return;
                 case 1:
-                    Game.o ().p (Game.LayoutState.be, null);
+                    Game.GetInstance ().ChangeState (Game.LayoutState.be, null);
                     return;
             }
         }
@@ -475,7 +475,7 @@ public partial class CityMenu : BaseCityMenu
                     return;
                 case 1:
                     Owner.ko (Localizer.Translate ("", true, 111), Localizer.Translate ("", true, 495), null);
-                    Owner.oo.baz ().im (4);
+                    Owner.oo.GetTeam ().AddRenown (4);
                     CityMenu menu = Owner;
                     string title = Localizer.Translate ("", true, 271);
                     string text = Localizer.Translate ("", true, 417);
@@ -495,13 +495,13 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    Owner.op.gj (Localizer.Translate ("", true, 344), 2);
+                    Owner.op.AddItem (Localizer.Translate ("", true, 344), 2);
                     Owner.ko (Localizer.Translate ("", true, 68), Localizer.Translate ("", true, 168), null);
-                    Owner.oo.baz ().im (2);
+                    Owner.oo.GetTeam ().AddRenown (2);
                     return;
                 case 1:
-                    Owner.oo.baz ().im (-3);
-                    Owner.oo.baz ().ij (60);
+                    Owner.oo.GetTeam ().AddRenown (-3);
+                    Owner.oo.GetTeam ().AddGold (60);
                     Owner.ko (Localizer.Translate ("", true, 228), Localizer.Translate ("", true, 172), null);
                     return;
             }
@@ -517,12 +517,12 @@ public partial class CityMenu : BaseCityMenu
             if (UnityEngine.Random.Range (0f, 1f) > 0.5f)
             {
                 Owner.ko (Localizer.Translate ("", true, 50), Localizer.Translate ("", true, 426), null);
-                Owner.oo.baz ().ij (-100);
+                Owner.oo.GetTeam ().AddGold (-100);
                 return;
             }
             Owner.ko (Localizer.Translate ("", true, 472), Localizer.Translate ("", true, 382), null);
-            Owner.oo.baz ().im (3);
-            Owner.oo.baz ().ij (150);
+            Owner.oo.GetTeam ().AddRenown (3);
+            Owner.oo.GetTeam ().AddGold (150);
         }
 
         internal void RollOutcomeChoice (int choice, System.Collections.Generic.List<UnityEngine.UI.Button> buttons)
@@ -542,16 +542,16 @@ public partial class CityMenu : BaseCityMenu
                     Owner.kp (new string[]{Localizer.Translate ("", true, 22), Localizer.Translate ("", true, 369)}).bjj += AcceptCallback ?? (AcceptCallback = new ActionHandler(ApplyBonusPack));
                     return;
                 case 1:
-                    Owner.oo.bhm.te (50, Localizer.Translate ("", true, 44), Localizer.Translate ("", true, 123), null);
+                    Owner.oo.numberDialog.Ask (50, Localizer.Translate ("", true, 44), Localizer.Translate ("", true, 123), null);
                     return;
                 case 2:
-                    Owner.oo.bhm.te (20, Localizer.Translate ("", true, 17), Localizer.Translate ("", true, 456), null);
+                    Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 17), Localizer.Translate ("", true, 456), null);
                     return;
                 case 3:
-                    Owner.oo.bhm.te (20, Localizer.Translate ("", true, 490), Localizer.Translate ("", true, 419), null);
+                    Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 490), Localizer.Translate ("", true, 419), null);
                     return;
                 case 4:
-                    Owner.oo.bhm.te (20, Localizer.Translate ("", true, 474), Localizer.Translate ("", true, 95), null);
+                    Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 474), Localizer.Translate ("", true, 95), null);
                     return;
             }
         }
@@ -563,16 +563,16 @@ public partial class CityMenu : BaseCityMenu
                 Owner.ko (Localizer.Translate ("", true, 27), Localizer.Translate ("", true, 117), null);
                 return;
             }
-            Card card = Owner.op.gx (Localizer.Translate ("", true, 331), 1);
+            Card card = Owner.op.FindItem (Localizer.Translate ("", true, 331), 1);
             if (card == null)
             {
                 Owner.ko (Localizer.Translate ("", true, 74), Localizer.Translate ("", true, 152), null);
                 return;
             }
             int count = card.count;
-            Owner.op.gy (Localizer.Translate ("", true, 484), count);
-            Owner.oo.baz ().ij (45 * count);
-            Owner.oo.baz ().im (2 * count);
+            Owner.op.RemoveItem (Localizer.Translate ("", true, 484), count);
+            Owner.oo.GetTeam ().AddGold (45 * count);
+            Owner.oo.GetTeam ().AddRenown (2 * count);
             Owner.ko (Localizer.Translate ("", true, 285), string.Format (Localizer.Translate ("", true, 111), (object)(45 * count), (object)(2 * count)), null);
         }
 
@@ -581,13 +581,13 @@ public partial class CityMenu : BaseCityMenu
             if (choice == 0)
             {
                 Owner.ko (Localizer.Translate ("", true, 313), Localizer.Translate ("", true, 454), null);
-                Owner.oo.baz ().im (3);
-                Owner.oo.baz ().ij (20);
+                Owner.oo.GetTeam ().AddRenown (3);
+                Owner.oo.GetTeam ().AddGold (20);
                 return;
             }
             Owner.ko (Localizer.Translate ("", true, 29), Localizer.Translate ("", true, 15), null);
-            Owner.oo.baz ().im (-5);
-            Owner.oo.baz ().ij (80);
+            Owner.oo.GetTeam ().AddRenown (-5);
+            Owner.oo.GetTeam ().AddGold (80);
         }
     }
     sealed private partial class ActionState
@@ -611,40 +611,40 @@ public partial class CityMenu : BaseCityMenu
                     Context.Owner.ko (Localizer.Translate ("", true, 119), Localizer.Translate ("", true, 284), null);
                     return;
                 case 1:
-                    if (Context.Owner.oo.baz ().hi () >= Cost)
+                    if (Context.Owner.oo.GetTeam ().GetGold () >= Cost)
                     {
-                        Context.Owner.oo.baz ().ij (-Cost);
-                        Context.Owner.oo.bhm.te (20, Localizer.Translate ("", true, 321), Localizer.Translate ("", true, 466), null);
+                        Context.Owner.oo.GetTeam ().AddGold (-Cost);
+                        Context.Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 321), Localizer.Translate ("", true, 466), null);
                         return;
                     }
-                    Context.Owner.oo.bfm.su (null, Localizer.Translate ("", true, 386), true);
+                    Context.Owner.oo.messageBox.ShowTitled (null, Localizer.Translate ("", true, 386), true);
                     return;
                 case 2:
-                    if (Context.Owner.oo.baz ().hi () >= Cost)
+                    if (Context.Owner.oo.GetTeam ().GetGold () >= Cost)
                     {
-                        Context.Owner.oo.baz ().ij (-Cost);
-                        Context.Owner.oo.bhm.te (20, Localizer.Translate ("", true, 401), Localizer.Translate ("", true, 8), null);
+                        Context.Owner.oo.GetTeam ().AddGold (-Cost);
+                        Context.Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 401), Localizer.Translate ("", true, 8), null);
                         return;
                     }
-                    Context.Owner.oo.bfm.su (null, Localizer.Translate ("", true, 457), true);
+                    Context.Owner.oo.messageBox.ShowTitled (null, Localizer.Translate ("", true, 457), true);
                     return;
                 case 3:
-                    if (Context.Owner.oo.baz ().hi () >= Cost)
+                    if (Context.Owner.oo.GetTeam ().GetGold () >= Cost)
                     {
-                        Context.Owner.oo.baz ().ij (-Cost);
-                        Context.Owner.oo.bhm.te (20, Localizer.Translate ("", true, 161), Localizer.Translate ("", true, 12), null);
+                        Context.Owner.oo.GetTeam ().AddGold (-Cost);
+                        Context.Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 161), Localizer.Translate ("", true, 12), null);
                         return;
                     }
-                    Context.Owner.oo.bfm.su (null, Localizer.Translate ("", true, 194), true);
+                    Context.Owner.oo.messageBox.ShowTitled (null, Localizer.Translate ("", true, 194), true);
                     return;
                 case 4:
-                    if (Context.Owner.oo.baz ().hi () >= Cost)
+                    if (Context.Owner.oo.GetTeam ().GetGold () >= Cost)
                     {
-                        Context.Owner.oo.baz ().ij (-Cost);
-                        Context.Owner.oo.bhm.te (20, Localizer.Translate ("", true, 409), Localizer.Translate ("", true, 324), null);
+                        Context.Owner.oo.GetTeam ().AddGold (-Cost);
+                        Context.Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 409), Localizer.Translate ("", true, 324), null);
                         return;
                     }
-                    Context.Owner.oo.bfm.su (null, Localizer.Translate ("", true, 239), true);
+                    Context.Owner.oo.messageBox.ShowTitled (null, Localizer.Translate ("", true, 239), true);
                     return;
             }
         }
@@ -657,8 +657,8 @@ public partial class CityMenu : BaseCityMenu
                     Context.Owner.ko (Localizer.Translate ("", true, 368), Localizer.Translate ("", true, 396), null);
                     return;
                 case 1:
-                    Context.Owner.oo.bfm.st (Localizer.Translate ("", true, 11), true);
-                    Context.Owner.ot = LayoutUtil.nf();
+                    Context.Owner.oo.messageBox.Show (Localizer.Translate ("", true, 11), true);
+                    Context.Owner.ot = LayoutUtil.Now();
                     AppHost.Single ().SayWithNoBalloon(Localizer.Translate ("", true, 186), TouchHandler ?? (TouchHandler = new HedgehogTeam.EasyTouch.nz (HandleTouchTick)));
                     return;
             }
@@ -669,15 +669,15 @@ public partial class CityMenu : BaseCityMenu
             switch (phase)
             {
                 case 0:
-                    Context.Owner.oo.bfm.st(Localizer.Translate ("", true, 332), true);
+                    Context.Owner.oo.messageBox.Show(Localizer.Translate ("", true, 332), true);
                     return;
                 case 1:
-                    if (LayoutUtil.nf() - Context.Owner.ot > 3000d)
+                    if (LayoutUtil.Now() - Context.Owner.ot > 3000d)
                     {
-                        Context.Owner.oo.bfm.st(string.Concat((object)Localizer.Translate ("", true, 442), (object)this.RandomAmount), true);
+                        Context.Owner.oo.messageBox.Show(string.Concat((object)Localizer.Translate ("", true, 442), (object)this.RandomAmount), true);
                         GameSession.Single ().AddGold(this.RandomAmount);
                     }
-                    Context.Owner.ot = LayoutUtil.nf();
+                    Context.Owner.ot = LayoutUtil.Now();
                     Context.Owner.on.rt ();
                     return;
             }
@@ -744,7 +744,7 @@ public partial class CityMenu : BaseCityMenu
 
         internal void SellPackCommand ()
         {
-            Game.o ().p (Game.LayoutState.Pack_Sell, null);
+            Game.GetInstance ().ChangeState (Game.LayoutState.Pack_Sell, null);
         }
 
         internal void UnlockTwoCommand ()
@@ -759,7 +759,7 @@ public partial class CityMenu : BaseCityMenu
 
         internal void OpenShopCommand ()
         {
-            Game.o ().p (Game.LayoutState.bh, null);
+            Game.GetInstance ().ChangeState (Game.LayoutState.bh, null);
         }
     }
 }

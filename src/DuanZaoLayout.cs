@@ -74,39 +74,39 @@ public class DuanZaoLayout : BaseLayout
         int level = GameSession.Single().MarketMultiple() + 1;
         if (selectEditObj == AttackText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te(level * 50 - equipmsg.atk, null, Localizer.Translate("", true, 334), Improveatk);
+            gameController.numberDialog.Ask(level * 50 - equipmsg.atk, null, Localizer.Translate("", true, 334), Improveatk);
         }
         else if (selectEditObj == DurabilityText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te(level * 50 - equipmsg.maxDurable, null, Localizer.Translate("", true, 367), ImproveNaijiu);
+            gameController.numberDialog.Ask(level * 50 - equipmsg.maxDurable, null, Localizer.Translate("", true, 367), ImproveNaijiu);
         }
         else if (selectEditObj == PierceText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.pierce, null, Localizer.Translate("", true, 55), Improvepierce);
+            gameController.numberDialog.Ask((canbeImproveCount(level)) - equipmsg.pierce, null, Localizer.Translate("", true, 55), Improvepierce);
         }
         else if (selectEditObj == SuckText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.suck, null, Localizer.Translate("", true, 148), Improvesuck);
+            gameController.numberDialog.Ask((canbeImproveCount(level)) - equipmsg.suck, null, Localizer.Translate("", true, 148), Improvesuck);
         }
         else if (selectEditObj == CrtText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.crt, null, Localizer.Translate("", true, 229), Improvecrt);
+            gameController.numberDialog.Ask((canbeImproveCount(level)) - equipmsg.crt, null, Localizer.Translate("", true, 229), Improvecrt);
         }
         else if (selectEditObj == BzText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.bz, null, Localizer.Translate("", true, 425), Improvebz);
+            gameController.numberDialog.Ask((canbeImproveCount(level)) - equipmsg.bz, null, Localizer.Translate("", true, 425), Improvebz);
         }
         else if (selectEditObj == FhText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.fh, null, Localizer.Translate("", true, 289), Improvefh);
+            gameController.numberDialog.Ask((canbeImprove10Count(level)) - equipmsg.fh, null, Localizer.Translate("", true, 289), Improvefh);
         }
         else if (selectEditObj == GcText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.gc, null, Localizer.Translate("", true, 9), Improvegc);
+            gameController.numberDialog.Ask((canbeImprove10Count(level)) - equipmsg.gc, null, Localizer.Translate("", true, 9), Improvegc);
         }
         else if (selectEditObj == GaText.transform.Find("ImproveBtn").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.ga, null, Localizer.Translate("", true, 206), Improvega);
+            gameController.numberDialog.Ask((canbeImprove10Count(level)) - equipmsg.ga, null, Localizer.Translate("", true, 206), Improvega);
         }
     }
 
@@ -115,45 +115,45 @@ public class DuanZaoLayout : BaseLayout
         int level = GameSession.Single().MarketMultiple() + 1;
         if (selectEditObj == AttackText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te(level * 50 - equipmsg.atk, null, Localizer.Translate("", true, 102), Improve1atk);
+            gameController.numberDialog.Ask(level * 50 - equipmsg.atk, null, Localizer.Translate("", true, 102), Improve1atk);
         }
         else if (selectEditObj == DurabilityText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te(level * 50 - equipmsg.maxDurable, null, Localizer.Translate("", true, 481), Improve1Naijiu);
+            gameController.numberDialog.Ask(level * 50 - equipmsg.maxDurable, null, Localizer.Translate("", true, 481), Improve1Naijiu);
         }
         else if (selectEditObj == PierceText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.pierce, null, Localizer.Translate("", true, 217), Improve1pierce);
+            gameController.numberDialog.Ask((canbeImproveCount(level)) - equipmsg.pierce, null, Localizer.Translate("", true, 217), Improve1pierce);
         }
         else if (selectEditObj == SuckText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.suck, null, Localizer.Translate("", true, 386), Improve1suck);
+            gameController.numberDialog.Ask((canbeImproveCount(level)) - equipmsg.suck, null, Localizer.Translate("", true, 386), Improve1suck);
         }
         else if (selectEditObj == CrtText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.crt, null, Localizer.Translate("", true, 2), Improve1crt);
+            gameController.numberDialog.Ask((canbeImproveCount(level)) - equipmsg.crt, null, Localizer.Translate("", true, 2), Improve1crt);
         }
         else if (selectEditObj == BzText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImproveCount(level)) - equipmsg.bz, null, Localizer.Translate("", true, 249), Improve1bz);
+            gameController.numberDialog.Ask((canbeImproveCount(level)) - equipmsg.bz, null, Localizer.Translate("", true, 249), Improve1bz);
         }
         else if (selectEditObj == FhText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.fh, null, Localizer.Translate("", true, 65), Improve1fh);
+            gameController.numberDialog.Ask((canbeImprove10Count(level)) - equipmsg.fh, null, Localizer.Translate("", true, 65), Improve1fh);
         }
         else if (selectEditObj == GaText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.ga, null, Localizer.Translate("", true, 454), Improve1ga);
+            gameController.numberDialog.Ask((canbeImprove10Count(level)) - equipmsg.ga, null, Localizer.Translate("", true, 454), Improve1ga);
         }
         else if (selectEditObj == GcText.transform.Find("Image").GetComponent<Button>())
         {
-            ss.bhm.te((canbeImprove10Count(level)) - equipmsg.gc, null, Localizer.Translate("", true, 483), Improve1gc);
+            gameController.numberDialog.Ask((canbeImprove10Count(level)) - equipmsg.gc, null, Localizer.Translate("", true, 483), Improve1gc);
         }
     }
 
     public void RefreshView(BasicCard msg, bool ifRecord = true)
     {
-        NameText.text = "种类：" + ItemNameFormatter.i().l(msg.tier, false);
+        NameText.text = "种类：" + ItemNameFormatter.GetInstance().Format(msg.tier, false);
         AliasText.text = "名称：" + msg.alias;
         AttackText.text = "攻击：" + msg.atk;
         AttackText.transform.Find("ImproveLabel").GetComponentInChildren<Text>().text = msg.atk > 0 ? "增加" : "强化";
@@ -207,7 +207,7 @@ public class DuanZaoLayout : BaseLayout
     public void ResetResultPanel()
     {
         TipPanel.gameObject.SetActive(false);
-        ss.bfm.st(Localizer.Translate("", true, 443), true);
+        gameController.messageBox.Show(Localizer.Translate("", true, 443), true);
     }
 
     void Improveatk(int count)
@@ -220,8 +220,8 @@ public class DuanZaoLayout : BaseLayout
     void ImproveNaijiu(int count)
     {
         equipmsg.maxDurable += count;
-        ss.baz().ic().gl();
-        ss.baz().ic().gm();
+        gameController.GetTeam().GetBag().DropWornOut();
+        gameController.GetTeam().GetBag().Save();
         ResetResultPanel();
         RefreshView(equipmsg);
     }
@@ -407,14 +407,14 @@ public class DuanZaoLayout : BaseLayout
         {
             int tglv = msg.GetLevel();
             int cost = (500) + (tglv * 500);
-            ss.bfm.ta(string.Format("升级{0}金币", cost), delegate () {
+            gameController.messageBox.Ask(string.Format("升级{0}金币", cost), delegate () {
               if (GameSession.Single().GetGold() >= cost)
                 {
                     GameSession.Single().AddGold(-cost);
                 }
               else
                 {
-                    ss.bfm.st("金币不足", true);
+                    gameController.messageBox.Show("金币不足", true);
                     return false;
                 }
               if (btn == AttackText.transform.Find("ImproveBtn").GetComponent<Button>())
@@ -424,8 +424,8 @@ public class DuanZaoLayout : BaseLayout
               else if (btn == DurabilityText.transform.Find("ImproveBtn").GetComponent<Button>())
                 {
                     msg.maxDurable++;
-                    ss.baz().ic().gl();
-                    ss.baz().ic().gm();
+                    gameController.GetTeam().GetBag().DropWornOut();
+                    gameController.GetTeam().GetBag().Save();
                 }
               else if (btn == PierceText.transform.Find("ImproveBtn").GetComponent<Button>())
                 {
@@ -473,7 +473,7 @@ public class DuanZaoLayout : BaseLayout
         }
         if (data is BasicCard)
         {
-            GameObject GO = AssetLoader.z().ba("cpBtn");
+            GameObject GO = AssetLoader.GetInstance().LoadView("cpBtn");
 
             GO.transform.SetParent(MaterialContainer);
             GO.transform.localScale = Vector3.one;
@@ -492,10 +492,10 @@ public class DuanZaoLayout : BaseLayout
         if (equipsDirty)
         {
             equipsDirty = false;
-            LayoutUtil.my(MaterialContainer);
-            PlayerBag bag = ss.baz().acj;
-            List<Card> lists = bag.ha();
-            List<Card> lists2 = bag.hb();
+            LayoutUtil.ClearChildren(MaterialContainer);
+            PlayerBag bag = gameController.GetTeam().bag;
+            List<Card> lists = bag.GetEquipment();
+            List<Card> lists2 = bag.GetItems();
             // 自身所有装备
             for (int i = 0; i < lists.Count; i++)
             {
@@ -509,24 +509,24 @@ public class DuanZaoLayout : BaseLayout
 
         if (MaterialContainer.childCount == 0)
         {
-            ss.bfm.st("没有装备", true);
+            gameController.messageBox.Show("没有装备", true);
         }
     }
 
     void OnEditOkBtnTap ()
     {
-        if (LayoutUtil.ng(AliasInput.text) && AliasInput.text.Length < 6)
+        if (LayoutUtil.IsAlphanumeric(AliasInput.text) && AliasInput.text.Length < 6)
         {
             equipmsg.alias = AliasInput.text;
             EditPanel.gameObject.SetActive(false);
             RefreshView(equipmsg);
             equipsDirty = true;
-            ss.baz().ic().gl();
-            ss.baz().ic().gm();
+            gameController.GetTeam().GetBag().DropWornOut();
+            gameController.GetTeam().GetBag().Save();
         }
         else
         {
-            ss.bfm.st("不合法字符", true);
+            gameController.messageBox.Show("不合法字符", true);
         }
     }
 }

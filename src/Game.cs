@@ -10,11 +10,11 @@ public class Game
 
     private static Game instance;
 
-    public static Game o() => instance ?? (instance = new Game());
+    public static Game GetInstance() => instance ?? (instance = new Game());
 
     public readonly List<BaseLayout> layouts = new List<BaseLayout>();
 
-    public void p(LayoutState state, object data)
+    public void ChangeState(LayoutState state, object data)
     {
         foreach (BaseLayout layout in layouts.ToArray())
         {

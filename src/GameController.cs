@@ -8,11 +8,11 @@ public class GameController : MonoBehaviour
 {
     public static GameController Instance;
 
-    public MessageBox bfm;
+    public MessageBox messageBox;
 
-    public NumberDialog bhm;
+    public NumberDialog numberDialog;
 
-    public SmallMap bhg;
+    public SmallMap smallMap;
 
     private readonly Team team = new Team();
 
@@ -21,7 +21,7 @@ public class GameController : MonoBehaviour
         Instance = this;
     }
 
-    public Team baz() => team;
+    public Team GetTeam() => team;
 
     /// <summary>The key the redeem codes of this install are checked with.</summary>
     public string baq() => SystemInfo.deviceUniqueIdentifier;
@@ -34,9 +34,9 @@ public class MessageBox : MonoBehaviour
     public Button OkButton;
     public Button CancelButton;
 
-    public void st(string text, bool closable) => su(null, text, closable);
+    public void Show(string text, bool closable) => ShowTitled(null, text, closable);
 
-    public void su(string title, string text, bool closable)
+    public void ShowTitled(string title, string text, bool closable)
     {
         gameObject.SetActive(true);
         Message.text = title == null ? text : title + ": " + text;
@@ -46,9 +46,9 @@ public class MessageBox : MonoBehaviour
     }
 
     /// <summary>Asks; a handler that answers false closes the box.</summary>
-    public void ta(string text, Func<bool> ok, Func<bool> cancel, bool closable)
+    public void Ask(string text, Func<bool> ok, Func<bool> cancel, bool closable)
     {
-        su(null, text, closable);
+        ShowTitled(null, text, closable);
         OkButton.onClick.RemoveAllListeners();
         OkButton.onClick.AddListener(() => { if (!ok()) gameObject.SetActive(false); });
         CancelButton.onClick.AddListener(() => { if (!cancel()) gameObject.SetActive(false); });
@@ -64,7 +64,7 @@ public class NumberDialog : MonoBehaviour
 
     public int limit;
 
-    public void te(int max, string title, string text, Action<int> done)
+    public void Ask(int max, string title, string text, Action<int> done)
     {
         gameObject.SetActive(true);
         limit = max;
@@ -89,45 +89,45 @@ public class Team
     public int renown;
 
     /// <summary>Money kept as text.</summary>
-    public string aci = "0";
+    public string money = "0";
 
-    public PlayerBag acj = new PlayerBag();
+    public PlayerBag bag = new PlayerBag();
 
-    public List<BattleUnit2> hg() => GameSession.Single().units;
+    public List<BattleUnit2> GetUnits() => GameSession.Single().units;
 
-    public int hi() => gold;
+    public int GetGold() => gold;
 
-    public void ij(int amount) => gold += amount;
+    public void AddGold(int amount) => gold += amount;
 
-    public void ik(int amount) => supplies += amount;
+    public void AddSupplies(int amount) => supplies += amount;
 
-    public void im(int amount) => renown += amount;
+    public void AddRenown(int amount) => renown += amount;
 
-    public void hv(int amount) => aci = (int.Parse(aci) + amount).ToString();
+    public void AddMoney(int amount) => money = (int.Parse(money) + amount).ToString();
 
-    public PlayerBag ic() => acj;
+    public PlayerBag GetBag() => bag;
 }
 
-/// <summary>The team's bag: equipment (ha) and other things (hb), these counted by gg.</summary>
+/// <summary>The team's bag: equipment and other things, these counted by their count.</summary>
 public class PlayerBag
 {
     public List<Card> equipment = new List<Card>();
     public List<Card> items = new List<Card>();
 
-    public List<Card> ha() => equipment;
+    public List<Card> GetEquipment() => equipment;
 
-    public List<Card> hb() => items;
+    public List<Card> GetItems() => items;
 
-    public void gj(string name, int count)
+    public void AddItem(string name, int count)
     {
         Card card = items.Find(c => c.name == name);
         if (card == null) items.Add(new Card { name = name, count = count });
         else card.count += count;
     }
 
-    public Card gx(string name, int count) => items.Find(c => c.name == name && c.count >= count);
+    public Card FindItem(string name, int count) => items.Find(c => c.name == name && c.count >= count);
 
-    public void gy(string name, int count)
+    public void RemoveItem(string name, int count)
     {
         Card card = items.Find(c => c.name == name);
         if (card == null) return;
@@ -136,7 +136,7 @@ public class PlayerBag
     }
 
     /// <summary>Drops the pieces worn out for good.</summary>
-    public void gl() => equipment.RemoveAll(c => c.maxDurable <= 0);
+    public void DropWornOut() => equipment.RemoveAll(c => c.maxDurable <= 0);
 
-    public void gm() => GameSession.Single().Save();
+    public void Save() => GameSession.Single().Save();
 }

@@ -4,7 +4,7 @@ using UnityEngine;
 public static class LayoutUtil
 {
     /// <summary>Removes every child of the root.</summary>
-    public static void my(Transform root)
+    public static void ClearChildren(Transform root)
     {
         while (root.childCount > 0)
         {
@@ -13,10 +13,10 @@ public static class LayoutUtil
     }
 
     /// <summary>A clock in milliseconds.</summary>
-    public static double nf() => Environment.TickCount64;
+    public static double Now() => Environment.TickCount64;
 
     /// <summary>A name of letters and digits only.</summary>
-    public static bool ng(string text)
+    public static bool IsAlphanumeric(string text)
     {
         if (string.IsNullOrEmpty(text)) return false;
         foreach (char c in text)
@@ -31,16 +31,16 @@ public class ItemNameFormatter
 {
     private static ItemNameFormatter instance;
 
-    public static ItemNameFormatter i() => instance ?? (instance = new ItemNameFormatter());
+    public static ItemNameFormatter GetInstance() => instance ?? (instance = new ItemNameFormatter());
 
-    public string l(ItemTier tier, bool plain) => Localizer.po(tier.ToString());
+    public string Format(ItemTier tier, bool plain) => Localizer.Lookup(tier.ToString());
 }
 
 public static class Navigator
 {
     /// <summary>After gold came in, the shop opens with the amount.</summary>
-    public static void boj(GameController controller, int amount, bool animate)
+    public static void OnGoldGained(GameController controller, int amount, bool animate)
     {
-        Game.o().p(Game.LayoutState.bh, amount);
+        Game.GetInstance().ChangeState(Game.LayoutState.bh, amount);
     }
 }

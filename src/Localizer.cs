@@ -7,7 +7,7 @@ public static class Localizer
     }
 
     /// <summary>Looks a text up by its key; no text table ships, so every key is its own text.</summary>
-    public static string po(string key)
+    public static string Lookup(string key)
     {
         return key;
     }

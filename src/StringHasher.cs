@@ -1,7 +1,7 @@
 public static class StringHasher
 {
     /// <summary>32-bit FNV-1a hash of the string's UTF-16 code units.</summary>
-    public static uint yx(string s)
+    public static uint Hash(string s)
     {
         uint hash = 2166136261u;
         if (s != null)

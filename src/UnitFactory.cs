@@ -30,7 +30,7 @@ public class UnitFactory {
         } else {
             unit.name = unitName;
         }
-        BattleUnit2 overridden = UnitOverrides.ff(unit);
+        BattleUnit2 overridden = UnitOverrides.Find(unit);
         if (overridden != null) {
             return overridden;
         }
@@ -38,7 +38,7 @@ public class UnitFactory {
         if (stored != null) {
             return stored;
         }
-        switch (StringHasher.yx(unitName)) {
+        switch (StringHasher.Hash(unitName)) {
         case 30496616u:
             if (unitName == Localizer.Translate("", true, 51)) {
                 unit.imgName = Localizer.Translate("", true, 401);

@@ -24,13 +24,13 @@ public class WtLayout : BaseLayout
 		textEditor.content = new GUIContent(deviceId);
 		textEditor.SelectAll();
 		textEditor.Copy();
-		base.ss.bfm.st(Localizer.Translate("إشى كى إز", true, 220), true);
+		base.gameController.messageBox.Show(Localizer.Translate("إشى كى إز", true, 220), true);
 	}
 
 	private void Start()
 	{
 		textEditor = new TextEditor();
-		codeDecoder = new CodeDecoder(base.ss.baq());
+		codeDecoder = new CodeDecoder(base.gameController.baq());
 		deviceId = SystemInfo.deviceUniqueIdentifier;
 		IdLabel.text = Localizer.Translate("٠", true, 274) + deviceId;
 		CopyIdButton.onClick.AddListener(CopyDeviceId);
@@ -41,7 +41,7 @@ public class WtLayout : BaseLayout
 	{
 		if (CodeInput.text == null || CodeInput.text.Length == 0)
 		{
-			base.ss.bfm.st(Localizer.Translate("بح بر .", true, 445), true);
+			base.gameController.messageBox.Show(Localizer.Translate("بح بر .", true, 445), true);
 			return;
 		}
 		string text = null;
@@ -62,21 +62,21 @@ public class WtLayout : BaseLayout
 			}
 			catch (Exception)
 			{
-				base.ss.bfm.st(Localizer.Translate("إشى كى إز", true, 442), true);
+				base.gameController.messageBox.Show(Localizer.Translate("إشى كى إز", true, 442), true);
 				return;
 			}
 		}
 		if (!text.Contains(Localizer.Translate("٠", true, 276)))
 		{
-			base.ss.bfm.st(Localizer.Translate("إشى كى إز", true, 386), true);
+			base.gameController.messageBox.Show(Localizer.Translate("إشى كى إز", true, 386), true);
 		}
 		else if (text.Substring(text.IndexOf('_') + 1) != deviceId)
 		{
-			base.ss.bfm.st(Localizer.Translate("بى أز إيثهك بى عكهبهحش", true, 245), true);
+			base.gameController.messageBox.Show(Localizer.Translate("بى أز إيثهك بى عكهبهحش", true, 245), true);
 		}
 		else if (GameSession.Single().IsCodeUsed(CodeInput.text))
 		{
-			base.ss.bfm.st(Localizer.Translate("بر إى ثهح ى ش بهرإى ثهح", true, 237), true);
+			base.gameController.messageBox.Show(Localizer.Translate("بر إى ثهح ى ش بهرإى ثهح", true, 237), true);
 		}
 		else
 		{
@@ -89,19 +89,19 @@ public class WtLayout : BaseLayout
 			{
 				if (GameSession.Single().IsGiftCodeUsed(CodeInput.text))
 				{
-					base.ss.bfm.st(Localizer.Translate("بق ااعبفكزرحئيي", true, 329), true);
+					base.gameController.messageBox.Show(Localizer.Translate("بق ااعبفكزرحئيي", true, 329), true);
 					return;
 				}
 				int num = int.Parse(text2.Substring(3));
 				GameSession.Single().AddGold(num);
-				base.ss.bfm.st(Localizer.Translate("٠٢", true, 57) + num + Localizer.Translate("يئم", true, 25), true);
+				base.gameController.messageBox.Show(Localizer.Translate("٠٢", true, 57) + num + Localizer.Translate("يئم", true, 25), true);
 				GameSession.Single().UseGiftCode(CodeInput.text);
 				return;
 			}
 			int num2 = int.Parse(text2);
 			GameSession.Single().AddGold(num2);
-			base.ss.bfm.st(Localizer.Translate("٠٢", true, 335) + num2 + Localizer.Translate("٠٠٣٨٠", true, 146), true);
-			Navigator.boj(base.ss, num2, false);
+			base.gameController.messageBox.Show(Localizer.Translate("٠٢", true, 335) + num2 + Localizer.Translate("٠٠٣٨٠", true, 146), true);
+			Navigator.OnGoldGained(base.gameController, num2, false);
 			GameSession.Single().UseCode(CodeInput.text);
 		}
 	}

@@ -17,11 +17,11 @@ public static class Screens
                 BattleSelectLayout select = Program.Make<BattleSelectLayout>();
                 BattelController battle = Program.MakeBattle();
                 battle.gameObject.SetActive(false);
-                Game.o().layouts.Add(select);
-                Game.o().layouts.Add(battle);
+                Game.GetInstance().layouts.Add(select);
+                Game.GetInstance().layouts.Add(battle);
                 Program.Send(select, "Awake");
                 select.gameObject.SetActive(false);
-                Game.o().p(a[0] == "bq" ? Game.LayoutState.bq : Game.LayoutState.t, new[] { "x_Lan" });
+                Game.GetInstance().ChangeState(a[0] == "bq" ? Game.LayoutState.bq : Game.LayoutState.t, new[] { "x_Lan" });
                 Transform[] slots = Slots(select);
                 foreach (string step in a.Skip(1))
                 {
@@ -59,10 +59,10 @@ public static class Screens
                         new GameObject("label").AddComponent<Text>().transform.SetParent(go.transform);
                     }
                 }
-                controller.baz().acj.ha().Add(new BasicCard { name = "sword", alias = "Qing", maxDurable = 18, atk = 5, tier = ItemTier.im });
-                Game.o().layouts.Add(forge);
+                controller.GetTeam().bag.GetEquipment().Add(new BasicCard { name = "sword", alias = "Qing", maxDurable = 18, atk = 5, tier = ItemTier.im });
+                Game.GetInstance().layouts.Add(forge);
                 Program.Send(forge, "Start");
-                Game.o().p(Game.LayoutState.be, null);
+                Game.GetInstance().ChangeState(Game.LayoutState.be, null);
                 forge.MaterialContainer.GetChild(0).Find("editBtn").GetComponent<Button>().onClick.Invoke();
                 if (a[0] == "rename")
                 {
@@ -75,9 +75,9 @@ public static class Screens
                     Transform stat = forge.transform.Find(a[0]);
                     stat.Find("ImproveBtn").GetComponent<Button>().onClick.Invoke();
                     forge.UpgradeButton.onClick.Invoke();
-                    controller.bhm.Number.text = a[1];
-                    Console.WriteLine("number dialog: " + controller.bhm.Title.text);
-                    controller.bhm.OkButton.onClick.Invoke();
+                    controller.numberDialog.Number.text = a[1];
+                    Console.WriteLine("number dialog: " + controller.numberDialog.Title.text);
+                    controller.numberDialog.OkButton.onClick.Invoke();
                 }
                 Console.WriteLine(string.Join(" | ", new[] { forge.NameText, forge.AliasText, forge.AttackText, forge.DurabilityText, forge.PierceText, forge.SuckText, forge.CrtText, forge.BzText, forge.FhText, forge.GcText, forge.GaText }.Select(t => t.text)));
                 break;

@@ -10,8 +10,8 @@ public class JobTests
     internal static string Run(string job, params string[] args)
     {
         GameSession.Reload();
-        Game.o().layouts.Clear();
-        GameConfig.pz = default;
+        Game.GetInstance().layouts.Clear();
+        GameConfig.lastCityAction = default;
         StringWriter output = new StringWriter();
         TextWriter old = Console.Out;
         Console.SetOut(output);
@@ -108,8 +108,8 @@ public class JobTests
     [Fact]
     public void HasherIsFnv1a()
     {
-        Assert.Equal(2166136261u, StringHasher.yx(""));
-        Assert.Equal(0xe40c292cu, StringHasher.yx("a"));
+        Assert.Equal(2166136261u, StringHasher.Hash(""));
+        Assert.Equal(0xe40c292cu, StringHasher.Hash("a"));
     }
 }
 
