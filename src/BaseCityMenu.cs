@@ -11,29 +11,29 @@ public class City
 
     public City(string name) => this.name = name;
 
-    public string rc() => name;
+    public string GetName() => name;
 }
 
-/// <summary>A row of buttons; a press tells bjj which one.</summary>
-public class cq
+/// <summary>A row of buttons; a press tells Pressed which one.</summary>
+public class ButtonRow
 {
-    public event ActionHandler bjj;
+    public event ActionHandler Pressed;
 
     public readonly List<Button> buttons = new List<Button>();
 
-    public cq(string[] labels)
+    public ButtonRow(string[] labels)
     {
         foreach (string label in labels)
         {
             Button button = new UnityEngine.GameObject(label).AddComponent<Button>();
             int choice = buttons.Count;
-            button.onClick.AddListener(() => bjj?.Invoke(choice, buttons));
+            button.onClick.AddListener(() => Pressed?.Invoke(choice, buttons));
             buttons.Add(button);
         }
     }
 
     /// <summary>The row is done with: its buttons go.</summary>
-    public void rt() => buttons.Clear();
+    public void Clear() => buttons.Clear();
 }
 
 /// <summary>A city's menu: its title, lists, messages and the buttons offered.</summary>
@@ -44,17 +44,17 @@ public class BaseCityMenu
         ep = 1
     }
 
-    public GameController oo;
+    public GameController gameController;
 
-    public City @or;
+    public City currentCity;
 
     public BaseCityMenu parent;
 
     /// <summary>The row of buttons offered last.</summary>
-    public cq on;
+    public ButtonRow lastRow;
 
     /// <summary>When the timed touch began, in milliseconds.</summary>
-    public double ot;
+    public double touchStart;
 
     public string title;
 
@@ -66,16 +66,16 @@ public class BaseCityMenu
 
     public BaseCityMenu(GameController controller, City city, BaseCityMenu parent)
     {
-        oo = controller;
-        @or = city;
+        gameController = controller;
+        currentCity = city;
         this.parent = parent;
     }
 
-    public PlayerBag op => oo.GetTeam().bag;
+    public PlayerBag teamBag => gameController.GetTeam().bag;
 
-    public void kg(string key, string text) => title = AppendLocaleSuffix(key) + text;
+    public void SetTitle(string key, string text) => title = AppendLocaleSuffix(key) + text;
 
-    public void kh(string[] entries)
+    public void AddList(string[] entries)
     {
         string[] shown = new string[entries.Length];
         for (int i = 0; i < entries.Length; i++) shown[i] = AppendLocaleSuffix(entries[i]);
@@ -83,14 +83,14 @@ public class BaseCityMenu
     }
 
     /// <summary>Shows entries again, the one at index chosen.</summary>
-    public void kv(int index, string[] entries)
+    public void AddChosenList(int index, string[] entries)
     {
-        kh(entries);
+        AddList(entries);
         messages.Add("#" + index);
     }
 
     /// <summary>Says a message; a callback makes it a button.</summary>
-    public void ko(string title, string text, Callback callback)
+    public void Say(string title, string text, Callback callback)
     {
         messages.Add(title + text);
         if (callback != null)
@@ -101,7 +101,7 @@ public class BaseCityMenu
         }
     }
 
-    public cq kp(string[] labels) => on = new cq(labels);
+    public ButtonRow OfferButtons(string[] labels) => lastRow = new ButtonRow(labels);
 
     /// <summary>Hook: a city adds the suffix of its own dialect to a key.</summary>
     protected virtual string AppendLocaleSuffix(string key) => key;

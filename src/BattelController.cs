@@ -2,25 +2,25 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-/// <summary>Runs a battle: the player's side (ber) and the enemy's (bes) act in turn, one unit a
+/// <summary>Runs a battle: the player's side and the enemy's act in turn, one unit a
 /// turn, until one side has fallen.</summary>
 public class BattelController : BaseLayout
 {
-    public BattleGroupEntity ber;
-    public BattleGroupEntity bes;
+    public BattleGroupEntity playerGroup;
+    public BattleGroupEntity enemyGroup;
 
     /// <summary>The markers of the player's and the enemy's units.</summary>
-    public Transform bfa;
-    public Transform bfb;
+    public Transform playerMarkers;
+    public Transform enemyMarkers;
 
     /// <summary>The enemy's and the player's stance.</summary>
-    public Text bfc;
-    public Text bfd;
+    public Text enemyStance;
+    public Text playerStance;
 
-    public Text bfe;
+    public Text tipText;
 
     /// <summary>Turns played.</summary>
-    public int gm;
+    public int turnCount;
 
     public bool over;
 
@@ -30,11 +30,11 @@ public class BattelController : BaseLayout
 
     private readonly List<Card> enemyCards = new List<Card>();
 
-    public void zs(DeckCard a) => usedCards.Add(a);
+    public void AddUsedCard(DeckCard a) => usedCards.Add(a);
 
-    public List<Card> zw() => enemyCards;
+    public List<Card> GetEnemyCards() => enemyCards;
 
-    public void zu(bool playerSide, Card a)
+    public void UseCard(bool playerSide, Card a)
     {
         usedCards.Add(a);
         if (!playerSide) enemyCards.Remove(a);
@@ -42,32 +42,32 @@ public class BattelController : BaseLayout
 
     public List<Card> UsedCards() => usedCards;
 
-    public void zz(string text, float time)
+    public void ShowTip(string text, float time)
     {
-        bfe.text = text;
+        tipText.text = text;
     }
 
     /// <summary>The enemy has acted: the player's side goes.</summary>
-    public void zp() => NextTurn(ber);
+    public void StartPlayerTurn() => NextTurn(playerGroup);
 
     /// <summary>The player's side has acted: the enemy goes.</summary>
-    public void zq() => NextTurn(bes);
+    public void StartEnemyTurn() => NextTurn(enemyGroup);
 
     private void NextTurn(BattleGroupEntity side)
     {
-        ber.HideDeadUnits();
-        bes.HideDeadUnits();
-        if (ber.AreAllUnitsDead() || bes.AreAllUnitsDead())
+        playerGroup.HideDeadUnits();
+        enemyGroup.HideDeadUnits();
+        if (playerGroup.AreAllUnitsDead() || enemyGroup.AreAllUnitsDead())
         {
             over = true;
-            rewards = bes.ExpandStrings(0.1f, bes.CollectTraits(1));
+            rewards = enemyGroup.ExpandStrings(0.1f, enemyGroup.CollectTraits(1));
             return;
         }
-        gm++;
-        if (side == ber)
+        turnCount++;
+        if (side == playerGroup)
         {
-            ber.Reset(false);
-            bes.Reset(false);
+            playerGroup.Reset(false);
+            enemyGroup.Reset(false);
         }
         BattleUnit next = NextUnit(side);
         side.ProcessUnitTurnStart();
@@ -116,13 +116,13 @@ public class BattelController : BaseLayout
     {
         gameObject.SetActive(true);
         over = false;
-        gm = 0;
-        Seat(ber, players, bfa, true);
-        Seat(bes, enemies, bfb, false);
-        ber.GetDeck().AddRange(cards);
+        turnCount = 0;
+        Seat(playerGroup, players, playerMarkers, true);
+        Seat(enemyGroup, enemies, enemyMarkers, false);
+        playerGroup.GetDeck().AddRange(cards);
         foreach (Card card in enemyCards) card.view = new GameObject(card.name).AddComponent<Text>().transform;
-        bes.GetBoard().AddRange(enemyCards);
-        ber.turnState = BattleState.TurnEnded;
+        enemyGroup.GetBoard().AddRange(enemyCards);
+        playerGroup.turnState = BattleState.TurnEnded;
     }
 
     private void Seat(BattleGroupEntity side, List<BattleUnit2> units, Transform markers, bool player)

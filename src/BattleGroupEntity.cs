@@ -169,8 +169,8 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public BattleUnit FindHighestHpUnit()
 	{
-		List<BattleUnit> list = this.controller.ber.units;
-		List<BattleUnit> list2 = this.controller.bes.units;
+		List<BattleUnit> list = this.controller.playerGroup.units;
+		List<BattleUnit> list2 = this.controller.enemyGroup.units;
 		int num = 0;
 		BattleUnit result = null;
 		foreach (BattleUnit current in list)
@@ -194,8 +194,8 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public BattleUnit FindLowestHpAnyUnit()
 	{
-		List<BattleUnit> list = this.controller.ber.units;
-		List<BattleUnit> list2 = this.controller.bes.units;
+		List<BattleUnit> list = this.controller.playerGroup.units;
+		List<BattleUnit> list2 = this.controller.enemyGroup.units;
 		int num = 9999999;
 		BattleUnit result = null;
 		foreach (BattleUnit current in list)
@@ -334,14 +334,14 @@ public partial class BattleGroupEntity : MonoBehaviour
 			if (current.GetUnit(false) != null)
 			{
 				gs = current.GetUnit(false).GetSideSkill().effect;
-				if (gs == BattleAction.lv && this.controller.gm % 2 != 0)
+				if (gs == BattleAction.lv && this.controller.turnCount % 2 != 0)
 				{
 					a.GainHpByPoint(current.GetUnit(false).GetSideSkill().numberCount, true, DamageKind.inner, false);
 				}
 			}
 		}
 		gs = a.GetUnit(false).GetSideSkill().effect;
-		if (gs == BattleAction.lv && this.controller.gm % 2 == 0)
+		if (gs == BattleAction.lv && this.controller.turnCount % 2 == 0)
 		{
 			a.GetUnit(false).AddCrit(a.GetUnit(false).GetSideSkill().value);
 		}
@@ -389,7 +389,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 	public void EndTurn()
 	{
 		BattleAction gs = this.activeUnit.GetUnit(false).GetSideSkill().effect;
-		if (gs == BattleAction.lv && this.controller.gm % 2 == 0)
+		if (gs == BattleAction.lv && this.controller.turnCount % 2 == 0)
 		{
 			this.activeUnit.GetUnit(false).AddCrit(-this.activeUnit.GetUnit(false).GetSideSkill().value);
 		}
@@ -442,7 +442,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		{
 			if (!this.isPlayerSide)
 			{
-				this.controller.zs(this.currentCard);
+				this.controller.AddUsedCard(this.currentCard);
 			}
 			this.ClearCurrentCard();
 			return;
@@ -463,12 +463,12 @@ public partial class BattleGroupEntity : MonoBehaviour
 		this.currentCard = null;
 		if (this.isPlayerSide)
 		{
-			this.controller.bfd.text = "我军姿态";
+			this.controller.playerStance.text = "我军姿态";
 			return;
 		}
 		AppHost.Single().SayWithNoBalloon("purchasedsuccess2", null);
-		this.controller.zz("烈焰控制", 0.7f);
-		this.controller.bfc.text = "敌军姿态";
+		this.controller.ShowTip("烈焰控制", 0.7f);
+		this.controller.enemyStance.text = "敌军姿态";
 	}
 
 	public void ConsumeCard(Card a)
@@ -495,7 +495,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 					{
 						if (a.maxDurable <= 0)
 						{
-							this.controller.zw().Remove(a);
+							this.controller.GetEnemyCards().Remove(a);
 						}
 						UnityEngine.Object.Destroy(a.view.gameObject);
 					}
@@ -519,11 +519,11 @@ public partial class BattleGroupEntity : MonoBehaviour
 				this.deck.RemoveAt(this.deck.Count - 1);
 				this.board.Add(item);
 			}
-			this.controller.zq();
+			this.controller.StartEnemyTurn();
 		}
 		else
 		{
-			this.controller.zp();
+			this.controller.StartPlayerTurn();
 		}
 	}
 
@@ -566,11 +566,11 @@ public partial class BattleGroupEntity : MonoBehaviour
 				current.gameObject.SetActive(false);
 				if (this.isPlayerSide)
 				{
-					this.controller.bfa.transform.GetChild(num).gameObject.SetActive(false);
+					this.controller.playerMarkers.transform.GetChild(num).gameObject.SetActive(false);
 				}
 				else
 				{
-					this.controller.bfb.transform.GetChild(num).gameObject.SetActive(false);
+					this.controller.enemyMarkers.transform.GetChild(num).gameObject.SetActive(false);
 				}
 			}
 			num++;
@@ -605,7 +605,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 				{
 					if (a.maxDurable <= 0)
 					{
-						this.controller.zw().Remove(a);
+						this.controller.GetEnemyCards().Remove(a);
 					}
 					if (a.view != null)
 					{
@@ -636,11 +636,11 @@ public partial class BattleGroupEntity : MonoBehaviour
 		this.TickStatuses();
 		if (this.isPlayerSide)
 		{
-			this.controller.bfd.text = "我军姿态";
+			this.controller.playerStance.text = "我军姿态";
 		}
 		else
 		{
-			this.controller.bfc.text = "敌军姿态";
+			this.controller.enemyStance.text = "敌军姿态";
 		}
 		this.currentCard = null;
 		foreach (BattleUnit current in this.units)

@@ -83,7 +83,7 @@ public class BounceStrikeBehavior : UnitBehavior
                     this.SendEffect(Localizer.Translate("", true, 349));
                     return;
                 }
-                this.triggerBattleUnit.controller.zu(this.triggerBattleUnit.isPlayer, this.triggerBattleUnit.GetCard());
+                this.triggerBattleUnit.controller.UseCard(this.triggerBattleUnit.isPlayer, this.triggerBattleUnit.GetCard());
                 if (this.triggerBattleUnit.GetTeam().ai != null)
                 {
                     this.triggerBattleUnit.GetTeam().ai.RemoveFromAllLists(this.triggerBattleUnit.GetCard());

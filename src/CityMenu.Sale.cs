@@ -7,11 +7,11 @@ public partial class CityMenu
         {
             if (choice == 1)
             {
-                Context.Owner.oo.GetTeam().AddGold(TotalValue);
-                Context.Owner.ko(Localizer.Lookup("gold"), "+" + TotalValue, null);
+                Context.Owner.gameController.GetTeam().AddGold(TotalValue);
+                Context.Owner.Say(Localizer.Lookup("gold"), "+" + TotalValue, null);
                 return;
             }
-            Context.Owner.on.rt();
+            Context.Owner.lastRow.Clear();
         }
     }
 }

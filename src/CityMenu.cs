@@ -5,7 +5,7 @@ public partial class CityMenu : BaseCityMenu
 {
     protected override string AppendLocaleSuffix (string key)
     {
-        string cityState = @or.rc ();
+        string cityState = currentCity.GetName ();
         if (cityState == Localizer.Translate ("", true, 291))
         {
             if (key == Localizer.Translate ("", true, 465))
@@ -111,64 +111,64 @@ public partial class CityMenu : BaseCityMenu
         if (action == Localizer.Translate ("", true, 329))
         {
             GameConfig.lastCityAction = s.ep;
-            oo.smallMap.bnf (true);
+            gameController.smallMap.bnf (true);
         }
         else if (action == Localizer.Translate ("", true, 323))
         {
             state.Context.gold = state.Context.Quantity * 20;
-            ko (Localizer.Translate ("", true, 466), string.Format (Localizer.Translate ("", true, 443), (object)state.Context.Quantity, (object)state.Context.gold), null);
-            kp (new string[]{ string.Concat ((object)Localizer.Translate ("", true, 242), (object)state.Context.gold, (object)Localizer.Translate ("", true, 389)),
-                 Localizer.Translate ("", true, 258) }).bjj += new ActionHandler (state.Context.BuyItem);
+            Say (Localizer.Translate ("", true, 466), string.Format (Localizer.Translate ("", true, 443), (object)state.Context.Quantity, (object)state.Context.gold), null);
+            OfferButtons (new string[]{ string.Concat ((object)Localizer.Translate ("", true, 242), (object)state.Context.gold, (object)Localizer.Translate ("", true, 389)),
+                 Localizer.Translate ("", true, 258) }).Pressed += new ActionHandler (state.Context.BuyItem);
         }
         else if (action == Localizer.Translate ("", true, 212))
         {
             state.Context.gold = state.Context.Quantity * 60;
-            ko (Localizer.Translate ("", true, 145), string.Format (Localizer.Translate ("", true, 58), (object)state.Context.Quantity, (object)state.Context.gold), null);
-            kp (new string[]{ string.Concat ((object)Localizer.Translate ("", true, 83), (object)state.Context.gold, (object)Localizer.Translate ("", true, 504)),
-                 Localizer.Translate ("", true, 68) }).bjj += new ActionHandler (state.Context.BuyUpgrade);
+            Say (Localizer.Translate ("", true, 145), string.Format (Localizer.Translate ("", true, 58), (object)state.Context.Quantity, (object)state.Context.gold), null);
+            OfferButtons (new string[]{ string.Concat ((object)Localizer.Translate ("", true, 83), (object)state.Context.gold, (object)Localizer.Translate ("", true, 504)),
+                 Localizer.Translate ("", true, 68) }).Pressed += new ActionHandler (state.Context.BuyUpgrade);
         }
         else if (action == Localizer.Translate ("", true, 87))
         {
-            ko (Localizer.Translate ("", true, 460), Localizer.Translate ("", true, 115), null);
-            kp (new string[]{ Localizer.Translate ("", true, 147), Localizer.Translate ("", true, 260) }).bjj += new ActionHandler (state.Context.StartNegotiation);
+            Say (Localizer.Translate ("", true, 460), Localizer.Translate ("", true, 115), null);
+            OfferButtons (new string[]{ Localizer.Translate ("", true, 147), Localizer.Translate ("", true, 260) }).Pressed += new ActionHandler (state.Context.StartNegotiation);
         }
         else if (action == Localizer.Translate ("", true, 17))
         {
-            ko (Localizer.Translate ("", true, 507), Localizer.Translate ("", true, 86), null);
-            kp (new string[]{ Localizer.Translate ("", true, 346), Localizer.Translate ("", true, 146) }).bjj += new ActionHandler (state.Context.RewardBundle);
+            Say (Localizer.Translate ("", true, 507), Localizer.Translate ("", true, 86), null);
+            OfferButtons (new string[]{ Localizer.Translate ("", true, 346), Localizer.Translate ("", true, 146) }).Pressed += new ActionHandler (state.Context.RewardBundle);
         }
         else if (action == Localizer.Translate ("", true, 263))
         {
-            ko (Localizer.Translate ("", true, 350), Localizer.Translate ("", true, 267), null);
-            kp (new string[]{ Localizer.Translate ("", true, 33), Localizer.Translate ("", true, 221) }).bjj += new ActionHandler (state.Context.ProvideSupplies);
+            Say (Localizer.Translate ("", true, 350), Localizer.Translate ("", true, 267), null);
+            OfferButtons (new string[]{ Localizer.Translate ("", true, 33), Localizer.Translate ("", true, 221) }).Pressed += new ActionHandler (state.Context.ProvideSupplies);
         }
         else if (action == Localizer.Translate ("", true, 128))
         {
             UnityEngine.Random.Range (0, 3);
-            ko (Localizer.Translate ("", true, 288), Localizer.Translate ("", true, 474), CityMenu.ButtonHandlers.PackSellButton ?? (CityMenu.ButtonHandlers.PackSellButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.SellPackCommand)));
+            Say (Localizer.Translate ("", true, 288), Localizer.Translate ("", true, 474), CityMenu.ButtonHandlers.PackSellButton ?? (CityMenu.ButtonHandlers.PackSellButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.SellPackCommand)));
         }
         else if (action == Localizer.Translate ("", true, 91))
         {
-            ko (Localizer.Translate ("", true, 299), Localizer.Translate ("", true, 117), null);
-            kp (new string[]{ Localizer.Translate ("", true, 41), Localizer.Translate ("", true, 285) }).bjj += new ActionHandler (state.Context.OpenPanel);
+            Say (Localizer.Translate ("", true, 299), Localizer.Translate ("", true, 117), null);
+            OfferButtons (new string[]{ Localizer.Translate ("", true, 41), Localizer.Translate ("", true, 285) }).Pressed += new ActionHandler (state.Context.OpenPanel);
         }
         else if (action == Localizer.Translate ("", true, 162))
         {
             state.Cost = 40;
-            string cityState = @or.rc ();
+            string cityState = currentCity.GetName ();
             if (cityState == Localizer.Translate ("", true, 487) || cityState == Localizer.Translate ("", true, 375))
             {
                 state.Cost = 60;
             }
-            ko (Localizer.Translate ("", true, 385), string.Format (Localizer.Translate ("", true, 252), (object)state.Cost), null);
-            kp (new string[]{Localizer.Translate ("", true, 411), Localizer.Translate ("", true, 508), Localizer.Translate ("", true, 315), Localizer.Translate ("", true, 8),
-                Localizer.Translate ("", true, 292)}).bjj += new ActionHandler (state.ExecuteBuyChoice);
+            Say (Localizer.Translate ("", true, 385), string.Format (Localizer.Translate ("", true, 252), (object)state.Cost), null);
+            OfferButtons (new string[]{Localizer.Translate ("", true, 411), Localizer.Translate ("", true, 508), Localizer.Translate ("", true, 315), Localizer.Translate ("", true, 8),
+                Localizer.Translate ("", true, 292)}).Pressed += new ActionHandler (state.ExecuteBuyChoice);
         }
         else if (action == Localizer.Translate ("", true, 481))
         {
             int rate;
-            cq menu;
-            string cityState = @or.rc ();
+            ButtonRow menu;
+            string cityState = currentCity.GetName ();
             if (cityState == Localizer.Translate ("", true, 193) || cityState == Localizer.Translate ("", true, 418))
             {
                 rate = 80;
@@ -177,123 +177,123 @@ public partial class CityMenu : BaseCityMenu
             {
                 rate = 50;
             }
-            ko (Localizer.Translate ("", true, 179), Localizer.Translate ("", true, 359), null);
-            ko (Localizer.Translate ("", true, 148), string.Format (Localizer.Translate ("", true, 51), (object)rate), null);
-            state.TotalValue = oo.GetTeam ().GetUnits ().Count * rate;
-            cityState = @or.rc ();
+            Say (Localizer.Translate ("", true, 179), Localizer.Translate ("", true, 359), null);
+            Say (Localizer.Translate ("", true, 148), string.Format (Localizer.Translate ("", true, 51), (object)rate), null);
+            state.TotalValue = gameController.GetTeam ().GetUnits ().Count * rate;
+            cityState = currentCity.GetName ();
             if (cityState == Localizer.Translate ("", true, 497) || cityState == Localizer.Translate ("", true, 139))
             {
-                menu = kp (new string[]{Localizer.Translate ("", true, 353), string.Format (Localizer.Translate ("", true, 485), (object)state.TotalValue), Localizer.Translate ("", true, 352),
+                menu = OfferButtons (new string[]{Localizer.Translate ("", true, 353), string.Format (Localizer.Translate ("", true, 485), (object)state.TotalValue), Localizer.Translate ("", true, 352),
                     Localizer.Translate ("", true, 428), Localizer.Translate ("", true, 432), Localizer.Translate ("", true, 49)});
             }
             else
             {
-                menu = kp (new string[]{Localizer.Translate ("", true, 49), string.Format (Localizer.Translate ("", true, 15), (object)state.TotalValue), Localizer.Translate ("", true, 343),
+                menu = OfferButtons (new string[]{Localizer.Translate ("", true, 49), string.Format (Localizer.Translate ("", true, 15), (object)state.TotalValue), Localizer.Translate ("", true, 343),
                     Localizer.Translate ("", true, 21), Localizer.Translate ("", true, 387)});
             }
-            menu.bjj += new ActionHandler(state.OnSellChoice);
+            menu.Pressed += new ActionHandler(state.OnSellChoice);
         }
         else if (action == Localizer.Translate ("", true, 335))
         {
-            cq menu;
-            ko (Localizer.Translate ("", true, 48), Localizer.Translate ("", true, 457), null);
-            string cityState = @or.rc ();
+            ButtonRow menu;
+            Say (Localizer.Translate ("", true, 48), Localizer.Translate ("", true, 457), null);
+            string cityState = currentCity.GetName ();
             if (cityState == Localizer.Translate ("", true, 338) || cityState == Localizer.Translate ("", true, 242))
             {
-                menu = kp (new string[]{Localizer.Translate ("", true, 473), Localizer.Translate ("", true, 73), Localizer.Translate ("", true, 288),
+                menu = OfferButtons (new string[]{Localizer.Translate ("", true, 473), Localizer.Translate ("", true, 73), Localizer.Translate ("", true, 288),
                     Localizer.Translate ("", true, 306), Localizer.Translate ("", true, 448)});
             }
             else
             {
-                menu = kp (new string[]{Localizer.Translate ("", true, 206), Localizer.Translate ("", true, 149), Localizer.Translate ("", true, 89),
+                menu = OfferButtons (new string[]{Localizer.Translate ("", true, 206), Localizer.Translate ("", true, 149), Localizer.Translate ("", true, 89),
                     Localizer.Translate ("", true, 103)});
             }
-            menu.bjj += new ActionHandler(state.Context.RollOutcomeChoice);
+            menu.Pressed += new ActionHandler(state.Context.RollOutcomeChoice);
         }
         else if (action == Localizer.Translate ("", true, 410))
         {
-            ko (Localizer.Translate ("", true, 469), Localizer.Translate ("", true, 243), CityMenu.ButtonHandlers.EquipOneButton ?? (CityMenu.ButtonHandlers.EquipOneButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.EquipOneCommand)));
+            Say (Localizer.Translate ("", true, 469), Localizer.Translate ("", true, 243), CityMenu.ButtonHandlers.EquipOneButton ?? (CityMenu.ButtonHandlers.EquipOneButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.EquipOneCommand)));
         }
         else if (action == Localizer.Translate ("", true, 464))
         {
-            ko (Localizer.Translate ("", true, 34), Localizer.Translate ("", true, 332), CityMenu.ButtonHandlers.EquipTwoButton ?? (CityMenu.ButtonHandlers.EquipTwoButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.EquipTwoCommand)));
+            Say (Localizer.Translate ("", true, 34), Localizer.Translate ("", true, 332), CityMenu.ButtonHandlers.EquipTwoButton ?? (CityMenu.ButtonHandlers.EquipTwoButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.EquipTwoCommand)));
         }
         else if (action == Localizer.Translate ("", true, 401))
         {
-            ko (Localizer.Translate ("", true, 62), Localizer.Translate ("", true, 236), CityMenu.ButtonHandlers.EquipThreeButton ?? (CityMenu.ButtonHandlers.EquipThreeButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.EquipThreeCommand)));
+            Say (Localizer.Translate ("", true, 62), Localizer.Translate ("", true, 236), CityMenu.ButtonHandlers.EquipThreeButton ?? (CityMenu.ButtonHandlers.EquipThreeButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.EquipThreeCommand)));
         }
         else if (action == Localizer.Translate ("", true, 7))
         {
-            ko (Localizer.Translate ("", true, 38), Localizer.Translate ("", true, 274), CityMenu.ButtonHandlers.ExpandOneButton ?? (CityMenu.ButtonHandlers.ExpandOneButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.ExpandOneCommand)));
+            Say (Localizer.Translate ("", true, 38), Localizer.Translate ("", true, 274), CityMenu.ButtonHandlers.ExpandOneButton ?? (CityMenu.ButtonHandlers.ExpandOneButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.ExpandOneCommand)));
         }
         else if (action == Localizer.Translate ("", true, 179))
         {
-            ko (Localizer.Translate ("", true, 316), Localizer.Translate ("", true, 489), CityMenu.ButtonHandlers.ExpandTwoButton ?? (CityMenu.ButtonHandlers.ExpandTwoButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.ExpandTwoCommand)));
+            Say (Localizer.Translate ("", true, 316), Localizer.Translate ("", true, 489), CityMenu.ButtonHandlers.ExpandTwoButton ?? (CityMenu.ButtonHandlers.ExpandTwoButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.ExpandTwoCommand)));
         }
         else if (action == Localizer.Translate ("", true, 361))
         {
-            ko (Localizer.Translate ("", true, 7), Localizer.Translate ("", true, 192), CityMenu.ButtonHandlers.ExpandThreeButton ?? (CityMenu.ButtonHandlers.ExpandThreeButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.ExpandThreeCommand)));
+            Say (Localizer.Translate ("", true, 7), Localizer.Translate ("", true, 192), CityMenu.ButtonHandlers.ExpandThreeButton ?? (CityMenu.ButtonHandlers.ExpandThreeButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.ExpandThreeCommand)));
         }
         else if (action == Localizer.Translate ("", true, 27))
         {
-            ko (Localizer.Translate ("", true, 55), Localizer.Translate ("", true, 470), CityMenu.ButtonHandlers.UnlockOneButton ?? (CityMenu.ButtonHandlers.UnlockOneButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.UnlockOneCommand)));
+            Say (Localizer.Translate ("", true, 55), Localizer.Translate ("", true, 470), CityMenu.ButtonHandlers.UnlockOneButton ?? (CityMenu.ButtonHandlers.UnlockOneButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.UnlockOneCommand)));
         }
         else if (action == Localizer.Translate ("", true, 213))
         {
-            ko (Localizer.Translate ("", true, 309), Localizer.Translate ("", true, 509), CityMenu.ButtonHandlers.UnlockTwoButton ?? (CityMenu.ButtonHandlers.UnlockTwoButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.UnlockTwoCommand)));
+            Say (Localizer.Translate ("", true, 309), Localizer.Translate ("", true, 509), CityMenu.ButtonHandlers.UnlockTwoButton ?? (CityMenu.ButtonHandlers.UnlockTwoButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.UnlockTwoCommand)));
         }
         else if (action == Localizer.Translate ("", true, 422))
         {
-            ko (Localizer.Translate ("", true, 7), Localizer.Translate ("", true, 469), CityMenu.ButtonHandlers.UnlockThreeButton ?? (CityMenu.ButtonHandlers.UnlockThreeButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.UnlockThreeCommand)));
+            Say (Localizer.Translate ("", true, 7), Localizer.Translate ("", true, 469), CityMenu.ButtonHandlers.UnlockThreeButton ?? (CityMenu.ButtonHandlers.UnlockThreeButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.UnlockThreeCommand)));
         }
         else if (action == Localizer.Translate ("", true, 116))
         {
-            ko (Localizer.Translate ("", true, 165), Localizer.Translate ("", true, 333), null);
-            ko (Localizer.Translate ("", true, 351), Localizer.Translate ("", true, 409), null);
-            kp (new string[]{Localizer.Translate ("", true, 416), Localizer.Translate ("", true, 217)}).bjj += new ActionHandler(state.Context.CollectResource);
+            Say (Localizer.Translate ("", true, 165), Localizer.Translate ("", true, 333), null);
+            Say (Localizer.Translate ("", true, 351), Localizer.Translate ("", true, 409), null);
+            OfferButtons (new string[]{Localizer.Translate ("", true, 416), Localizer.Translate ("", true, 217)}).Pressed += new ActionHandler(state.Context.CollectResource);
         }
         else if (action == Localizer.Translate ("", true, 66))
         {
-            ko (Localizer.Translate ("", true, 474), Localizer.Translate ("", true, 20), CityMenu.ButtonHandlers.OpenShopButton ?? (CityMenu.ButtonHandlers.OpenShopButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.OpenShopCommand)));
+            Say (Localizer.Translate ("", true, 474), Localizer.Translate ("", true, 20), CityMenu.ButtonHandlers.OpenShopButton ?? (CityMenu.ButtonHandlers.OpenShopButton = new Callback (CityMenu.ButtonHandlers.SharedHandlers.OpenShopCommand)));
         }
         else if (action == Localizer.Translate ("", true, 468))
         {
-            ko (Localizer.Translate ("", true, 259), Localizer.Translate ("", true, 106), null);
-            ko (Localizer.Translate ("", true, 304), Localizer.Translate ("", true, 73), null);
-            kp (new string[]{Localizer.Translate ("", true, 478), Localizer.Translate ("", true, 359)}).bjj += new ActionHandler(state.Context.ApplyTradeBonus);
+            Say (Localizer.Translate ("", true, 259), Localizer.Translate ("", true, 106), null);
+            Say (Localizer.Translate ("", true, 304), Localizer.Translate ("", true, 73), null);
+            OfferButtons (new string[]{Localizer.Translate ("", true, 478), Localizer.Translate ("", true, 359)}).Pressed += new ActionHandler(state.Context.ApplyTradeBonus);
         }
         else if (action == Localizer.Translate ("", true, 41))
         {
-            ko (Localizer.Translate ("", true, 127), Localizer.Translate ("", true, 468), null);
-            kp (new string[]{Localizer.Translate ("", true, 420), Localizer.Translate ("", true, 246)}).bjj += new ActionHandler(state.Context.RollChance);
+            Say (Localizer.Translate ("", true, 127), Localizer.Translate ("", true, 468), null);
+            OfferButtons (new string[]{Localizer.Translate ("", true, 420), Localizer.Translate ("", true, 246)}).Pressed += new ActionHandler(state.Context.RollChance);
         }
         else if (action == Localizer.Translate ("", true, 87))
         {
             state.Context.gold = UnityEngine.Random.Range (10, 51);
-            ko (Localizer.Translate ("", true, 0), string.Format (Localizer.Translate ("", true, 417), (object)state.Context.gold), null);
-            ko (Localizer.Translate ("", true, 309), Localizer.Translate ("", true, 260), null);
-            oo.GetTeam ().AddGold (state.Context.gold);
+            Say (Localizer.Translate ("", true, 0), string.Format (Localizer.Translate ("", true, 417), (object)state.Context.gold), null);
+            Say (Localizer.Translate ("", true, 309), Localizer.Translate ("", true, 260), null);
+            gameController.GetTeam ().AddGold (state.Context.gold);
         }
         else if (action == Localizer.Translate ("", true, 310))
         {
             int goldGain = UnityEngine.Random.Range (10, 36);
             int itemGain = UnityEngine.Random.Range (2, 8);
-            ko (Localizer.Translate ("", true, 436), string.Format (Localizer.Translate ("", true, 52), (object)goldGain, (object)itemGain), null);
-            oo.GetTeam ().AddGold (goldGain);
-            oo.GetTeam ().AddSupplies (itemGain);
+            Say (Localizer.Translate ("", true, 436), string.Format (Localizer.Translate ("", true, 52), (object)goldGain, (object)itemGain), null);
+            gameController.GetTeam ().AddGold (goldGain);
+            gameController.GetTeam ().AddSupplies (itemGain);
         }
         else if (action == Localizer.Translate ("", true, 402))
         {
             state.RandomAmount = UnityEngine.Random.Range (int.Parse (Localizer.Translate ("", true, 254)), int.Parse (Localizer.Translate ("", true, 183)));
-            ko (Localizer.Translate ("", true, 48), string.Format (Localizer.Translate ("", true, 396), (object)state.RandomAmount), null);
-            kp (new string[]{ Localizer.Translate ("", true, 486), Localizer.Translate ("", true, 448) }).bjj += new ActionHandler (state.BeginTouchTracking);
+            Say (Localizer.Translate ("", true, 48), string.Format (Localizer.Translate ("", true, 396), (object)state.RandomAmount), null);
+            OfferButtons (new string[]{ Localizer.Translate ("", true, 486), Localizer.Translate ("", true, 448) }).Pressed += new ActionHandler (state.BeginTouchTracking);
         }
     }
 
     public CityMenu (GameController controller, City city, BaseCityMenu parent = null): base (controller, city, parent)
     {
         string suffix = "";
-        string cityName = city.rc ();
+        string cityName = city.GetName ();
         if (cityName == Localizer.Translate ("", true, 210))
         {
             suffix = Localizer.Translate ("", true, 132);
@@ -314,37 +314,37 @@ public partial class CityMenu : BaseCityMenu
         {
             suffix = Localizer.Translate ("", true, 152);
         }
-        kg (Localizer.Translate ("", true, 164), string.Concat (Localizer.Translate ("", true, 64), city.rc (), suffix));
-        cityName = city.rc ();
+        SetTitle (Localizer.Translate ("", true, 164), string.Concat (Localizer.Translate ("", true, 64), city.GetName (), suffix));
+        cityName = city.GetName ();
         if (cityName == Localizer.Translate ("", true, 145))
         {
-            kh (new string[]{Localizer.Translate ("", true, 193), Localizer.Translate ("", true, 454), Localizer.Translate ("", true, 371),
+            AddList (new string[]{Localizer.Translate ("", true, 193), Localizer.Translate ("", true, 454), Localizer.Translate ("", true, 371),
                 Localizer.Translate ("", true, 274), Localizer.Translate ("", true, 276), Localizer.Translate ("", true, 269), Localizer.Translate ("", true, 307), Localizer.Translate ("", true, 246),
                 Localizer.Translate ("", true, 222), Localizer.Translate ("", true, 429), Localizer.Translate ("", true, 200), Localizer.Translate ("", true, 438), Localizer.Translate ("", true, 61),
                 Localizer.Translate ("", true, 503), Localizer.Translate ("", true, 182), Localizer.Translate ("", true, 314), Localizer.Translate ("", true, 36), Localizer.Translate ("", true, 336),
                 Localizer.Translate ("", true, 10)});
-            kh (new string[]{Localizer.Translate ("", true, 409), Localizer.Translate ("", true, 70), Localizer.Translate ("", true, 166),
+            AddList (new string[]{Localizer.Translate ("", true, 409), Localizer.Translate ("", true, 70), Localizer.Translate ("", true, 166),
                 Localizer.Translate ("", true, 445), Localizer.Translate ("", true, 295), Localizer.Translate ("", true, 382), Localizer.Translate ("", true, 39), Localizer.Translate ("", true, 34),
                 Localizer.Translate ("", true, 171), Localizer.Translate ("", true, 58), Localizer.Translate ("", true, 192), Localizer.Translate ("", true, 474), Localizer.Translate ("", true, 276),
                 Localizer.Translate ("", true, 335), Localizer.Translate ("", true, 364), Localizer.Translate ("", true, 307), Localizer.Translate ("", true, 177), Localizer.Translate ("", true, 197),
                 Localizer.Translate ("", true, 92), Localizer.Translate ("", true, 481), Localizer.Translate ("", true, 261), Localizer.Translate ("", true, 378)});
-            kh (new string[]{Localizer.Translate ("", true, 271), Localizer.Translate ("", true, 327), Localizer.Translate ("", true, 299),
+            AddList (new string[]{Localizer.Translate ("", true, 271), Localizer.Translate ("", true, 327), Localizer.Translate ("", true, 299),
                 Localizer.Translate ("", true, 223), Localizer.Translate ("", true, 339), Localizer.Translate ("", true, 373), Localizer.Translate ("", true, 113), Localizer.Translate ("", true, 34),
                 Localizer.Translate ("", true, 404), Localizer.Translate ("", true, 320), Localizer.Translate ("", true, 459), Localizer.Translate ("", true, 244), Localizer.Translate ("", true, 99),
                 Localizer.Translate ("", true, 47), Localizer.Translate ("", true, 32), Localizer.Translate ("", true, 238), Localizer.Translate ("", true, 346), Localizer.Translate ("", true, 472),
                 Localizer.Translate ("", true, 74), Localizer.Translate ("", true, 244)});
             return;
         }
-        kh (new string[]{Localizer.Translate ("", true, 306), Localizer.Translate ("", true, 270), Localizer.Translate ("", true, 181),
+        AddList (new string[]{Localizer.Translate ("", true, 306), Localizer.Translate ("", true, 270), Localizer.Translate ("", true, 181),
             Localizer.Translate ("", true, 328), Localizer.Translate ("", true, 132), Localizer.Translate ("", true, 225), Localizer.Translate ("", true, 485), Localizer.Translate ("", true, 251),
             Localizer.Translate ("", true, 271), Localizer.Translate ("", true, 88), Localizer.Translate ("", true, 299), Localizer.Translate ("", true, 467), Localizer.Translate ("", true, 381),
             Localizer.Translate ("", true, 500), Localizer.Translate ("", true, 241), Localizer.Translate ("", true, 465), Localizer.Translate ("", true, 448)});
-        kh (new string[]{Localizer.Translate ("", true, 136), Localizer.Translate ("", true, 418), Localizer.Translate ("", true, 311),
+        AddList (new string[]{Localizer.Translate ("", true, 136), Localizer.Translate ("", true, 418), Localizer.Translate ("", true, 311),
             Localizer.Translate ("", true, 318), Localizer.Translate ("", true, 336), Localizer.Translate ("", true, 419), Localizer.Translate ("", true, 499), Localizer.Translate ("", true, 122),
             Localizer.Translate ("", true, 243), Localizer.Translate ("", true, 93), Localizer.Translate ("", true, 501), Localizer.Translate ("", true, 188), Localizer.Translate ("", true, 136),
             Localizer.Translate ("", true, 100), Localizer.Translate ("", true, 325), Localizer.Translate ("", true, 93), Localizer.Translate ("", true, 147), Localizer.Translate ("", true, 2),
             Localizer.Translate ("", true, 421), Localizer.Translate ("", true, 498)});
-        kh (new string[]{Localizer.Translate ("", true, 370), Localizer.Translate ("", true, 154), Localizer.Translate ("", true, 79),
+        AddList (new string[]{Localizer.Translate ("", true, 370), Localizer.Translate ("", true, 154), Localizer.Translate ("", true, 79),
             Localizer.Translate ("", true, 499), Localizer.Translate ("", true, 181), Localizer.Translate ("", true, 223), Localizer.Translate ("", true, 284), Localizer.Translate ("", true, 179),
             Localizer.Translate ("", true, 145), Localizer.Translate ("", true, 151), Localizer.Translate ("", true, 271), Localizer.Translate ("", true, 175), Localizer.Translate ("", true, 174),
             Localizer.Translate ("", true, 6), Localizer.Translate ("", true, 158), Localizer.Translate ("", true, 354), Localizer.Translate ("", true, 422), Localizer.Translate ("", true, 308)});
@@ -364,14 +364,14 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    Owner.oo.GetTeam ().AddSupplies (5);
-                    Owner.oo.GetTeam ().AddRenown (2);
-                    Owner.ko (Localizer.Translate ("", true, 214), Localizer.Translate ("", true, 441), null);
+                    Owner.gameController.GetTeam ().AddSupplies (5);
+                    Owner.gameController.GetTeam ().AddRenown (2);
+                    Owner.Say (Localizer.Translate ("", true, 214), Localizer.Translate ("", true, 441), null);
                     return;
                 case 1:
-                    Owner.oo.GetTeam ().AddGold (70);
-                    Owner.oo.GetTeam ().AddRenown (-4);
-                    Owner.ko (Localizer.Translate ("", true, 235), Localizer.Translate ("", true, 9), null);
+                    Owner.gameController.GetTeam ().AddGold (70);
+                    Owner.gameController.GetTeam ().AddRenown (-4);
+                    Owner.Say (Localizer.Translate ("", true, 235), Localizer.Translate ("", true, 9), null);
                     return;
             }
         }
@@ -380,17 +380,17 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    if (Owner.oo.GetTeam ().GetGold () >= gold)
+                    if (Owner.gameController.GetTeam ().GetGold () >= gold)
                     {
-                        Owner.oo.GetTeam ().AddGold (-gold);
-                        Owner.ko (Localizer.Translate ("", true, 79), Localizer.Translate ("", true, 93), null);
+                        Owner.gameController.GetTeam ().AddGold (-gold);
+                        Owner.Say (Localizer.Translate ("", true, 79), Localizer.Translate ("", true, 93), null);
                         return;
                     }
-                    Owner.oo.messageBox.Show (Localizer.Translate ("", true, 29), true);
-                    Owner.kv (this.Quantity, new string[]{Localizer.Translate ("", true, 402)});
+                    Owner.gameController.messageBox.Show (Localizer.Translate ("", true, 29), true);
+                    Owner.AddChosenList (this.Quantity, new string[]{Localizer.Translate ("", true, 402)});
                     return;
                 case 1:
-                    Owner.kv (this.Quantity, new string[]{Localizer.Translate ("", true, 1)});
+                    Owner.AddChosenList (this.Quantity, new string[]{Localizer.Translate ("", true, 1)});
                     return;
             }
         }
@@ -400,21 +400,21 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    Owner.ko (Localizer.Translate ("", true, 372), Localizer.Translate ("", true, 453), null);
-                    Owner.oo.GetTeam ().AddRenown (2);
-                    Owner.oo.GetTeam ().AddSupplies (5);
+                    Owner.Say (Localizer.Translate ("", true, 372), Localizer.Translate ("", true, 453), null);
+                    Owner.gameController.GetTeam ().AddRenown (2);
+                    Owner.gameController.GetTeam ().AddSupplies (5);
                     return;
                 case 1:
-                    Owner.oo.GetTeam ().AddRenown (-4);
-                    Owner.op.AddItem (Localizer.Translate ("", true, 478), 3);
-                    Owner.ko (Localizer.Translate ("", true, 110), Localizer.Translate ("", true, 94), null);
+                    Owner.gameController.GetTeam ().AddRenown (-4);
+                    Owner.teamBag.AddItem (Localizer.Translate ("", true, 478), 3);
+                    Owner.Say (Localizer.Translate ("", true, 110), Localizer.Translate ("", true, 94), null);
                     return;
             }
         }
 
         internal void ShowMenu ()
         {
-            Owner.kv (3, new string[]{Localizer.Translate ("", true, 107), Localizer.Translate ("", true, 406), Localizer.Translate ("", true, 327)});
+            Owner.AddChosenList (3, new string[]{Localizer.Translate ("", true, 107), Localizer.Translate ("", true, 406), Localizer.Translate ("", true, 327)});
         }
 
         internal void BuyUpgrade (int choice, System.Collections.Generic.List<UnityEngine.UI.Button> buttons)
@@ -422,17 +422,17 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    if (Owner.oo.GetTeam ().GetGold () >= gold)
+                    if (Owner.gameController.GetTeam ().GetGold () >= gold)
                     {
-                        Owner.oo.GetTeam ().AddGold (-gold);
-                        Owner.ko (Localizer.Translate ("", true, 379), Localizer.Translate ("", true, 276), null);
+                        Owner.gameController.GetTeam ().AddGold (-gold);
+                        Owner.Say (Localizer.Translate ("", true, 379), Localizer.Translate ("", true, 276), null);
                         return;
                     }
-                    Owner.oo.messageBox.Show (Localizer.Translate ("", true, 127), true);
-                    Owner.kv (this.Quantity, new string[]{Localizer.Translate ("", true, 233)});
+                    Owner.gameController.messageBox.Show (Localizer.Translate ("", true, 127), true);
+                    Owner.AddChosenList (this.Quantity, new string[]{Localizer.Translate ("", true, 233)});
                     return;
                 case 1:
-                    Owner.kv (this.Quantity, new string[]{Localizer.Translate ("", true, 47)});
+                    Owner.AddChosenList (this.Quantity, new string[]{Localizer.Translate ("", true, 47)});
                     return;
             }
         }
@@ -442,13 +442,13 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    Owner.oo.GetTeam ().AddSupplies (3);
-                    Owner.ko (Localizer.Translate ("", true, 154), Localizer.Translate ("", true, 121), null);
+                    Owner.gameController.GetTeam ().AddSupplies (3);
+                    Owner.Say (Localizer.Translate ("", true, 154), Localizer.Translate ("", true, 121), null);
                     return;
                 case 1:
-                    Owner.ko (Localizer.Translate ("", true, 73), Localizer.Translate ("", true, 93), null);
-                    Owner.op.AddItem (Localizer.Translate ("", true, 193), 1);
-                    Owner.oo.GetTeam ().AddRenown (-3);
+                    Owner.Say (Localizer.Translate ("", true, 73), Localizer.Translate ("", true, 93), null);
+                    Owner.teamBag.AddItem (Localizer.Translate ("", true, 193), 1);
+                    Owner.gameController.GetTeam ().AddRenown (-3);
                     return;
             }
         }
@@ -458,7 +458,7 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    Owner.ko (Localizer.Translate ("", true, 255), Localizer.Translate ("", true, 365), null);
+                    Owner.Say (Localizer.Translate ("", true, 255), Localizer.Translate ("", true, 365), null);
                     return;
                 case 1:
                     Game.GetInstance ().ChangeState (Game.LayoutState.be, null);
@@ -471,11 +471,11 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    Owner.ko (Localizer.Translate ("", true, 417), Localizer.Translate ("", true, 430), null);
+                    Owner.Say (Localizer.Translate ("", true, 417), Localizer.Translate ("", true, 430), null);
                     return;
                 case 1:
-                    Owner.ko (Localizer.Translate ("", true, 111), Localizer.Translate ("", true, 495), null);
-                    Owner.oo.GetTeam ().AddRenown (4);
+                    Owner.Say (Localizer.Translate ("", true, 111), Localizer.Translate ("", true, 495), null);
+                    Owner.gameController.GetTeam ().AddRenown (4);
                     CityMenu menu = Owner;
                     string title = Localizer.Translate ("", true, 271);
                     string text = Localizer.Translate ("", true, 417);
@@ -485,7 +485,7 @@ public partial class CityMenu : BaseCityMenu
                         callback = new Callback (ShowMenu);
                         CachedCallback = callback;
                     }
-                    menu.ko(title, text, callback);
+                    menu.Say(title, text, callback);
                     return;
             }
         }
@@ -495,14 +495,14 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    Owner.op.AddItem (Localizer.Translate ("", true, 344), 2);
-                    Owner.ko (Localizer.Translate ("", true, 68), Localizer.Translate ("", true, 168), null);
-                    Owner.oo.GetTeam ().AddRenown (2);
+                    Owner.teamBag.AddItem (Localizer.Translate ("", true, 344), 2);
+                    Owner.Say (Localizer.Translate ("", true, 68), Localizer.Translate ("", true, 168), null);
+                    Owner.gameController.GetTeam ().AddRenown (2);
                     return;
                 case 1:
-                    Owner.oo.GetTeam ().AddRenown (-3);
-                    Owner.oo.GetTeam ().AddGold (60);
-                    Owner.ko (Localizer.Translate ("", true, 228), Localizer.Translate ("", true, 172), null);
+                    Owner.gameController.GetTeam ().AddRenown (-3);
+                    Owner.gameController.GetTeam ().AddGold (60);
+                    Owner.Say (Localizer.Translate ("", true, 228), Localizer.Translate ("", true, 172), null);
                     return;
             }
         }
@@ -511,18 +511,18 @@ public partial class CityMenu : BaseCityMenu
         {
             if (choice == 0)
             {
-                Owner.ko (Localizer.Translate ("", true, 278), Localizer.Translate ("", true, 34), null);
+                Owner.Say (Localizer.Translate ("", true, 278), Localizer.Translate ("", true, 34), null);
                 return;
             }
             if (UnityEngine.Random.Range (0f, 1f) > 0.5f)
             {
-                Owner.ko (Localizer.Translate ("", true, 50), Localizer.Translate ("", true, 426), null);
-                Owner.oo.GetTeam ().AddGold (-100);
+                Owner.Say (Localizer.Translate ("", true, 50), Localizer.Translate ("", true, 426), null);
+                Owner.gameController.GetTeam ().AddGold (-100);
                 return;
             }
-            Owner.ko (Localizer.Translate ("", true, 472), Localizer.Translate ("", true, 382), null);
-            Owner.oo.GetTeam ().AddRenown (3);
-            Owner.oo.GetTeam ().AddGold (150);
+            Owner.Say (Localizer.Translate ("", true, 472), Localizer.Translate ("", true, 382), null);
+            Owner.gameController.GetTeam ().AddRenown (3);
+            Owner.gameController.GetTeam ().AddGold (150);
         }
 
         internal void RollOutcomeChoice (int choice, System.Collections.Generic.List<UnityEngine.UI.Button> buttons)
@@ -534,24 +534,24 @@ public partial class CityMenu : BaseCityMenu
                 case 0:
                     if (UnityEngine.Random.Range (0, 100) > 50)
                     {
-                        Owner.ko (Localizer.Translate ("", true, 478), Localizer.Translate ("", true, 116), null);
-                        Owner.kp (new string[]{Localizer.Translate ("", true, 308), Localizer.Translate ("", true, 128)}).bjj += DeclineCallback ?? (DeclineCallback = new ActionHandler(ApplyRiskOutcome));
+                        Owner.Say (Localizer.Translate ("", true, 478), Localizer.Translate ("", true, 116), null);
+                        Owner.OfferButtons (new string[]{Localizer.Translate ("", true, 308), Localizer.Translate ("", true, 128)}).Pressed += DeclineCallback ?? (DeclineCallback = new ActionHandler(ApplyRiskOutcome));
                         return;
                     }
-                    Owner.ko (Localizer.Translate ("", true, 289), Localizer.Translate ("", true, 209), null);
-                    Owner.kp (new string[]{Localizer.Translate ("", true, 22), Localizer.Translate ("", true, 369)}).bjj += AcceptCallback ?? (AcceptCallback = new ActionHandler(ApplyBonusPack));
+                    Owner.Say (Localizer.Translate ("", true, 289), Localizer.Translate ("", true, 209), null);
+                    Owner.OfferButtons (new string[]{Localizer.Translate ("", true, 22), Localizer.Translate ("", true, 369)}).Pressed += AcceptCallback ?? (AcceptCallback = new ActionHandler(ApplyBonusPack));
                     return;
                 case 1:
-                    Owner.oo.numberDialog.Ask (50, Localizer.Translate ("", true, 44), Localizer.Translate ("", true, 123), null);
+                    Owner.gameController.numberDialog.Ask (50, Localizer.Translate ("", true, 44), Localizer.Translate ("", true, 123), null);
                     return;
                 case 2:
-                    Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 17), Localizer.Translate ("", true, 456), null);
+                    Owner.gameController.numberDialog.Ask (20, Localizer.Translate ("", true, 17), Localizer.Translate ("", true, 456), null);
                     return;
                 case 3:
-                    Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 490), Localizer.Translate ("", true, 419), null);
+                    Owner.gameController.numberDialog.Ask (20, Localizer.Translate ("", true, 490), Localizer.Translate ("", true, 419), null);
                     return;
                 case 4:
-                    Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 474), Localizer.Translate ("", true, 95), null);
+                    Owner.gameController.numberDialog.Ask (20, Localizer.Translate ("", true, 474), Localizer.Translate ("", true, 95), null);
                     return;
             }
         }
@@ -560,34 +560,34 @@ public partial class CityMenu : BaseCityMenu
         {
             if (choice == 0)
             {
-                Owner.ko (Localizer.Translate ("", true, 27), Localizer.Translate ("", true, 117), null);
+                Owner.Say (Localizer.Translate ("", true, 27), Localizer.Translate ("", true, 117), null);
                 return;
             }
-            Card card = Owner.op.FindItem (Localizer.Translate ("", true, 331), 1);
+            Card card = Owner.teamBag.FindItem (Localizer.Translate ("", true, 331), 1);
             if (card == null)
             {
-                Owner.ko (Localizer.Translate ("", true, 74), Localizer.Translate ("", true, 152), null);
+                Owner.Say (Localizer.Translate ("", true, 74), Localizer.Translate ("", true, 152), null);
                 return;
             }
             int count = card.count;
-            Owner.op.RemoveItem (Localizer.Translate ("", true, 484), count);
-            Owner.oo.GetTeam ().AddGold (45 * count);
-            Owner.oo.GetTeam ().AddRenown (2 * count);
-            Owner.ko (Localizer.Translate ("", true, 285), string.Format (Localizer.Translate ("", true, 111), (object)(45 * count), (object)(2 * count)), null);
+            Owner.teamBag.RemoveItem (Localizer.Translate ("", true, 484), count);
+            Owner.gameController.GetTeam ().AddGold (45 * count);
+            Owner.gameController.GetTeam ().AddRenown (2 * count);
+            Owner.Say (Localizer.Translate ("", true, 285), string.Format (Localizer.Translate ("", true, 111), (object)(45 * count), (object)(2 * count)), null);
         }
 
         internal void ApplyTradeBonus (int choice, System.Collections.Generic.List<UnityEngine.UI.Button> buttons)
         {
             if (choice == 0)
             {
-                Owner.ko (Localizer.Translate ("", true, 313), Localizer.Translate ("", true, 454), null);
-                Owner.oo.GetTeam ().AddRenown (3);
-                Owner.oo.GetTeam ().AddGold (20);
+                Owner.Say (Localizer.Translate ("", true, 313), Localizer.Translate ("", true, 454), null);
+                Owner.gameController.GetTeam ().AddRenown (3);
+                Owner.gameController.GetTeam ().AddGold (20);
                 return;
             }
-            Owner.ko (Localizer.Translate ("", true, 29), Localizer.Translate ("", true, 15), null);
-            Owner.oo.GetTeam ().AddRenown (-5);
-            Owner.oo.GetTeam ().AddGold (80);
+            Owner.Say (Localizer.Translate ("", true, 29), Localizer.Translate ("", true, 15), null);
+            Owner.gameController.GetTeam ().AddRenown (-5);
+            Owner.gameController.GetTeam ().AddGold (80);
         }
     }
     sealed private partial class ActionState
@@ -608,43 +608,43 @@ public partial class CityMenu : BaseCityMenu
                 default:
                     return;
                 case 0:
-                    Context.Owner.ko (Localizer.Translate ("", true, 119), Localizer.Translate ("", true, 284), null);
+                    Context.Owner.Say (Localizer.Translate ("", true, 119), Localizer.Translate ("", true, 284), null);
                     return;
                 case 1:
-                    if (Context.Owner.oo.GetTeam ().GetGold () >= Cost)
+                    if (Context.Owner.gameController.GetTeam ().GetGold () >= Cost)
                     {
-                        Context.Owner.oo.GetTeam ().AddGold (-Cost);
-                        Context.Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 321), Localizer.Translate ("", true, 466), null);
+                        Context.Owner.gameController.GetTeam ().AddGold (-Cost);
+                        Context.Owner.gameController.numberDialog.Ask (20, Localizer.Translate ("", true, 321), Localizer.Translate ("", true, 466), null);
                         return;
                     }
-                    Context.Owner.oo.messageBox.ShowTitled (null, Localizer.Translate ("", true, 386), true);
+                    Context.Owner.gameController.messageBox.ShowTitled (null, Localizer.Translate ("", true, 386), true);
                     return;
                 case 2:
-                    if (Context.Owner.oo.GetTeam ().GetGold () >= Cost)
+                    if (Context.Owner.gameController.GetTeam ().GetGold () >= Cost)
                     {
-                        Context.Owner.oo.GetTeam ().AddGold (-Cost);
-                        Context.Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 401), Localizer.Translate ("", true, 8), null);
+                        Context.Owner.gameController.GetTeam ().AddGold (-Cost);
+                        Context.Owner.gameController.numberDialog.Ask (20, Localizer.Translate ("", true, 401), Localizer.Translate ("", true, 8), null);
                         return;
                     }
-                    Context.Owner.oo.messageBox.ShowTitled (null, Localizer.Translate ("", true, 457), true);
+                    Context.Owner.gameController.messageBox.ShowTitled (null, Localizer.Translate ("", true, 457), true);
                     return;
                 case 3:
-                    if (Context.Owner.oo.GetTeam ().GetGold () >= Cost)
+                    if (Context.Owner.gameController.GetTeam ().GetGold () >= Cost)
                     {
-                        Context.Owner.oo.GetTeam ().AddGold (-Cost);
-                        Context.Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 161), Localizer.Translate ("", true, 12), null);
+                        Context.Owner.gameController.GetTeam ().AddGold (-Cost);
+                        Context.Owner.gameController.numberDialog.Ask (20, Localizer.Translate ("", true, 161), Localizer.Translate ("", true, 12), null);
                         return;
                     }
-                    Context.Owner.oo.messageBox.ShowTitled (null, Localizer.Translate ("", true, 194), true);
+                    Context.Owner.gameController.messageBox.ShowTitled (null, Localizer.Translate ("", true, 194), true);
                     return;
                 case 4:
-                    if (Context.Owner.oo.GetTeam ().GetGold () >= Cost)
+                    if (Context.Owner.gameController.GetTeam ().GetGold () >= Cost)
                     {
-                        Context.Owner.oo.GetTeam ().AddGold (-Cost);
-                        Context.Owner.oo.numberDialog.Ask (20, Localizer.Translate ("", true, 409), Localizer.Translate ("", true, 324), null);
+                        Context.Owner.gameController.GetTeam ().AddGold (-Cost);
+                        Context.Owner.gameController.numberDialog.Ask (20, Localizer.Translate ("", true, 409), Localizer.Translate ("", true, 324), null);
                         return;
                     }
-                    Context.Owner.oo.messageBox.ShowTitled (null, Localizer.Translate ("", true, 239), true);
+                    Context.Owner.gameController.messageBox.ShowTitled (null, Localizer.Translate ("", true, 239), true);
                     return;
             }
         }
@@ -654,11 +654,11 @@ public partial class CityMenu : BaseCityMenu
             switch (choice)
             {
                 case 0:
-                    Context.Owner.ko (Localizer.Translate ("", true, 368), Localizer.Translate ("", true, 396), null);
+                    Context.Owner.Say (Localizer.Translate ("", true, 368), Localizer.Translate ("", true, 396), null);
                     return;
                 case 1:
-                    Context.Owner.oo.messageBox.Show (Localizer.Translate ("", true, 11), true);
-                    Context.Owner.ot = LayoutUtil.Now();
+                    Context.Owner.gameController.messageBox.Show (Localizer.Translate ("", true, 11), true);
+                    Context.Owner.touchStart = LayoutUtil.Now();
                     AppHost.Single ().SayWithNoBalloon(Localizer.Translate ("", true, 186), TouchHandler ?? (TouchHandler = new HedgehogTeam.EasyTouch.nz (HandleTouchTick)));
                     return;
             }
@@ -669,16 +669,16 @@ public partial class CityMenu : BaseCityMenu
             switch (phase)
             {
                 case 0:
-                    Context.Owner.oo.messageBox.Show(Localizer.Translate ("", true, 332), true);
+                    Context.Owner.gameController.messageBox.Show(Localizer.Translate ("", true, 332), true);
                     return;
                 case 1:
-                    if (LayoutUtil.Now() - Context.Owner.ot > 3000d)
+                    if (LayoutUtil.Now() - Context.Owner.touchStart > 3000d)
                     {
-                        Context.Owner.oo.messageBox.Show(string.Concat((object)Localizer.Translate ("", true, 442), (object)this.RandomAmount), true);
+                        Context.Owner.gameController.messageBox.Show(string.Concat((object)Localizer.Translate ("", true, 442), (object)this.RandomAmount), true);
                         GameSession.Single ().AddGold(this.RandomAmount);
                     }
-                    Context.Owner.ot = LayoutUtil.Now();
-                    Context.Owner.on.rt ();
+                    Context.Owner.touchStart = LayoutUtil.Now();
+                    Context.Owner.lastRow.Clear ();
                     return;
             }
         }

@@ -158,7 +158,7 @@ public class CritStrikeBehavior : UnitBehavior
         {
         case BattleAction.jp:
         {
-            if (this.triggerBattleUnit.controller.gm % 2 == 0)
+            if (this.triggerBattleUnit.controller.turnCount % 2 == 0)
             {
                 foreach (BattleUnit ally in this.triggerBattleUnit.GetTeam().units)
                 {
