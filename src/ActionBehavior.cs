@@ -153,7 +153,7 @@ public class ActionBehavior : UnitBehavior
                     break;
 
                 case BattleAction.vampire_3_9:
-                    if ((float)triggerBattleUnit.GetUnit(false).hp / (float)triggerBattleUnit.GetUnit(false).maxHp > 0.5f)
+                    if (triggerBattleUnit.GetUnit(false).hp / (float)triggerBattleUnit.GetUnit(false).maxHp > 0.5f)
                     {
                         triggerBattleUnit.ProtectShieldByPercent(skill.GetValue());
                     }

@@ -37,7 +37,7 @@ public class AreaStrikeBehavior : UnitBehavior
             this.triggerBattleUnit.GetUnit(false).AddDodge(-this.skill.value);
             break;
         case BattleAction.li:
-            float ratio = (float)this.triggerBattleUnit.GetCard().durable / (float)(this.triggerBattleUnit.GetCard().durable + 500) * this.skill.GetValue();
+            float ratio = this.triggerBattleUnit.GetCard().durable / (float)(this.triggerBattleUnit.GetCard().durable + 500) * this.skill.GetValue();
             int hpCost = 0;
             if (this.triggerBattleUnit.GetUnit(false).hp > this.triggerBattleUnit.GetUnit(false).maxHp / 2)
             {
@@ -74,10 +74,10 @@ public class AreaStrikeBehavior : UnitBehavior
                     bonus = this.skill.numberCount;
                     break;
                 case BattleAction.le:
-                    bonus = (int)((float)target.GetUnit(false).hp * this.skill.GetValue());
+                    bonus = (int)(target.GetUnit(false).hp * this.skill.GetValue());
                     break;
                 case BattleAction.lb:
-                    bonus = (int)((float)target.GetUnit(false).spd * this.skill.GetValue());
+                    bonus = (int)(target.GetUnit(false).spd * this.skill.GetValue());
                     break;
                 case BattleAction.lf:
                 {
@@ -96,19 +96,19 @@ public class AreaStrikeBehavior : UnitBehavior
                             aliveCount++;
                         }
                     }
-                    bonus = (int)((float)this.triggerBattleUnit.ExecuteHp() * (float)aliveCount * this.skill.GetValue());
+                    bonus = (int)(this.triggerBattleUnit.ExecuteHp() * (float)aliveCount * this.skill.GetValue());
                     break;
                 }
                 case BattleAction.li:
                 {
                     bonus = this.sacrificeDamage;
-                    target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().targetRate : this.triggerBattleUnit.GetCard().splashRate) + (float)bonus), DamageKind.real, ValueType.ez, true);
+                    target.DrainHp(this.triggerBattleUnit, (int)(this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().targetRate : this.triggerBattleUnit.GetCard().splashRate) + bonus), DamageKind.real, ValueType.ez, true);
                     AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 443), null);
                     this.GenerateFloatingText(target, Localizer.Translate("", true, 90), 1.5f);
                     continue;
                 }
                 }
-                int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().targetRate : this.triggerBattleUnit.GetCard().splashRate) + (float)bonus), damageKind, ValueType.ex, false);
+                int dealt = target.DrainHp(this.triggerBattleUnit, (int)(this.triggerBattleUnit.ExecuteHp() * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().targetRate : this.triggerBattleUnit.GetCard().splashRate) + bonus), damageKind, ValueType.ex, false);
                 total += dealt;
                 if (dealt > 0)
                 {
@@ -129,7 +129,7 @@ public class AreaStrikeBehavior : UnitBehavior
                         }
                         break;
                     case BattleAction.mw:
-                        this.triggerBattleUnit.GainHpByPoint((int)((float)dealt * this.skill.GetValue2()), true, DamageKind.inner, false);
+                        this.triggerBattleUnit.GainHpByPoint((int)(dealt * this.skill.GetValue2()), true, DamageKind.inner, false);
                         break;
                     }
                 }

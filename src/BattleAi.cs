@@ -252,7 +252,7 @@ public class BattleAi
 								}
 								else
 								{
-									if (this.consumables.Count > 0 && this.group.GetCurrentUnit().team.aliveCount > 1 && (float)battleUnit.GetUnit(false).GetStatTotal() > (float)this.group.GetCurrentUnit().GetUnit(false).GetStatTotal() && UnityEngine.Random.Range(0f, 1f) > 0.5f)
+									if (this.consumables.Count > 0 && this.group.GetCurrentUnit().team.aliveCount > 1 && battleUnit.GetUnit(false).GetStatTotal() > (float)this.group.GetCurrentUnit().GetUnit(false).GetStatTotal() && UnityEngine.Random.Range(0f, 1f) > 0.5f)
 									{
 										Card battleCard2 = this.consumables[UnityEngine.Random.Range(0, this.consumables.Count)];
 										this.ConsumeFrom(this.consumables, battleCard2);

@@ -326,7 +326,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		BattleAction gs = a.GetUnit(false).GetSideSkill().effect;
 		if (gs == BattleAction.lt)
 		{
-			a.GetUnit(false).GetSideSkill().val = (int)(UnityEngine.Random.Range(a.GetUnit(false).GetSideSkill().GetValue(), a.GetUnit(false).GetSideSkill().GetValue2()) * (float)a.GetUnit(false).atk);
+			a.GetUnit(false).GetSideSkill().val = (int)(UnityEngine.Random.Range(a.GetUnit(false).GetSideSkill().GetValue(), a.GetUnit(false).GetSideSkill().GetValue2()) * a.GetUnit(false).atk);
 			a.AddAtk(a.GetUnit(false).GetSideSkill().val);
 		}
 		foreach (BattleUnit current in this.units)
@@ -367,15 +367,15 @@ public partial class BattleGroupEntity : MonoBehaviour
 					{
 						a.statuses.Get(StatusEffectType.Kind.fz).HoldFor(1);
 					}
-					int num = (int)((float)a.GetUnit(false).GetAtk() * current2.GetUnit(false).GetSideSkill().GetValue());
+					int num = (int)(a.GetUnit(false).GetAtk() * current2.GetUnit(false).GetSideSkill().GetValue());
 					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
 					a.AddAtk(-num);
 					current2.AddAtk(num);
-					num = (int)((float)a.GetUnit(false).GetDef() * current2.GetUnit(false).GetSideSkill().GetValue());
+					num = (int)(a.GetUnit(false).GetDef() * current2.GetUnit(false).GetSideSkill().GetValue());
 					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
 					a.AddDef(-num);
 					current2.AddDef(num);
-					num = (int)((float)a.GetUnit(false).GetSpd() * current2.GetUnit(false).GetSideSkill().GetValue());
+					num = (int)(a.GetUnit(false).GetSpd() * current2.GetUnit(false).GetSideSkill().GetValue());
 					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
 					a.AddSpd(-num);
 					current2.AddSpd(num);
@@ -595,7 +595,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 			}
 			else
 			{
-				a.durable -= (int)((float)a.durable * b) + 1;
+				a.durable -= (int)(a.durable * b) + 1;
 			}
 			if (a.durable <= 0)
 			{

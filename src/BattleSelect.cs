@@ -51,7 +51,7 @@ public partial class BattleSelectLayout :BaseLayout
 		case Game.LayoutState.t:
 			openedState = a;
 			EmptyHint.gameObject.SetActive (false);
-			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("o7yA5aeL", true, 273);
+			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("o7yA5aeL", true, 273);
 			pendingArgument = b;
 			gameObject.SetActive (true);
 			RefreshSlots ();
@@ -64,7 +64,7 @@ public partial class BattleSelectLayout :BaseLayout
 			EmptyHint.gameObject.SetActive (false);
 			gameObject.SetActive (true);
 			RefreshSlots ();
-			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("PoWz6Zet", true, 311);
+			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("PoWz6Zet", true, 311);
 			ExtraButton.gameObject.SetActive (true);
                 break;
             case Game.LayoutState.bw:
@@ -85,7 +85,7 @@ public partial class BattleSelectLayout :BaseLayout
 	/// </summary>
 	void MoveSlot(Transform a, BattleUnit2 b)
 	{
-		AppHost.Single ().SayWithNoBalloon ((string)Localizer.Translate("sXV0dG9u", true, 55), null);
+		AppHost.Single ().SayWithNoBalloon (Localizer.Translate("sXV0dG9u", true, 55), null);
 		gameController.GetTeam ();
 		if (a.parent == AvailableSlots) {
 			// The check is an exact match on 3, so it only holds as a cap if nothing else parents
@@ -95,12 +95,12 @@ public partial class BattleSelectLayout :BaseLayout
 			} else {
 				b.oy = true;
 				a.SetParent (SelectedSlots);
-				((Text)a.Find ((string)Localizer.Translate("iHV0dG9u", true, 272)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("DJif5LyN", true, 286);
+				((Text)a.Find (Localizer.Translate("iHV0dG9u", true, 272)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("DJif5LyN", true, 286);
 						}
 		} else {
 			a.SetParent (AvailableSlots);
 			b.oy = false;
-			((Text)a.Find ((string)Localizer.Translate("sXV0dG9u", true, 376)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("3Ie65oiY", true, 80);
+			((Text)a.Find (Localizer.Translate("sXV0dG9u", true, 376)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("3Ie65oiY", true, 80);
 		}
 	}
 
@@ -118,12 +118,12 @@ public partial class BattleSelectLayout :BaseLayout
 			} else {
 				chp.oy = false;
 				cho.SetParent (SelectedSlots);
-							((Text)cho.Find ((string)Localizer.Translate("MjilJ2XcLoIEfJFtOZIBb2gaW2qkPfY3BsYlZWFUtfM=", true, -30)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("MhptG6zw+Q2E6ppYVS23jmtnSO7c9EJtIZ63ySCwxp0=", false, -54);
+							((Text)cho.Find (Localizer.Translate("MjilJ2XcLoIEfJFtOZIBb2gaW2qkPfY3BsYlZWFUtfM=", true, -30)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("MhptG6zw+Q2E6ppYVS23jmtnSO7c9EJtIZ63ySCwxp0=", false, -54);
 					}
 		} else {
 			cho.SetParent (AvailableSlots);
 			chp.oy = true;
-			((Text)cho.Find ((string)Localizer.Translate("5gFMbWpxlrgLnK1w963T6E6q42Q+2AD6DTgv7dQj/b0=", true, 65)).GetComponentInChildren (type: typeof(Text))).text = (string)Localizer.Translate("0Ywf+d19RTs20HMuvxtMyHjyt5UhDQFSYDFBqeTon/A=", true, 75);
+			((Text)cho.Find (Localizer.Translate("5gFMbWpxlrgLnK1w963T6E6q42Q+2AD6DTgv7dQj/b0=", true, 65)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("0Ywf+d19RTs20HMuvxtMyHjyt5UhDQFSYDFBqeTon/A=", true, 75);
 		}
 	}
 
@@ -131,10 +131,10 @@ public partial class BattleSelectLayout :BaseLayout
 
 	void OnConfirmClicked()
 	{
-		AppHost.Single ().SayWithNoBalloon ((string)Localizer.Translate("3HV0dG9u", true, 429), null);
+		AppHost.Single ().SayWithNoBalloon (Localizer.Translate("3HV0dG9u", true, 429), null);
 		// The confirm label doubles as the mode switch. A label that matches this localized string
 		// closes the session, and any other label runs the battle checks below.
-		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == ((string)Localizer.Translate("oYWz6Zet", true, 476))) {
+		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == Localizer.Translate("oYWz6Zet", true, 476)) {
 			GameSession.Single ().Save ();
 			gameObject.SetActive (false);
 		}else {
@@ -143,7 +143,7 @@ public partial class BattleSelectLayout :BaseLayout
 			if (GameConfig.blockFallenUnits) {
 				foreach (BattleUnit2 current in gameController.GetTeam().GetUnits()) {
 					if (current.oy && current.hp <= 0) {
-						gameController.messageBox.ShowTitled (null, (string)Localizer.Translate("HZSf5ZG95Li6MOS4jeiDveWGjeasoeWHuuaImA==", true, 202), true);
+						gameController.messageBox.ShowTitled (null, Localizer.Translate("HZSf5ZG95Li6MOS4jeiDveWGjeasoeWHuuaImA==", true, 202), true);
 						return;
 					}
 				}
@@ -151,9 +151,9 @@ public partial class BattleSelectLayout :BaseLayout
 			// In state t at most one unit may go. Two selected units here show a message and do
 			// not start.
 			if (openedState == Game.LayoutState.t && SelectedSlots.childCount > 1) {
-				gameController.messageBox.ShowTitled (null, (string)Localizer.Translate("nY2V5oyR5Y+q6IO9MeS6uuWHuuaImA==", true, 37), true);
+				gameController.messageBox.ShowTitled (null, Localizer.Translate("nY2V5oyR5Y+q6IO9MeS6uuWHuuaImA==", true, 37), true);
 			}else if (SelectedSlots.childCount == 0){
-				gameController.messageBox.ShowTitled (null, (string)Localizer.Translate("Moez5bCRMeS6uuWHuuaImA==", true, 207), true);
+				gameController.messageBox.ShowTitled (null, Localizer.Translate("Moez5bCRMeS6uuWHuuaImA==", true, 207), true);
 			} else {
 				// pendingArgument is only assigned when Open runs in state t. In state bq it keeps
 				// whatever an earlier open left.
@@ -170,7 +170,7 @@ public partial class BattleSelectLayout :BaseLayout
 	/// </summary>
 	protected void OnDisable()
 	{
-		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == (string)Localizer.Translate("MIWz6Zet", true, 496)) {
+		if (((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text == Localizer.Translate("MIWz6Zet", true, 496)) {
 			base.OnDisable ();
 		}
 	}
@@ -178,9 +178,9 @@ public partial class BattleSelectLayout :BaseLayout
 	public void FillSlotView (GameObject a, BattleUnit2 b)
 	{
 		a.transform.localScale = Vector3.one;
-		((Image)a.transform.Find ((string)Localizer.Translate("j21hZ2U=", true, 405)).GetComponent (type: typeof(Image))).sprite = AssetLoader.GetInstance ().LoadSprite (b.imgName);
-		((Text)a.transform.Find ((string)Localizer.Translate("xmV4dE5hbWU=", true, 166)).GetComponent (type: typeof(Text))).text = GameConfig.DisplayName (b.name);
-		((Slider)a.transform.Find ((string)Localizer.Translate("BFA=", true, 280)).GetComponent (type: typeof(Slider))).value = (float)b.hp / (float)b.maxHp;
+		((Image)a.transform.Find (Localizer.Translate("j21hZ2U=", true, 405)).GetComponent (type: typeof(Image))).sprite = AssetLoader.GetInstance ().LoadSprite (b.imgName);
+		((Text)a.transform.Find (Localizer.Translate("xmV4dE5hbWU=", true, 166)).GetComponent (type: typeof(Text))).text = GameConfig.DisplayName (b.name);
+		((Slider)a.transform.Find (Localizer.Translate("BFA=", true, 280)).GetComponent (type: typeof(Slider))).value = b.hp / (float)b.maxHp;
 
 	}
 
@@ -195,7 +195,7 @@ public partial class BattleSelectLayout :BaseLayout
 		if (!slotViews.Contains (binding.Unit)) {
 			slotViews.Add (binding.Unit, binding.SlotView);
 		}
-		((Button)binding.SlotView.transform.Find ((string)Localizer.Translate("33RuUmVjb3Zlcg==", true, 271)).GetComponent (type: typeof(Button))).onClick.AddListener (binding.OnSlotTap);
+		((Button)binding.SlotView.transform.Find (Localizer.Translate("33RuUmVjb3Zlcg==", true, 271)).GetComponent (type: typeof(Button))).onClick.AddListener (binding.OnSlotTap);
 	}
 
 	void Awake ()

@@ -87,7 +87,7 @@ public class BoardCardsBehavior : UnitBehavior
                     {
                         AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 484), null);
                         this.GenerateFloatingText(this.goalBattleUnit, Localizer.Translate("", true, 467), 1.5f);
-                        this.triggerBattleUnit.GainHpByPoint((int)((float)total * this.triggerBattleUnit.GetCard().GetDrainShare()), true, DamageKind.inner, false);
+                        this.triggerBattleUnit.GainHpByPoint((int)(total * this.triggerBattleUnit.GetCard().GetDrainShare()), true, DamageKind.inner, false);
                     }
                     break;
                 case ItemTier.iq:
@@ -103,7 +103,7 @@ public class BoardCardsBehavior : UnitBehavior
                     {
                         if (target.GetUnit(false) != null)
                         {
-                            int dealt = target.DrainHp(this.triggerBattleUnit, (int)((float)(this.triggerBattleUnit.ExecuteHp() + cost) * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().targetRate : this.triggerBattleUnit.GetCard().splashRate)), DamageKind.inner, ValueType.ex, false);
+                            int dealt = target.DrainHp(this.triggerBattleUnit, (int)((this.triggerBattleUnit.ExecuteHp() + cost) * ((target == this.goalBattleUnit) ? this.triggerBattleUnit.GetCard().targetRate : this.triggerBattleUnit.GetCard().splashRate)), DamageKind.inner, ValueType.ex, false);
                             total += dealt;
                             if (dealt > 0)
                             {

@@ -19,7 +19,7 @@ public class BounceStrikeBehavior : UnitBehavior
         int result = 0;
         if (target.GetUnit(false) != null)
         {
-            result = target.DrainHp(this.triggerBattleUnit, (int)((float)this.triggerBattleUnit.GetUnit(false).GetAtk() * multiplier), DamageKind.inner, ValueType.ey, false);
+            result = target.DrainHp(this.triggerBattleUnit, (int)(this.triggerBattleUnit.GetUnit(false).GetAtk() * multiplier), DamageKind.inner, ValueType.ey, false);
             if (result > 0)
             {
                 AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 140), null);

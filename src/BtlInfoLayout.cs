@@ -15,7 +15,7 @@ public class BtlInfoLayout : BaseLayout
 
 	public override void OnTap (HedgehogTeam.EasyTouch.Gesture a)
 	{
-		AppHost.Single ().SayWithNoBalloon ((string)Localizer.Translate("J3V0dG9u", true, 374), null);
+		AppHost.Single ().SayWithNoBalloon (Localizer.Translate("J3V0dG9u", true, 374), null);
 		gameObject.SetActive (false);
 	}
 
@@ -28,15 +28,15 @@ public class BtlInfoLayout : BaseLayout
 		LayoutUtil.ClearChildren (EntryRoot);
 		for (int i = 0; i < a.Count; i++) {
 			string txt = a [i].name;
-			GameObject go = AssetLoader.GetInstance ().LoadView ((string)Localizer.Translate("GHRlbVRleHQ=", true, 218));
+			GameObject go = AssetLoader.GetInstance ().LoadView (Localizer.Translate("GHRlbVRleHQ=", true, 218));
 			go.transform.SetParent (EntryRoot);
 			go.transform.localScale = Vector3.one;
-			((Text)go.transform.Find ((string)Localizer.Translate("vmV4dENvbnRlbnQ=", true, 497)).GetComponent (type: typeof(Text))).text = txt;
+			((Text)go.transform.Find (Localizer.Translate("vmV4dENvbnRlbnQ=", true, 497)).GetComponent (type: typeof(Text))).text = txt;
 			// Copied into a local declared inside the loop so that each click delegate captures
 			// its own card rather than a shared variable.
 			Card index = a [i];
 			((go.transform).GetComponent (type: typeof(Button)) as Button).onClick.AddListener (delegate() {
-				AppHost.Single ().SayWithNoBalloon ((string)Localizer.Translate("kHV0dG9u", true, 484), null);
+				AppHost.Single ().SayWithNoBalloon (Localizer.Translate("kHV0dG9u", true, 484), null);
 				gameController.messageBox.Show (index.GetText (), true);
 			});
 		}

@@ -15,8 +15,8 @@ public class ChainStrikeBehavior : UnitBehavior
         if (target.GetUnit(false) != null)
         {
             multiplier = this.triggerBattleUnit.GetCard().targetRate;
-            int bonus = (int)((float)UnityEngine.Mathf.Abs(target.GetSpd() - this.triggerBattleUnit.GetSpd()) * this.GetSkill(BattleAction.kx).GetValue()) + (int)((float)UnityEngine.Mathf.Abs(target.GetUnit(false).GetAtk() - this.triggerBattleUnit.ExecuteHp()) * this.GetSkill(BattleAction.la).GetValue());
-            result = target.DrainHp(this.triggerBattleUnit, (int)((float)(this.triggerBattleUnit.ExecuteHp() + bonus) * multiplier * (1f + this.GetSkill(BattleAction.kz).jx())), DamageKind.inner, ValueType.ey, false);
+            int bonus = (int)(UnityEngine.Mathf.Abs(target.GetSpd() - this.triggerBattleUnit.GetSpd()) * this.GetSkill(BattleAction.kx).GetValue()) + (int)(UnityEngine.Mathf.Abs(target.GetUnit(false).GetAtk() - this.triggerBattleUnit.ExecuteHp()) * this.GetSkill(BattleAction.la).GetValue());
+            result = target.DrainHp(this.triggerBattleUnit, (int)((this.triggerBattleUnit.ExecuteHp() + bonus) * multiplier * (1f + this.GetSkill(BattleAction.kz).jx())), DamageKind.inner, ValueType.ey, false);
             if (result > 0)
             {
                 AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 135), null);

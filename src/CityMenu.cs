@@ -116,15 +116,15 @@ public partial class CityMenu : BaseCityMenu
         else if (action == Localizer.Translate ("", true, 323))
         {
             state.Context.gold = state.Context.Quantity * 20;
-            Say (Localizer.Translate ("", true, 466), string.Format (Localizer.Translate ("", true, 443), (object)state.Context.Quantity, (object)state.Context.gold), null);
-            OfferButtons (new string[]{ string.Concat ((object)Localizer.Translate ("", true, 242), (object)state.Context.gold, (object)Localizer.Translate ("", true, 389)),
+            Say (Localizer.Translate ("", true, 466), string.Format (Localizer.Translate ("", true, 443), state.Context.Quantity, state.Context.gold), null);
+            OfferButtons (new string[]{ string.Concat (Localizer.Translate ("", true, 242), state.Context.gold, Localizer.Translate ("", true, 389)),
                  Localizer.Translate ("", true, 258) }).Pressed += new ActionHandler (state.Context.BuyItem);
         }
         else if (action == Localizer.Translate ("", true, 212))
         {
             state.Context.gold = state.Context.Quantity * 60;
-            Say (Localizer.Translate ("", true, 145), string.Format (Localizer.Translate ("", true, 58), (object)state.Context.Quantity, (object)state.Context.gold), null);
-            OfferButtons (new string[]{ string.Concat ((object)Localizer.Translate ("", true, 83), (object)state.Context.gold, (object)Localizer.Translate ("", true, 504)),
+            Say (Localizer.Translate ("", true, 145), string.Format (Localizer.Translate ("", true, 58), state.Context.Quantity, state.Context.gold), null);
+            OfferButtons (new string[]{ string.Concat (Localizer.Translate ("", true, 83), state.Context.gold, Localizer.Translate ("", true, 504)),
                  Localizer.Translate ("", true, 68) }).Pressed += new ActionHandler (state.Context.BuyUpgrade);
         }
         else if (action == Localizer.Translate ("", true, 87))
@@ -160,7 +160,7 @@ public partial class CityMenu : BaseCityMenu
             {
                 state.Cost = 60;
             }
-            Say (Localizer.Translate ("", true, 385), string.Format (Localizer.Translate ("", true, 252), (object)state.Cost), null);
+            Say (Localizer.Translate ("", true, 385), string.Format (Localizer.Translate ("", true, 252), state.Cost), null);
             OfferButtons (new string[]{Localizer.Translate ("", true, 411), Localizer.Translate ("", true, 508), Localizer.Translate ("", true, 315), Localizer.Translate ("", true, 8),
                 Localizer.Translate ("", true, 292)}).Pressed += new ActionHandler (state.ExecuteBuyChoice);
         }
@@ -178,17 +178,17 @@ public partial class CityMenu : BaseCityMenu
                 rate = 50;
             }
             Say (Localizer.Translate ("", true, 179), Localizer.Translate ("", true, 359), null);
-            Say (Localizer.Translate ("", true, 148), string.Format (Localizer.Translate ("", true, 51), (object)rate), null);
+            Say (Localizer.Translate ("", true, 148), string.Format (Localizer.Translate ("", true, 51), rate), null);
             state.TotalValue = gameController.GetTeam ().GetUnits ().Count * rate;
             cityState = currentCity.GetName ();
             if (cityState == Localizer.Translate ("", true, 497) || cityState == Localizer.Translate ("", true, 139))
             {
-                menu = OfferButtons (new string[]{Localizer.Translate ("", true, 353), string.Format (Localizer.Translate ("", true, 485), (object)state.TotalValue), Localizer.Translate ("", true, 352),
+                menu = OfferButtons (new string[]{Localizer.Translate ("", true, 353), string.Format (Localizer.Translate ("", true, 485), state.TotalValue), Localizer.Translate ("", true, 352),
                     Localizer.Translate ("", true, 428), Localizer.Translate ("", true, 432), Localizer.Translate ("", true, 49)});
             }
             else
             {
-                menu = OfferButtons (new string[]{Localizer.Translate ("", true, 49), string.Format (Localizer.Translate ("", true, 15), (object)state.TotalValue), Localizer.Translate ("", true, 343),
+                menu = OfferButtons (new string[]{Localizer.Translate ("", true, 49), string.Format (Localizer.Translate ("", true, 15), state.TotalValue), Localizer.Translate ("", true, 343),
                     Localizer.Translate ("", true, 21), Localizer.Translate ("", true, 387)});
             }
             menu.Pressed += new ActionHandler(state.OnSellChoice);
@@ -270,7 +270,7 @@ public partial class CityMenu : BaseCityMenu
         else if (action == Localizer.Translate ("", true, 87))
         {
             state.Context.gold = UnityEngine.Random.Range (10, 51);
-            Say (Localizer.Translate ("", true, 0), string.Format (Localizer.Translate ("", true, 417), (object)state.Context.gold), null);
+            Say (Localizer.Translate ("", true, 0), string.Format (Localizer.Translate ("", true, 417), state.Context.gold), null);
             Say (Localizer.Translate ("", true, 309), Localizer.Translate ("", true, 260), null);
             gameController.GetTeam ().AddGold (state.Context.gold);
         }
@@ -278,14 +278,14 @@ public partial class CityMenu : BaseCityMenu
         {
             int goldGain = UnityEngine.Random.Range (10, 36);
             int itemGain = UnityEngine.Random.Range (2, 8);
-            Say (Localizer.Translate ("", true, 436), string.Format (Localizer.Translate ("", true, 52), (object)goldGain, (object)itemGain), null);
+            Say (Localizer.Translate ("", true, 436), string.Format (Localizer.Translate ("", true, 52), goldGain, itemGain), null);
             gameController.GetTeam ().AddGold (goldGain);
             gameController.GetTeam ().AddSupplies (itemGain);
         }
         else if (action == Localizer.Translate ("", true, 402))
         {
             state.RandomAmount = UnityEngine.Random.Range (int.Parse (Localizer.Translate ("", true, 254)), int.Parse (Localizer.Translate ("", true, 183)));
-            Say (Localizer.Translate ("", true, 48), string.Format (Localizer.Translate ("", true, 396), (object)state.RandomAmount), null);
+            Say (Localizer.Translate ("", true, 48), string.Format (Localizer.Translate ("", true, 396), state.RandomAmount), null);
             OfferButtons (new string[]{ Localizer.Translate ("", true, 486), Localizer.Translate ("", true, 448) }).Pressed += new ActionHandler (state.BeginTouchTracking);
         }
     }
@@ -573,7 +573,7 @@ public partial class CityMenu : BaseCityMenu
             Owner.teamBag.RemoveItem (Localizer.Translate ("", true, 484), count);
             Owner.gameController.GetTeam ().AddGold (45 * count);
             Owner.gameController.GetTeam ().AddRenown (2 * count);
-            Owner.Say (Localizer.Translate ("", true, 285), string.Format (Localizer.Translate ("", true, 111), (object)(45 * count), (object)(2 * count)), null);
+            Owner.Say (Localizer.Translate ("", true, 285), string.Format (Localizer.Translate ("", true, 111), 45 * count, 2 * count), null);
         }
 
         internal void ApplyTradeBonus (int choice, System.Collections.Generic.List<UnityEngine.UI.Button> buttons)
@@ -674,7 +674,7 @@ public partial class CityMenu : BaseCityMenu
                 case 1:
                     if (LayoutUtil.Now() - Context.Owner.touchStart > 3000d)
                     {
-                        Context.Owner.gameController.messageBox.Show(string.Concat((object)Localizer.Translate ("", true, 442), (object)this.RandomAmount), true);
+                        Context.Owner.gameController.messageBox.Show(string.Concat(Localizer.Translate ("", true, 442), this.RandomAmount), true);
                         GameSession.Single ().AddGold(this.RandomAmount);
                     }
                     Context.Owner.touchStart = LayoutUtil.Now();

@@ -8,7 +8,7 @@ public class ConsumableBehavior : UnitBehavior
     {
         if (this.goalBattleUnit.DrainHp(this.triggerBattleUnit, 0, DamageKind.ff, ValueType.ey, false) > 0 && this.goalBattleUnit.team.currentCard != null)
         {
-            int amount = (int)((float)this.goalBattleUnit.team.currentCard.durable * this.triggerBattleUnit.GetCard().targetRate);
+            int amount = (int)(this.goalBattleUnit.team.currentCard.durable * this.triggerBattleUnit.GetCard().targetRate);
             amount = ((amount < this.triggerBattleUnit.GetCard().amount) ? this.triggerBattleUnit.GetCard().amount : amount);
             this.goalBattleUnit.animator.Jump(AnimationClip.skill, 1f, Localizer.Translate("", true, 474) + amount);
             this.goalBattleUnit.team.AdjustCurrentCard(-amount);

@@ -16,16 +16,16 @@ public class CritStrikeBehavior : UnitBehavior
             switch (this.skill.effect)
             {
             case BattleAction.jm:
-                bonus = (int)((float)target.GetUnit(false).GetAtk() * this.skill.GetValue());
+                bonus = (int)(target.GetUnit(false).GetAtk() * this.skill.GetValue());
                 break;
             case BattleAction.jp:
-                bonus = (int)((float)this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
+                bonus = (int)(this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
                 break;
             case BattleAction.jv:
-                bonus = (int)((float)this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
+                bonus = (int)(this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
                 break;
             case BattleAction.jr:
-                bonus = (int)((float)this.triggerBattleUnit.ExecuteHp() * (float)UnityEngine.Random.Range(-this.skill.gj, this.skill.gi) / 100f);
+                bonus = (int)(this.triggerBattleUnit.ExecuteHp() * (float)UnityEngine.Random.Range(-this.skill.gj, this.skill.gi) / 100f);
                 break;
             case BattleAction.jt:
                 hitType = (this.skill.value > UnityEngine.Random.Range(0, 100)) ? ValueType.ez : hitType;
@@ -33,14 +33,14 @@ public class CritStrikeBehavior : UnitBehavior
                 break;
             case BattleAction.jw:
                 hitType = (this.triggerBattleUnit.GetUnit(false).GetHpRatio() < UnityEngine.Random.Range(0.3f, 1f)) ? ValueType.ez : hitType;
-                bonus = (int)((float)(this.triggerBattleUnit.ExecuteHp() + this.triggerBattleUnit.GetUnit(false).GetDef() + this.triggerBattleUnit.GetUnit(false).GetSpd()) * this.skill.GetValue() * (1f - this.triggerBattleUnit.GetUnit(false).GetHpRatio()));
+                bonus = (int)((this.triggerBattleUnit.ExecuteHp() + this.triggerBattleUnit.GetUnit(false).GetDef() + this.triggerBattleUnit.GetUnit(false).GetSpd()) * this.skill.GetValue() * (1f - this.triggerBattleUnit.GetUnit(false).GetHpRatio()));
                 break;
             case BattleAction.ju:
-                bonus = -(int)((float)this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
+                bonus = -(int)(this.triggerBattleUnit.ExecuteHp() * this.skill.GetValue());
                 break;
             case BattleAction.jy:
                 hitType = ValueType.ez;
-                bonus = (int)((float)this.statTotal * this.skill.GetValue());
+                bonus = (int)(this.statTotal * this.skill.GetValue());
                 break;
             case BattleAction.jq:
                 if (this.skill.od)
@@ -67,7 +67,7 @@ public class CritStrikeBehavior : UnitBehavior
                     switch (this.skill.effect)
                     {
                     case BattleAction.jl:
-                        this.triggerBattleUnit.GainHpByPoint((int)(this.skill.GetValue() * (float)(this.triggerBattleUnit.GetUnit(false).maxHp - this.triggerBattleUnit.GetUnit(false).hp)), true, DamageKind.inner, false);
+                        this.triggerBattleUnit.GainHpByPoint((int)(this.skill.GetValue() * (this.triggerBattleUnit.GetUnit(false).maxHp - this.triggerBattleUnit.GetUnit(false).hp)), true, DamageKind.inner, false);
                         break;
                     case BattleAction.jn:
                         if (this.skill.nu > UnityEngine.Random.Range(0, 100))
@@ -77,13 +77,13 @@ public class CritStrikeBehavior : UnitBehavior
                         break;
                     case BattleAction.jj:
                     {
-                        int boost = (int)((float)this.triggerBattleUnit.GetUnit(false).atk * this.skill.GetValue());
+                        int boost = (int)(this.triggerBattleUnit.GetUnit(false).atk * this.skill.GetValue());
                         boost = ((boost < this.skill.numberCount) ? this.skill.numberCount : boost);
                         this.triggerBattleUnit.AddAtk(boost);
                         break;
                     }
                     case BattleAction.jx:
-                        target.AddAtk(-(int)(this.skill.GetValue() * (float)target.ExecuteHp()));
+                        target.AddAtk(-(int)(this.skill.GetValue() * target.ExecuteHp()));
                         break;
                     }
                 }
@@ -105,12 +105,12 @@ public class CritStrikeBehavior : UnitBehavior
                     BattleUnit ally = this.triggerBattleUnit.GetTeam().FindLowestHpAlly();
                     if (ally != null)
                     {
-                        ally.GainHpByPoint((int)((float)dealt * this.skill.GetValue()), true, DamageKind.inner, false);
+                        ally.GainHpByPoint((int)(dealt * this.skill.GetValue()), true, DamageKind.inner, false);
                     }
                     break;
                 }
                 case BattleAction.jt:
-                    target.AddAtk(-UnityEngine.Mathf.RoundToInt((float)this.triggerBattleUnit.GetCard().durable * 0.3f));
+                    target.AddAtk(-UnityEngine.Mathf.RoundToInt(this.triggerBattleUnit.GetCard().durable * 0.3f));
                     break;
                 case BattleAction.jq:
                     if (this.skill.nu > UnityEngine.Random.Range(0, 100))
@@ -120,7 +120,7 @@ public class CritStrikeBehavior : UnitBehavior
                     break;
                 case BattleAction.jk:
                 case BattleAction.jv:
-                    target.AddAtk(-(int)(this.skill.jw() * (float)target.ExecuteHp()));
+                    target.AddAtk(-(int)(this.skill.jw() * target.ExecuteHp()));
                     break;
                 }
                 AppHost.Single().SayWithNoBalloon(Localizer.Translate("", true, 131), null);
@@ -164,7 +164,7 @@ public class CritStrikeBehavior : UnitBehavior
                 {
                     if (ally.GetUnit(false) != null)
                     {
-                        ally.AddShield((int)((float)this.triggerBattleUnit.GetUnit(false).GetDef() * this.triggerBattleUnit.GetUnit(false).GetMainSkill().GetValue2()));
+                        ally.AddShield((int)(this.triggerBattleUnit.GetUnit(false).GetDef() * this.triggerBattleUnit.GetUnit(false).GetMainSkill().GetValue2()));
                     }
                 }
             }
@@ -223,7 +223,7 @@ public class CritStrikeBehavior : UnitBehavior
             {
                 int mode = this.skill.duration;
                 List<BattleUnit> allies = this.triggerBattleUnit.GetTeam().units;
-                int share = (int)((float)total / (float)this.triggerBattleUnit.GetTeam().aliveCount * this.skill.GetValue2());
+                int share = (int)(total / (float)this.triggerBattleUnit.GetTeam().aliveCount * this.skill.GetValue2());
                 foreach (BattleUnit ally in allies)
                 {
                     if (ally.GetUnit(false) != null)
