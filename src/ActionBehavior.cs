@@ -91,9 +91,7 @@ public class ActionBehavior : UnitBehavior
                     {
                         if (battleUnit.GetUnit(false) != null)
                         {
-                            int number = 0;
-                            number = GetHealHp(battleUnit);
-                            healHp += number;
+                            healHp += GetHealHp(battleUnit);
                         }
                     }
                 }
@@ -110,9 +108,7 @@ public class ActionBehavior : UnitBehavior
                 {
                     if (battleUnit.GetUnit(false) != null)
                     {
-                        int number = 0;
-                        number = GetHealHp(battleUnit);
-                        healHp += number;
+                        healHp += GetHealHp(battleUnit);
                     }
                 }
 
@@ -128,9 +124,7 @@ public class ActionBehavior : UnitBehavior
 
     private int GetHealHp(BattleUnit battleUnit)
     {
-        int healHp = 0;
-
-        healHp = battleUnit.DrainHp(triggerBattleUnit, triggerBattleUnit.ExecuteHp() + bonusHeal, DamageKind.inner, ValueType.none, false);
+        int healHp = battleUnit.DrainHp(triggerBattleUnit, triggerBattleUnit.ExecuteHp() + bonusHeal, DamageKind.inner, ValueType.none, false);
 
         if (skill.effect == BattleAction.vampire_3_10)
         {

@@ -158,7 +158,7 @@ public class BattleAi
 											string text = current.statuses.GetHelpfulCardHint();
 											if (text != null && UnityEngine.Random.Range(0, 10) > 2)
 											{
-												if (text == "运用击杀卡")
+												if (text == StatusEffects.KillCardHint)
 												{
 													foreach (Card current3 in this.skillCards)
 													{
@@ -171,7 +171,7 @@ public class BattleAi
 														}
 													}
 												}
-												else if (text == "运用斩杀卡")
+												else if (text == StatusEffects.ExecuteCardHint)
 												{
 													foreach (Card current4 in this.skillCards)
 													{
@@ -184,7 +184,7 @@ public class BattleAi
 														}
 													}
 												}
-												else if (text == "运用尸爆卡")
+												else if (text == StatusEffects.CorpseCardHint)
 												{
 													foreach (Card current5 in this.skillCards)
 													{
