@@ -1,6 +1,6 @@
 public class AreaStrikeBehavior : UnitBehavior
 {
-    public AreaStrikeBehavior(BattleUnit a) : base(a)
+    public AreaStrikeBehavior(BattleUnit unit) : base(unit)
     {
     }
 

@@ -30,14 +30,14 @@ public class BattelController : BaseLayout
 
     private readonly List<Card> enemyCards = new List<Card>();
 
-    public void AddUsedCard(DeckCard a) => usedCards.Add(a);
+    public void AddUsedCard(DeckCard card) => usedCards.Add(card);
 
     public List<Card> GetEnemyCards() => enemyCards;
 
-    public void UseCard(bool playerSide, Card a)
+    public void UseCard(bool playerSide, Card card)
     {
-        usedCards.Add(a);
-        if (!playerSide) enemyCards.Remove(a);
+        usedCards.Add(card);
+        if (!playerSide) enemyCards.Remove(card);
     }
 
     public List<Card> UsedCards() => usedCards;
@@ -94,16 +94,16 @@ public class BattelController : BaseLayout
 
     /// <summary>Opens the battle (u) on the team's chosen units against the enemies named; with no
     /// enemies named there is nothing to fight.</summary>
-    public override void Open(Game.LayoutState a, object b)
+    public override void Open(Game.LayoutState state, object data)
     {
-        if (a != Game.LayoutState.u || b == null) return;
+        if (state != Game.LayoutState.u || data == null) return;
         List<BattleUnit2> chosen = new List<BattleUnit2>();
         foreach (BattleUnit2 unit in gameController.GetTeam().GetUnits())
         {
             if (unit.oy) chosen.Add(unit);
         }
         List<BattleUnit2> enemies = new List<BattleUnit2>();
-        foreach (string name in (string[])b)
+        foreach (string name in (string[])data)
         {
             enemies.Add(UnitFactory.GetInstance().Create(name, false));
         }

@@ -23,26 +23,26 @@ public class BattleAi
 
 	private UnityEngine.UI.Text infoText;
 
-	public BattleAi(BattleGroupEntity a, UnityEngine.UI.Text b)
+	public BattleAi(BattleGroupEntity group, UnityEngine.UI.Text infoText)
 	{
-		this.group = a;
-		this.infoText = b;
+		this.group = group;
+		this.infoText = infoText;
 	}
 
-	public void RemoveFromAllLists(Card a)
+	public void RemoveFromAllLists(Card card)
 	{
-		this.PruneSpent(this.basicCards, a);
-		this.PruneSpent(this.consumables, a);
-		this.PruneSpent(this.specialConsumables, a);
-		this.PruneSpent(this.skillCards, a);
-		this.PruneSpent(this.deckCards, a);
+		this.PruneSpent(this.basicCards, card);
+		this.PruneSpent(this.consumables, card);
+		this.PruneSpent(this.specialConsumables, card);
+		this.PruneSpent(this.skillCards, card);
+		this.PruneSpent(this.deckCards, card);
 	}
 
-	private void PruneSpent(System.Collections.Generic.List<Card> a, Card b)
+	private void PruneSpent(System.Collections.Generic.List<Card> list, Card card)
 	{
-		if (a.Contains(b) && b.durable <= 0)
+		if (list.Contains(card) && card.durable <= 0)
 		{
-			a.Remove(b);
+			list.Remove(card);
 		}
 	}
 
@@ -293,30 +293,30 @@ public class BattleAi
 		}
 	}
 
-	public void PlaceRandomPendingCard(bool a = false)
+	public void PlaceRandomPendingCard(bool keepTurn = false)
 	{
 		if (this.group.currentCard == null && this.deckCards.Count > 0)
 		{
 			DeckCard ck = (DeckCard)this.deckCards[UnityEngine.Random.Range(0, this.deckCards.Count)];
-			this.group.ShowCard(this.infoText, ck, a);
+			this.group.ShowCard(this.infoText, ck, keepTurn);
 			this.deckCards.Remove(ck);
 		}
 	}
 
-	public void RestockItemFromBoard(Card a)
+	public void RestockItemFromBoard(Card card)
 	{
-		if (a is ConsumableCard)
+		if (card is ConsumableCard)
 		{
-			this.ConsumeFrom(this.consumables, a);
+			this.ConsumeFrom(this.consumables, card);
 		}
 	}
 
-	private void ConsumeFrom(System.Collections.Generic.List<Card> a, Card b)
+	private void ConsumeFrom(System.Collections.Generic.List<Card> list, Card card)
 	{
-		this.group.ConsumeCard(b);
-		if (b.durable <= 0)
+		this.group.ConsumeCard(card);
+		if (card.durable <= 0)
 		{
-			a.Remove(b);
+			list.Remove(card);
 		}
 	}
 }

@@ -85,13 +85,13 @@ public partial class BattleGroupEntity : MonoBehaviour
 		return list2[UnityEngine.Random.Range(0, list2.Count)];
 	}
 
-	public BattleUnit PickRandomAllyExcept(BattleUnit a)
+	public BattleUnit PickRandomAllyExcept(BattleUnit excluded)
 	{
 		List<BattleUnit> list = this.units;
 		List<BattleUnit> list2 = null;
 		foreach (BattleUnit current in list)
 		{
-			if (current.GetUnit(false) != null && current != a)
+			if (current.GetUnit(false) != null && current != excluded)
 			{
 				if (list2 == null)
 				{
@@ -112,14 +112,14 @@ public partial class BattleGroupEntity : MonoBehaviour
 		return result;
 	}
 
-	public BattleUnit PickRandomUnitExcept(BattleUnit a)
+	public BattleUnit PickRandomUnitExcept(BattleUnit excluded)
 	{
 		List<BattleUnit> list = this.units;
 		List<BattleUnit> list2 = this.opponentGroup.units;
 		List<BattleUnit> list3 = null;
 		foreach (BattleUnit current in list)
 		{
-			if (current.GetUnit(false) != null && current != a)
+			if (current.GetUnit(false) != null && current != excluded)
 			{
 				if (list3 == null)
 				{
@@ -130,7 +130,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		}
 		foreach (BattleUnit current2 in list2)
 		{
-			if (current2.GetUnit(false) != null && current2 != a)
+			if (current2.GetUnit(false) != null && current2 != excluded)
 			{
 				if (list3 == null)
 				{
@@ -217,12 +217,12 @@ public partial class BattleGroupEntity : MonoBehaviour
 		return result;
 	}
 
-	public string[] CollectTraits(int a = 1)
+	public string[] CollectTraits(int count = 1)
 	{
 		List<string> list = new List<string>();
 		for (int i = 0; i < this.units.Count; i++)
 		{
-			this.MergeEntries(this.units[i].GetDrop(a), list);
+			this.MergeEntries(this.units[i].GetDrop(count), list);
 		}
 		string[] array = new string[list.Count];
 		for (int j = 0; j < list.Count; j++)
@@ -232,19 +232,19 @@ public partial class BattleGroupEntity : MonoBehaviour
 		return array;
 	}
 
-	public string[] ExpandStrings(float a, string[] b)
+	public string[] ExpandStrings(float share, string[] entries)
 	{
 		List<string> list = new List<string>();
-		if (b != null)
+		if (entries != null)
 		{
-			foreach (string item in b)
+			foreach (string item in entries)
 			{
 				list.Add(item);
 			}
 		}
 		for (int i = 0; i < this.units.Count; i++)
 		{
-			this.MergeEntries(this.units[i].GetExpText(a), list);
+			this.MergeEntries(this.units[i].GetExpText(share), list);
 		}
 		string[] array = new string[list.Count];
 		for (int j = 0; j < list.Count; j++)
@@ -254,24 +254,24 @@ public partial class BattleGroupEntity : MonoBehaviour
 		return array;
 	}
 
-	private bool TryMergeEntry(string a, List<string> b, int c, char d)
+	private bool TryMergeEntry(string entry, List<string> list, int index, char separator)
 	{
 		bool result;
-		if (a.Contains(d.ToString()))
+		if (entry.Contains(separator.ToString()))
 		{
-			if (b[c].Contains(d.ToString()))
+			if (list[index].Contains(separator.ToString()))
 			{
-				string[] array = a.Split(new char[]
+				string[] array = entry.Split(new char[]
 				{
-					d
+					separator
 				});
-				string[] array2 = b[c].Split(new char[]
+				string[] array2 = list[index].Split(new char[]
 				{
-					d
+					separator
 				});
 				if (array[0] == array2[0])
 				{
-					b[c] = array[0] + d + (int.Parse(array[1]) + int.Parse(array2[1]));
+					list[index] = array[0] + separator + (int.Parse(array[1]) + int.Parse(array2[1]));
 					result = true;
 					return result;
 				}
@@ -281,25 +281,25 @@ public partial class BattleGroupEntity : MonoBehaviour
 		return result;
 	}
 
-	private void MergeEntries(string a, List<string> b)
+	private void MergeEntries(string entries, List<string> list)
 	{
-		if (a != null)
+		if (entries != null)
 		{
-			string[] array = a.Split(new char[]
+			string[] array = entries.Split(new char[]
 			{
 				'|'
 			});
 			for (int i = 0; i < array.Length; i++)
 			{
 				bool flag = true;
-				for (int j = 0; j < b.Count; j++)
+				for (int j = 0; j < list.Count; j++)
 				{
-					if (this.TryMergeEntry(array[i], b, j, '×'))
+					if (this.TryMergeEntry(array[i], list, j, '×'))
 					{
 						flag = false;
 						break;
 					}
-					if (this.TryMergeEntry(array[i], b, j, '+'))
+					if (this.TryMergeEntry(array[i], list, j, '+'))
 					{
 						flag = false;
 						break;
@@ -307,27 +307,27 @@ public partial class BattleGroupEntity : MonoBehaviour
 				}
 				if (flag)
 				{
-					b.Add(array[i]);
+					list.Add(array[i]);
 				}
 			}
 		}
 	}
 
-	public void ResolveAttack(BattleUnit a)
+	public void ResolveAttack(BattleUnit unit)
 	{
 		this.isAttacking = true;
-		this.activeUnit = a;
+		this.activeUnit = unit;
 		this.activeUnit.BeginAct();
 		this.RefreshUnits();
 		this.opponentGroup.RefreshUnits();
-		a.GetUnit(false).GetSideSkill().duration = 0;
-		a.GetUnit(false).GetSideSkill().ob = 0;
-		a.GetUnit(false).GetSideSkill().val = 0;
-		BattleAction gs = a.GetUnit(false).GetSideSkill().effect;
+		unit.GetUnit(false).GetSideSkill().duration = 0;
+		unit.GetUnit(false).GetSideSkill().ob = 0;
+		unit.GetUnit(false).GetSideSkill().val = 0;
+		BattleAction gs = unit.GetUnit(false).GetSideSkill().effect;
 		if (gs == BattleAction.lt)
 		{
-			a.GetUnit(false).GetSideSkill().val = (int)(UnityEngine.Random.Range(a.GetUnit(false).GetSideSkill().GetValue(), a.GetUnit(false).GetSideSkill().GetValue2()) * a.GetUnit(false).atk);
-			a.AddAtk(a.GetUnit(false).GetSideSkill().val);
+			unit.GetUnit(false).GetSideSkill().val = (int)(UnityEngine.Random.Range(unit.GetUnit(false).GetSideSkill().GetValue(), unit.GetUnit(false).GetSideSkill().GetValue2()) * unit.GetUnit(false).atk);
+			unit.AddAtk(unit.GetUnit(false).GetSideSkill().val);
 		}
 		foreach (BattleUnit current in this.units)
 		{
@@ -336,14 +336,14 @@ public partial class BattleGroupEntity : MonoBehaviour
 				gs = current.GetUnit(false).GetSideSkill().effect;
 				if (gs == BattleAction.lv && this.controller.turnCount % 2 != 0)
 				{
-					a.GainHpByPoint(current.GetUnit(false).GetSideSkill().numberCount, true, DamageKind.inner, false);
+					unit.GainHpByPoint(current.GetUnit(false).GetSideSkill().numberCount, true, DamageKind.inner, false);
 				}
 			}
 		}
-		gs = a.GetUnit(false).GetSideSkill().effect;
+		gs = unit.GetUnit(false).GetSideSkill().effect;
 		if (gs == BattleAction.lv && this.controller.turnCount % 2 == 0)
 		{
-			a.GetUnit(false).AddCrit(a.GetUnit(false).GetSideSkill().value);
+			unit.GetUnit(false).AddCrit(unit.GetUnit(false).GetSideSkill().value);
 		}
 		foreach (BattleUnit current2 in this.opponentGroup.units)
 		{
@@ -358,26 +358,26 @@ public partial class BattleGroupEntity : MonoBehaviour
 				case BattleAction.mh:
 					if (current2.GetUnit(false).GetSideSkill().value > UnityEngine.Random.Range(0, 100))
 					{
-						a.statuses.Get(StatusEffectType.Kind.fz).HoldFor(1);
+						unit.statuses.Get(StatusEffectType.Kind.fz).HoldFor(1);
 					}
 					break;
 				case BattleAction.mo:
 				{
 					if (current2.GetUnit(false).GetSideSkill().value > UnityEngine.Random.Range(0, 100))
 					{
-						a.statuses.Get(StatusEffectType.Kind.fz).HoldFor(1);
+						unit.statuses.Get(StatusEffectType.Kind.fz).HoldFor(1);
 					}
-					int num = (int)(a.GetUnit(false).GetAtk() * current2.GetUnit(false).GetSideSkill().GetValue());
+					int num = (int)(unit.GetUnit(false).GetAtk() * current2.GetUnit(false).GetSideSkill().GetValue());
 					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
-					a.AddAtk(-num);
+					unit.AddAtk(-num);
 					current2.AddAtk(num);
-					num = (int)(a.GetUnit(false).GetDef() * current2.GetUnit(false).GetSideSkill().GetValue());
+					num = (int)(unit.GetUnit(false).GetDef() * current2.GetUnit(false).GetSideSkill().GetValue());
 					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
-					a.AddDef(-num);
+					unit.AddDef(-num);
 					current2.AddDef(num);
-					num = (int)(a.GetUnit(false).GetSpd() * current2.GetUnit(false).GetSideSkill().GetValue());
+					num = (int)(unit.GetUnit(false).GetSpd() * current2.GetUnit(false).GetSideSkill().GetValue());
 					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
-					a.AddSpd(-num);
+					unit.AddSpd(-num);
 					current2.AddSpd(num);
 					break;
 				}
@@ -414,15 +414,15 @@ public partial class BattleGroupEntity : MonoBehaviour
 		this.isAttacking = false;
 	}
 
-	public void ShowCard(Text a, Card b, bool c = false)
+	public void ShowCard(Text text, Card card, bool keepTurn = false)
 	{
-		this.cardText = a;
-		this.currentCard = (DeckCard)b;
-		a.text = "<" + this.currentCard.name + ">魔法冲击力量：" + this.currentCard.durable;
+		this.cardText = text;
+		this.currentCard = (DeckCard)card;
+		text.text = "<" + this.currentCard.name + ">魔法冲击力量：" + this.currentCard.durable;
 		AppHost.Single().SayWithNoBalloon("purchasedsuccess1", null);
 		this.GetCurrentUnit().animator.Jump(AnimationClip.uo, 1f, this.currentCard.name);
-		this.ConsumeCard(b);
-		if (!c)
+		this.ConsumeCard(card);
+		if (!keepTurn)
 		{
 			if (this.isPlayerSide || this.ai.autoEndTurn)
 			{
@@ -431,13 +431,13 @@ public partial class BattleGroupEntity : MonoBehaviour
 		}
 	}
 
-	public void AdjustCurrentCard(int a)
+	public void AdjustCurrentCard(int amount)
 	{
 		if (this.currentCard == null)
 		{
 			return;
 		}
-		this.currentCard.durable += a;
+		this.currentCard.durable += amount;
 		if (this.currentCard.durable <= 0)
 		{
 			if (!this.isPlayerSide)
@@ -471,38 +471,38 @@ public partial class BattleGroupEntity : MonoBehaviour
 		this.controller.enemyStance.text = "敌军姿态";
 	}
 
-	public void ConsumeCard(Card a)
+	public void ConsumeCard(Card card)
 	{
-		if (a != null)
+		if (card != null)
 		{
-			if (a is DeckCard)
+			if (card is DeckCard)
 			{
-				this.board.Remove(a);
-				this.ai.RemoveFromAllLists(a);
+				this.board.Remove(card);
+				this.ai.RemoveFromAllLists(card);
 				if (!this.isPlayerSide)
 				{
-					UnityEngine.Object.Destroy(a.view.gameObject);
+					UnityEngine.Object.Destroy(card.view.gameObject);
 				}
 			}
 			else
 			{
-				a.durable--;
-				if (a.durable <= 0)
+				card.durable--;
+				if (card.durable <= 0)
 				{
-					this.board.Remove(a);
-					this.ai.RemoveFromAllLists(a);
+					this.board.Remove(card);
+					this.ai.RemoveFromAllLists(card);
 					if (!this.isPlayerSide)
 					{
-						if (a.maxDurable <= 0)
+						if (card.maxDurable <= 0)
 						{
-							this.controller.GetEnemyCards().Remove(a);
+							this.controller.GetEnemyCards().Remove(card);
 						}
-						UnityEngine.Object.Destroy(a.view.gameObject);
+						UnityEngine.Object.Destroy(card.view.gameObject);
 					}
 				}
 				else if (!this.isPlayerSide)
 				{
-					a.view.GetComponentInChildren<Text>().text = a.GetName() + Localizer.Translate("", true, 339) + a.durable;
+					card.view.GetComponentInChildren<Text>().text = card.GetName() + Localizer.Translate("", true, 339) + card.durable;
 				}
 			}
 		}
@@ -577,45 +577,45 @@ public partial class BattleGroupEntity : MonoBehaviour
 		}
 	}
 
-	public void ReduceCardDurability(Card a, float b, int c = 0)
+	public void ReduceCardDurability(Card card, float share, int amount = 0)
 	{
-		if (a == null)
+		if (card == null)
 		{
 			List<Card> list = this.GetBoard();
 			if (list.Count > 0)
 			{
-				a = list[UnityEngine.Random.Range(0, list.Count)];
+				card = list[UnityEngine.Random.Range(0, list.Count)];
 			}
 		}
-		if (a != null)
+		if (card != null)
 		{
-			if (c > 0)
+			if (amount > 0)
 			{
-				a.durable -= c;
+				card.durable -= amount;
 			}
 			else
 			{
-				a.durable -= (int)(a.durable * b) + 1;
+				card.durable -= (int)(card.durable * share) + 1;
 			}
-			if (a.durable <= 0)
+			if (card.durable <= 0)
 			{
-				this.board.Remove(a);
-				this.ai.RemoveFromAllLists(a);
+				this.board.Remove(card);
+				this.ai.RemoveFromAllLists(card);
 				if (!this.isPlayerSide)
 				{
-					if (a.maxDurable <= 0)
+					if (card.maxDurable <= 0)
 					{
-						this.controller.GetEnemyCards().Remove(a);
+						this.controller.GetEnemyCards().Remove(card);
 					}
-					if (a.view != null)
+					if (card.view != null)
 					{
-						UnityEngine.Object.Destroy(a.view.gameObject);
+						UnityEngine.Object.Destroy(card.view.gameObject);
 					}
 				}
 			}
 			else if (!this.isPlayerSide)
 			{
-				a.view.GetComponentInChildren<Text>().text = a.GetName() + "غ" + a.durable;
+				card.view.GetComponentInChildren<Text>().text = card.GetName() + "غ" + card.durable;
 			}
 		}
 	}
@@ -631,7 +631,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		}
 	}
 
-	public void Reset(bool a = false)
+	public void Reset(bool clearShields = false)
 	{
 		this.TickStatuses();
 		if (this.isPlayerSide)
@@ -645,7 +645,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		this.currentCard = null;
 		foreach (BattleUnit current in this.units)
 		{
-			current.Reset(a);
+			current.Reset(clearShields);
 		}
 	}
 

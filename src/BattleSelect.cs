@@ -9,7 +9,7 @@ public class SmallMap : BaseLayout
 {
 	public Transform MapRoot;
 
-	public override void OnStateChanged (Game.LayoutState chd, object che)
+	public override void OnStateChanged (Game.LayoutState state, object data)
 	{
 	}
 
@@ -17,7 +17,7 @@ public class SmallMap : BaseLayout
 	{
 	}
 
-	public override void Open (Game.LayoutState a, object b)
+	public override void Open (Game.LayoutState state, object data)
 	{
 		
 	}
@@ -26,9 +26,9 @@ public class SmallMap : BaseLayout
 		
 	}
 
-	public void bnf (bool a)
+	public void SetVisible (bool visible)
 	{
-		gameObject.SetActive (a);
+		gameObject.SetActive (visible);
 	}
 }
 
@@ -45,20 +45,20 @@ public partial class BattleSelectLayout :BaseLayout
 	string caption;
 	Hashtable slotViews = new Hashtable();
 
-	public override void Open (Game.LayoutState a, object b)
+	public override void Open (Game.LayoutState state, object data)
 	{
-		switch (a) {
+		switch (state) {
 		case Game.LayoutState.t:
-			openedState = a;
+			openedState = state;
 			EmptyHint.gameObject.SetActive (false);
 			((Text)ConfirmButton.GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("o7yA5aeL", true, 273);
-			pendingArgument = b;
+			pendingArgument = data;
 			gameObject.SetActive (true);
 			RefreshSlots ();
 			ExtraButton.gameObject.SetActive (true);
 			break;
 		case Game.LayoutState.bq:
-			openedState = a;
+			openedState = state;
 			if (gameObject.activeSelf)
 				return;
 			EmptyHint.gameObject.SetActive (false);
@@ -83,24 +83,24 @@ public partial class BattleSelectLayout :BaseLayout
 	/// Moves a slot view between the available and selected lists and sets the unit's oy flag to
 	/// match. Moving into the selected list is refused once it already holds 3 children.
 	/// </summary>
-	void MoveSlot(Transform a, BattleUnit2 b)
+	void MoveSlot(Transform slot, BattleUnit2 unit)
 	{
 		AppHost.Single ().SayWithNoBalloon (Localizer.Translate("sXV0dG9u", true, 55), null);
 		gameController.GetTeam ();
-		if (a.parent == AvailableSlots) {
+		if (slot.parent == AvailableSlots) {
 			// The check is an exact match on 3, so it only holds as a cap if nothing else parents
 			// more than 3 slots under SelectedSlots.
 			if (SelectedSlots.childCount == 3) {
 				gameController.messageBox.Show (Localizer.Translate("x5yA5aSaM+S6uuWHuuaImA==", true, 449), true);
 			} else {
-				b.oy = true;
-				a.SetParent (SelectedSlots);
-				((Text)a.Find (Localizer.Translate("iHV0dG9u", true, 272)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("DJif5LyN", true, 286);
+				unit.oy = true;
+				slot.SetParent (SelectedSlots);
+				((Text)slot.Find (Localizer.Translate("iHV0dG9u", true, 272)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("DJif5LyN", true, 286);
 						}
 		} else {
-			a.SetParent (AvailableSlots);
-			b.oy = false;
-			((Text)a.Find (Localizer.Translate("sXV0dG9u", true, 376)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("3Ie65oiY", true, 80);
+			slot.SetParent (AvailableSlots);
+			unit.oy = false;
+			((Text)slot.Find (Localizer.Translate("sXV0dG9u", true, 376)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("3Ie65oiY", true, 80);
 		}
 	}
 
@@ -108,22 +108,22 @@ public partial class BattleSelectLayout :BaseLayout
 	/// Same toggle with the flag reversed: joining SelectedSlots clears oy and going back sets it.
 	/// The cap here is 5, not 3.
 	/// </summary>
-	void MoveSlotInverted(Transform cho, BattleUnit2 chp)
+	void MoveSlotInverted(Transform slot, BattleUnit2 unit)
 	{
 		AppHost.Single ().SayWithNoBalloon (Localizer.Translate("j3VxtxtVXYq3Dn9/rczrtfmWCfO7wk3hLbQpmPv3VYI=", false, 85), null);
 		gameController.GetTeam ();
-		if (cho.parent == AvailableSlots) {
+		if (slot.parent == AvailableSlots) {
 			if (SelectedSlots.childCount == 5) {
 				gameController.messageBox.Show (Localizer.Translate("kjTHXWPLVeUeXyg3lyrBZFMTQhHNJ4+JZyzFj8C5/dQ=", false, -67), true);
 			} else {
-				chp.oy = false;
-				cho.SetParent (SelectedSlots);
-							((Text)cho.Find (Localizer.Translate("MjilJ2XcLoIEfJFtOZIBb2gaW2qkPfY3BsYlZWFUtfM=", true, -30)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("MhptG6zw+Q2E6ppYVS23jmtnSO7c9EJtIZ63ySCwxp0=", false, -54);
+				unit.oy = false;
+				slot.SetParent (SelectedSlots);
+							((Text)slot.Find (Localizer.Translate("MjilJ2XcLoIEfJFtOZIBb2gaW2qkPfY3BsYlZWFUtfM=", true, -30)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("MhptG6zw+Q2E6ppYVS23jmtnSO7c9EJtIZ63ySCwxp0=", false, -54);
 					}
 		} else {
-			cho.SetParent (AvailableSlots);
-			chp.oy = true;
-			((Text)cho.Find (Localizer.Translate("5gFMbWpxlrgLnK1w963T6E6q42Q+2AD6DTgv7dQj/b0=", true, 65)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("0Ywf+d19RTs20HMuvxtMyHjyt5UhDQFSYDFBqeTon/A=", true, 75);
+			slot.SetParent (AvailableSlots);
+			unit.oy = true;
+			((Text)slot.Find (Localizer.Translate("5gFMbWpxlrgLnK1w963T6E6q42Q+2AD6DTgv7dQj/b0=", true, 65)).GetComponentInChildren (type: typeof(Text))).text = Localizer.Translate("0Ywf+d19RTs20HMuvxtMyHjyt5UhDQFSYDFBqeTon/A=", true, 75);
 		}
 	}
 
@@ -175,21 +175,21 @@ public partial class BattleSelectLayout :BaseLayout
 		}
 	}
 
-	public void FillSlotView (GameObject a, BattleUnit2 b)
+	public void FillSlotView (GameObject view, BattleUnit2 unit)
 	{
-		a.transform.localScale = Vector3.one;
-		((Image)a.transform.Find (Localizer.Translate("j21hZ2U=", true, 405)).GetComponent (type: typeof(Image))).sprite = AssetLoader.GetInstance ().LoadSprite (b.imgName);
-		((Text)a.transform.Find (Localizer.Translate("xmV4dE5hbWU=", true, 166)).GetComponent (type: typeof(Text))).text = GameConfig.DisplayName (b.name);
-		((Slider)a.transform.Find (Localizer.Translate("BFA=", true, 280)).GetComponent (type: typeof(Slider))).value = b.hp / (float)b.maxHp;
+		view.transform.localScale = Vector3.one;
+		((Image)view.transform.Find (Localizer.Translate("j21hZ2U=", true, 405)).GetComponent (type: typeof(Image))).sprite = AssetLoader.GetInstance ().LoadSprite (unit.imgName);
+		((Text)view.transform.Find (Localizer.Translate("xmV4dE5hbWU=", true, 166)).GetComponent (type: typeof(Text))).text = GameConfig.DisplayName (unit.name);
+		((Slider)view.transform.Find (Localizer.Translate("BFA=", true, 280)).GetComponent (type: typeof(Slider))).value = unit.hp / (float)unit.maxHp;
 
 	}
 
-	public void BindSlotClick(GameObject a, BattleUnit2 b)
+	public void BindSlotClick(GameObject view, BattleUnit2 unit)
 	{
 		SlotBinding binding = new SlotBinding ();
 		binding.Owner = this;
-		binding.Unit = b;
-		binding.SlotView = a;
+		binding.Unit = unit;
+		binding.SlotView = view;
 		// The first view bound for a unit stays in slotViews. Rebinding the same unit still adds a
 		// click listener but keeps the old mapping.
 		if (!slotViews.Contains (binding.Unit)) {

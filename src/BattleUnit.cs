@@ -51,7 +51,7 @@ public class BattleUnit : MonoBehaviour
 
     public Card GetCard() => card;
 
-    public void SetCard(Card a) => card = a;
+    public void SetCard(Card card) => this.card = card;
 
     /// <summary>Attack power: the unit's own, its buffs, its weapon and its side's magic card.</summary>
     public int ExecuteHp()
@@ -134,11 +134,11 @@ public class BattleUnit : MonoBehaviour
 
     /// <summary>Attacks the target with the card: the behaviour of the skill the unit fights with
     /// runs, then the unit's turn ends.</summary>
-    public int Attack(BattleUnit target, Card a)
+    public int Attack(BattleUnit target, Card card)
     {
-        SetCard(a);
+        SetCard(card);
         ItemInfo skill = unit.GetMainSkill();
-        UnitBehavior behavior = a is ConsumableCard ? new ConsumableBehavior(this) : UnitBehavior.Create(this, skill.effect);
+        UnitBehavior behavior = card is ConsumableCard ? new ConsumableBehavior(this) : UnitBehavior.Create(this, skill.effect);
         int dealt = behavior.Run(target, skill);
         EndTurn();
         return dealt;
@@ -172,12 +172,12 @@ public class BattleUnit : MonoBehaviour
     }
 
     /// <summary>End of a round: the buffs fall away; with a, the shield too.</summary>
-    public void Reset(bool a)
+    public void Reset(bool clearShield)
     {
         atkBonus = 0;
         defBonus = 0;
         spdBonus = 0;
-        if (a) shield = 0;
+        if (clearShield) shield = 0;
     }
 
     /// <summary>What a fallen unit leaves: its item, n times.</summary>

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 public class BoardCardsBehavior : UnitBehavior
 {
-    public BoardCardsBehavior(BattleUnit a) : base(a)
+    public BoardCardsBehavior(BattleUnit unit) : base(unit)
     {
     }
 

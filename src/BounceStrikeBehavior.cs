@@ -1,6 +1,6 @@
 public class BounceStrikeBehavior : UnitBehavior
 {
-    public BounceStrikeBehavior(BattleUnit a) : base(a)
+    public BounceStrikeBehavior(BattleUnit unit) : base(unit)
     {
     }
 

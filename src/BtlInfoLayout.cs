@@ -13,7 +13,7 @@ public class BtlInfoLayout : BaseLayout
 	{
 	}
 
-	public override void OnTap (HedgehogTeam.EasyTouch.Gesture a)
+	public override void OnTap (HedgehogTeam.EasyTouch.Gesture gesture)
 	{
 		AppHost.Single ().SayWithNoBalloon (Localizer.Translate("J3V0dG9u", true, 374), null);
 		gameObject.SetActive (false);
@@ -23,18 +23,18 @@ public class BtlInfoLayout : BaseLayout
 	/// Clears EntryRoot, then builds one tappable text row per card in list order. An empty list
 	/// leaves the root empty.
 	/// </summary>
-	public void ShowEntries (List<Card> a)
+	public void ShowEntries (List<Card> cards)
 	{
 		LayoutUtil.ClearChildren (EntryRoot);
-		for (int i = 0; i < a.Count; i++) {
-			string txt = a [i].name;
+		for (int i = 0; i < cards.Count; i++) {
+			string txt = cards [i].name;
 			GameObject go = AssetLoader.GetInstance ().LoadView (Localizer.Translate("GHRlbVRleHQ=", true, 218));
 			go.transform.SetParent (EntryRoot);
 			go.transform.localScale = Vector3.one;
 			((Text)go.transform.Find (Localizer.Translate("vmV4dENvbnRlbnQ=", true, 497)).GetComponent (type: typeof(Text))).text = txt;
 			// Copied into a local declared inside the loop so that each click delegate captures
 			// its own card rather than a shared variable.
-			Card index = a [i];
+			Card index = cards [i];
 			((go.transform).GetComponent (type: typeof(Button)) as Button).onClick.AddListener (delegate() {
 				AppHost.Single ().SayWithNoBalloon (Localizer.Translate("kHV0dG9u", true, 484), null);
 				gameController.messageBox.Show (index.GetText (), true);
@@ -47,7 +47,7 @@ public class BtlInfoLayout : BaseLayout
 
 	}
 
-	public override void OnSwipeClose (HedgehogTeam.EasyTouch.Gesture chq)
+	public override void OnSwipeClose (HedgehogTeam.EasyTouch.Gesture gesture)
 	{
 		AppHost.Single ().SayWithNoBalloon (Localizer.Translate("pVs0BwKobaFOcsNhS4ulf/b6pvH4dGxJ+wfwI1z/eLY=", false, 83), null);
 		gameObject.SetActive (false);

@@ -1,6 +1,6 @@
 public class ChainStrikeBehavior : UnitBehavior
 {
-    public ChainStrikeBehavior(BattleUnit a) : base(a)
+    public ChainStrikeBehavior(BattleUnit unit) : base(unit)
     {
     }
 

@@ -111,7 +111,7 @@ public partial class CityMenu : BaseCityMenu
         if (action == Localizer.Translate ("", true, 329))
         {
             GameConfig.lastCityAction = s.ep;
-            gameController.smallMap.bnf (true);
+            gameController.smallMap.SetVisible (true);
         }
         else if (action == Localizer.Translate ("", true, 323))
         {

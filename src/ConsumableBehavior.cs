@@ -1,6 +1,6 @@
 public class ConsumableBehavior : UnitBehavior
 {
-    public ConsumableBehavior(BattleUnit a) : base(a)
+    public ConsumableBehavior(BattleUnit unit) : base(unit)
     {
     }
 

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 public class CritStrikeBehavior : UnitBehavior
 {
-    public CritStrikeBehavior(BattleUnit a) : base(a)
+    public CritStrikeBehavior(BattleUnit unit) : base(unit)
     {
     }
 

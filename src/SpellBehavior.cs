@@ -1,6 +1,6 @@
 public class SpellBehavior : UnitBehavior
 {
-    public SpellBehavior(BattleUnit a) : base(a)
+    public SpellBehavior(BattleUnit unit) : base(unit)
     {
     }
 

@@ -1,6 +1,6 @@
 public class StrikeBehavior : UnitBehavior
 {
-    public StrikeBehavior(BattleUnit a) : base(a)
+    public StrikeBehavior(BattleUnit unit) : base(unit)
     {
     }
 

@@ -5,9 +5,9 @@ public class UnitAnimator : MonoBehaviour
 {
     public AnimationClip clip;
 
-    public void Jump(AnimationClip a, float speed, string text)
+    public void Jump(AnimationClip clip, float speed, string text)
     {
-        clip = a;
-        GetComponent<BattleUnit>().ShowFloatingText("<" + a + "> " + text);
+        this.clip = clip;
+        GetComponent<BattleUnit>().ShowFloatingText("<" + clip + "> " + text);
     }
 }

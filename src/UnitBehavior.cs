@@ -32,9 +32,9 @@ public abstract class UnitBehavior
 
     private int dealt;
 
-    protected UnitBehavior(BattleUnit a)
+    protected UnitBehavior(BattleUnit unit)
     {
-        triggerBattleUnit = a;
+        triggerBattleUnit = unit;
     }
 
     /// <summary>The behaviour that serves the action; a plain strike where none does.</summary>
@@ -51,9 +51,9 @@ public abstract class UnitBehavior
     }
 
     /// <summary>Runs the skill against the target to its end; returns the damage dealt.</summary>
-    public int Run(BattleUnit target, ItemInfo a)
+    public int Run(BattleUnit target, ItemInfo item)
     {
-        skill = a;
+        skill = item;
         goalBattleUnit = target;
         startBattleUnit = target;
         running = true;
