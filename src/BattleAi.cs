@@ -220,12 +220,12 @@ public class BattleAi
 								}
 							}
 							BattleUnit battleUnit = this.group.PickRandomOpponent();
-							ItemInfo lp = this.group.GetCurrentUnit().GetUnit(false).GetMainSkill();
-							if (lp != null)
+							ItemInfo mainSkill = this.group.GetCurrentUnit().GetUnit(false).GetMainSkill();
+							if (mainSkill != null)
 							{
 								foreach (Card current7 in this.basicCards)
 								{
-									if (current7.tier == lp.type)
+									if (current7.tier == mainSkill.type)
 									{
 										this.ConsumeFrom(this.basicCards, current7);
 										this.group.GetCurrentUnit().Attack(battleUnit, current7);
@@ -234,7 +234,7 @@ public class BattleAi
 								}
 								foreach (Card current8 in this.consumables)
 								{
-									if (current8.tier == lp.type)
+									if (current8.tier == mainSkill.type)
 									{
 										this.ConsumeFrom(this.consumables, current8);
 										this.group.GetCurrentUnit().Attack(battleUnit, current8);
@@ -297,9 +297,9 @@ public class BattleAi
 	{
 		if (this.group.currentCard == null && this.deckCards.Count > 0)
 		{
-			DeckCard ck = (DeckCard)this.deckCards[UnityEngine.Random.Range(0, this.deckCards.Count)];
-			this.group.ShowCard(this.infoText, ck, keepTurn);
-			this.deckCards.Remove(ck);
+			DeckCard card = (DeckCard)this.deckCards[UnityEngine.Random.Range(0, this.deckCards.Count)];
+			this.group.ShowCard(this.infoText, card, keepTurn);
+			this.deckCards.Remove(card);
 		}
 	}
 

@@ -323,62 +323,62 @@ public partial class BattleGroupEntity : MonoBehaviour
 		unit.GetUnit(false).GetSideSkill().duration = 0;
 		unit.GetUnit(false).GetSideSkill().ob = 0;
 		unit.GetUnit(false).GetSideSkill().val = 0;
-		BattleAction gs = unit.GetUnit(false).GetSideSkill().effect;
-		if (gs == BattleAction.lt)
+		BattleAction sideAction = unit.GetUnit(false).GetSideSkill().effect;
+		if (sideAction == BattleAction.lt)
 		{
 			unit.GetUnit(false).GetSideSkill().val = (int)(UnityEngine.Random.Range(unit.GetUnit(false).GetSideSkill().GetValue(), unit.GetUnit(false).GetSideSkill().GetValue2()) * unit.GetUnit(false).atk);
 			unit.AddAtk(unit.GetUnit(false).GetSideSkill().val);
 		}
-		foreach (BattleUnit current in this.units)
+		foreach (BattleUnit ally in this.units)
 		{
-			if (current.GetUnit(false) != null)
+			if (ally.GetUnit(false) != null)
 			{
-				gs = current.GetUnit(false).GetSideSkill().effect;
-				if (gs == BattleAction.lv && this.controller.turnCount % 2 != 0)
+				sideAction = ally.GetUnit(false).GetSideSkill().effect;
+				if (sideAction == BattleAction.lv && this.controller.turnCount % 2 != 0)
 				{
-					unit.GainHpByPoint(current.GetUnit(false).GetSideSkill().numberCount, true, DamageKind.inner, false);
+					unit.GainHpByPoint(ally.GetUnit(false).GetSideSkill().numberCount, true, DamageKind.inner, false);
 				}
 			}
 		}
-		gs = unit.GetUnit(false).GetSideSkill().effect;
-		if (gs == BattleAction.lv && this.controller.turnCount % 2 == 0)
+		sideAction = unit.GetUnit(false).GetSideSkill().effect;
+		if (sideAction == BattleAction.lv && this.controller.turnCount % 2 == 0)
 		{
 			unit.GetUnit(false).AddCrit(unit.GetUnit(false).GetSideSkill().value);
 		}
-		foreach (BattleUnit current2 in this.opponentGroup.units)
+		foreach (BattleUnit enemy in this.opponentGroup.units)
 		{
-			if (current2.GetUnit(false) != null)
+			if (enemy.GetUnit(false) != null)
 			{
-				gs = current2.GetUnit(false).GetSideSkill().effect;
-				switch (gs)
+				sideAction = enemy.GetUnit(false).GetSideSkill().effect;
+				switch (sideAction)
 				{
 				case BattleAction.mg:
-					current2.GainHpByPoint((int)(Mathf.Abs((float)(current2.GetUnit(false).GetSpd() - this.activeUnit.GetUnit(false).GetSpd())) * current2.GetUnit(false).GetSideSkill().GetValue2()), true, DamageKind.inner, false);
+					enemy.GainHpByPoint((int)(Mathf.Abs((float)(enemy.GetUnit(false).GetSpd() - this.activeUnit.GetUnit(false).GetSpd())) * enemy.GetUnit(false).GetSideSkill().GetValue2()), true, DamageKind.inner, false);
 					break;
 				case BattleAction.mh:
-					if (current2.GetUnit(false).GetSideSkill().value > UnityEngine.Random.Range(0, 100))
+					if (enemy.GetUnit(false).GetSideSkill().value > UnityEngine.Random.Range(0, 100))
 					{
 						unit.statuses.Get(StatusEffectType.Kind.fz).HoldFor(1);
 					}
 					break;
 				case BattleAction.mo:
 				{
-					if (current2.GetUnit(false).GetSideSkill().value > UnityEngine.Random.Range(0, 100))
+					if (enemy.GetUnit(false).GetSideSkill().value > UnityEngine.Random.Range(0, 100))
 					{
 						unit.statuses.Get(StatusEffectType.Kind.fz).HoldFor(1);
 					}
-					int num = (int)(unit.GetUnit(false).GetAtk() * current2.GetUnit(false).GetSideSkill().GetValue());
-					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
+					int num = (int)(unit.GetUnit(false).GetAtk() * enemy.GetUnit(false).GetSideSkill().GetValue());
+					num = ((num < enemy.GetUnit(false).GetSideSkill().numberCount) ? enemy.GetUnit(false).GetSideSkill().numberCount : num);
 					unit.AddAtk(-num);
-					current2.AddAtk(num);
-					num = (int)(unit.GetUnit(false).GetDef() * current2.GetUnit(false).GetSideSkill().GetValue());
-					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
+					enemy.AddAtk(num);
+					num = (int)(unit.GetUnit(false).GetDef() * enemy.GetUnit(false).GetSideSkill().GetValue());
+					num = ((num < enemy.GetUnit(false).GetSideSkill().numberCount) ? enemy.GetUnit(false).GetSideSkill().numberCount : num);
 					unit.AddDef(-num);
-					current2.AddDef(num);
-					num = (int)(unit.GetUnit(false).GetSpd() * current2.GetUnit(false).GetSideSkill().GetValue());
-					num = ((num < current2.GetUnit(false).GetSideSkill().numberCount) ? current2.GetUnit(false).GetSideSkill().numberCount : num);
+					enemy.AddDef(num);
+					num = (int)(unit.GetUnit(false).GetSpd() * enemy.GetUnit(false).GetSideSkill().GetValue());
+					num = ((num < enemy.GetUnit(false).GetSideSkill().numberCount) ? enemy.GetUnit(false).GetSideSkill().numberCount : num);
 					unit.AddSpd(-num);
-					current2.AddSpd(num);
+					enemy.AddSpd(num);
 					break;
 				}
 				}
@@ -388,13 +388,13 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public void EndTurn()
 	{
-		BattleAction gs = this.activeUnit.GetUnit(false).GetSideSkill().effect;
-		if (gs == BattleAction.lv && this.controller.turnCount % 2 == 0)
+		BattleAction sideAction = this.activeUnit.GetUnit(false).GetSideSkill().effect;
+		if (sideAction == BattleAction.lv && this.controller.turnCount % 2 == 0)
 		{
 			this.activeUnit.GetUnit(false).AddCrit(-this.activeUnit.GetUnit(false).GetSideSkill().value);
 		}
-		gs = this.activeUnit.GetUnit(false).GetSideSkill().effect;
-		if (gs == BattleAction.lt)
+		sideAction = this.activeUnit.GetUnit(false).GetSideSkill().effect;
+		if (sideAction == BattleAction.lt)
 		{
 			this.activeUnit.AddAtk(-this.activeUnit.GetUnit(false).GetSideSkill().val);
 		}
