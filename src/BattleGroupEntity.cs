@@ -541,7 +541,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 		{
 			if (current.GetUnit(false) != null && current.GetUnit(false).GetSideSkill() != null)
 			{
-				current.GetUnit(false).GetSideSkill().jr();
+				current.GetUnit(false).GetSideSkill().PassRound();
 			}
 		}
 	}

@@ -206,7 +206,7 @@ public partial class BattleSelectLayout :BaseLayout
 	}
 
 	/// <summary>
-	/// Both toggle handlers call MoveSlot, which has the cap of 3, and set the session's aaz flag
+	/// Both toggle handlers call MoveSlot, which has the cap of 3, and set the session's selectionChanged flag
 	/// after the move, even when the move was refused.
 	/// </summary>
 	private sealed class SelectSlotHandler
@@ -219,7 +219,7 @@ public partial class BattleSelectLayout :BaseLayout
 		{
 			AppHost.Single ().SayWithNoBalloon (Localizer.Translate("7zGNtOIL/A1NHWGlhPJbeRDBHJtfer/WmY2tclY/nuE=", false, -82), null);
 			Owner.MoveSlot (SlotView.transform, Unit);
-			GameSession.Single ().aaz = true;
+			GameSession.Single ().selectionChanged = true;
 		}
 
 		internal void OnOpenDetail ()
@@ -232,7 +232,7 @@ public partial class BattleSelectLayout :BaseLayout
 		{
 			AppHost.Single ().SayWithNoBalloon (Localizer.Translate("gHV0dG9u", true, 357), null);
 			Owner.MoveSlot (SlotView.transform, Unit);
-			GameSession.Single ().aaz = true;
+			GameSession.Single ().selectionChanged = true;
 		}
 	}
 

@@ -182,7 +182,7 @@ public class DuanZaoLayout : BaseLayout
         GaText.transform.Find("Image").gameObject.SetActive(msg.ga < 30);
         if (ifRecord)
         {
-            GameSession.Single().aax.Add(msg);
+            GameSession.Single().forgedPieces.Add(msg);
             GameSession.Single().Save();
         }
     }

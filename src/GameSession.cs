@@ -26,10 +26,10 @@ public class GameSession
     public List<BattleUnit2> units = new List<BattleUnit2>();
 
     [JsonIgnore]
-    public List<Card> aax = new List<Card>();
+    public List<Card> forgedPieces = new List<Card>();
 
     [JsonIgnore]
-    public bool aaz;
+    public bool selectionChanged;
 
     public static GameSession Single()
     {

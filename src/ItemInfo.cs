@@ -73,7 +73,7 @@ public class ItemInfo
     public float jx() => 0.03f * level;
 
     /// <summary>A round passes: one turn less to run.</summary>
-    public void jr()
+    public void PassRound()
     {
         if (nz > 0) nz--;
     }
