@@ -39,7 +39,7 @@ public class ButtonRow
 /// <summary>A city's menu: its title, lists, messages and the buttons offered.</summary>
 public class BaseCityMenu
 {
-    public enum s
+    public enum CityExit
     {
         ep = 1
     }

@@ -110,7 +110,7 @@ public partial class CityMenu : BaseCityMenu
 
         if (action == Localizer.Translate ("", true, 329))
         {
-            GameConfig.lastCityAction = s.ep;
+            GameConfig.lastCityAction = CityExit.ep;
             gameController.smallMap.SetVisible (true);
         }
         else if (action == Localizer.Translate ("", true, 323))

@@ -4,7 +4,7 @@ public static class GameConfig
     public static bool blockFallenUnits = true;
 
     /// <summary>What the city was last left for.</summary>
-    public static BaseCityMenu.s lastCityAction;
+    public static BaseCityMenu.CityExit lastCityAction;
 
     /// <summary>A unit's name as the screens show it.</summary>
     public static string DisplayName(string name) => name ?? "";
