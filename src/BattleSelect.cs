@@ -138,7 +138,7 @@ public partial class BattleSelectLayout :BaseLayout
 			GameSession.Single ().Save ();
 			gameObject.SetActive (false);
 		}else {
-			// When GameConfig.pw is set, a single chosen unit with hp at or below zero stops the
+			// When GameConfig.blockFallenUnits is set, a single chosen unit with hp at or below zero stops the
 			// whole confirm before the count checks run.
 			if (GameConfig.blockFallenUnits) {
 				foreach (BattleUnit2 current in gameController.GetTeam().GetUnits()) {
