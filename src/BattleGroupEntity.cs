@@ -256,7 +256,6 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	private bool TryMergeEntry(string entry, List<string> list, int index, char separator)
 	{
-		bool result;
 		if (entry.Contains(separator.ToString()))
 		{
 			if (list[index].Contains(separator.ToString()))
@@ -272,13 +271,11 @@ public partial class BattleGroupEntity : MonoBehaviour
 				if (array[0] == array2[0])
 				{
 					list[index] = array[0] + separator + (int.Parse(array[1]) + int.Parse(array2[1]));
-					result = true;
-					return result;
+					return true;
 				}
 			}
 		}
-		result = false;
-		return result;
+		return false;
 	}
 
 	private void MergeEntries(string entries, List<string> list)
