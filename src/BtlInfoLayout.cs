@@ -34,10 +34,10 @@ public class BtlInfoLayout : BaseLayout
 			((Text)go.transform.Find (Localizer.Translate("vmV4dENvbnRlbnQ=", true, 497)).GetComponent (type: typeof(Text))).text = txt;
 			// Copied into a local declared inside the loop so that each click delegate captures
 			// its own card rather than a shared variable.
-			Card index = cards [i];
+			Card card = cards [i];
 			((go.transform).GetComponent (type: typeof(Button)) as Button).onClick.AddListener (delegate() {
 				AppHost.Single ().SayWithNoBalloon (Localizer.Translate("kHV0dG9u", true, 484), null);
-				gameController.messageBox.Show (index.GetText (), true);
+				gameController.messageBox.Show (card.GetText (), true);
 			});
 		}
 	}
