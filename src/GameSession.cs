@@ -59,11 +59,11 @@ public class GameSession
 
     public void AddGold(int amount) => gold += amount;
 
-    public bool IsCodeUsed(string code) => usedCodes.Contains(code);
+    public bool cn(string code) => usedCodes.Contains(code);
 
-    public void UseCode(string code) => usedCodes.Add(code);
+    public void cm(string code) => usedCodes.Add(code);
 
-    public bool IsGiftCodeUsed(string code) => giftCodes.Contains(code);
+    public bool cl(string code) => giftCodes.Contains(code);
 
-    public void UseGiftCode(string code) => giftCodes.Add(code);
+    public void ck(string code) => giftCodes.Add(code);
 }

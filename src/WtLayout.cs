@@ -74,7 +74,7 @@ public class WtLayout : BaseLayout
 		{
 			base.gameController.messageBox.Show(Localizer.Translate("بى أز إيثهك بى عكهبهحش", true, 245), true);
 		}
-		else if (GameSession.Single().IsCodeUsed(CodeInput.text))
+		else if (GameSession.Single().cn(CodeInput.text))
 		{
 			base.gameController.messageBox.Show(Localizer.Translate("بر إى ثهح ى ش بهرإى ثهح", true, 237), true);
 		}
@@ -87,7 +87,7 @@ public class WtLayout : BaseLayout
 			string text2 = text.Substring(5, text.IndexOf('_') - 5);
 			if (text2.StartsWith(Localizer.Translate("ع", true, 93)))
 			{
-				if (GameSession.Single().IsGiftCodeUsed(CodeInput.text))
+				if (GameSession.Single().cl(CodeInput.text))
 				{
 					base.gameController.messageBox.Show(Localizer.Translate("بق ااعبفكزرحئيي", true, 329), true);
 					return;
@@ -95,14 +95,14 @@ public class WtLayout : BaseLayout
 				int num = int.Parse(text2.Substring(3));
 				GameSession.Single().AddGold(num);
 				base.gameController.messageBox.Show(Localizer.Translate("٠٢", true, 57) + num + Localizer.Translate("يئم", true, 25), true);
-				GameSession.Single().UseGiftCode(CodeInput.text);
+				GameSession.Single().ck(CodeInput.text);
 				return;
 			}
 			int num2 = int.Parse(text2);
 			GameSession.Single().AddGold(num2);
 			base.gameController.messageBox.Show(Localizer.Translate("٠٢", true, 335) + num2 + Localizer.Translate("٠٠٣٨٠", true, 146), true);
 			Navigator.OnGoldGained(base.gameController, num2, false);
-			GameSession.Single().UseCode(CodeInput.text);
+			GameSession.Single().cm(CodeInput.text);
 		}
 	}
 }
