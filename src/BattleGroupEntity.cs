@@ -73,9 +73,8 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public BattleUnit PickRandomOpponent()
 	{
-		List<BattleUnit> list = this.opponentGroup.units;
 		List<BattleUnit> list2 = new List<BattleUnit>();
-		foreach (BattleUnit current in list)
+		foreach (BattleUnit current in this.opponentGroup.units)
 		{
 			if (current.GetUnit(false) != null)
 			{
@@ -87,9 +86,8 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public BattleUnit PickRandomAllyExcept(BattleUnit excluded)
 	{
-		List<BattleUnit> list = this.units;
 		List<BattleUnit> list2 = null;
-		foreach (BattleUnit current in list)
+		foreach (BattleUnit current in this.units)
 		{
 			if (current.GetUnit(false) != null && current != excluded)
 			{
@@ -114,10 +112,8 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public BattleUnit PickRandomUnitExcept(BattleUnit excluded)
 	{
-		List<BattleUnit> list = this.units;
-		List<BattleUnit> list2 = this.opponentGroup.units;
 		List<BattleUnit> list3 = null;
-		foreach (BattleUnit current in list)
+		foreach (BattleUnit current in this.units)
 		{
 			if (current.GetUnit(false) != null && current != excluded)
 			{
@@ -128,7 +124,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 				list3.Add(current);
 			}
 		}
-		foreach (BattleUnit current2 in list2)
+		foreach (BattleUnit current2 in this.opponentGroup.units)
 		{
 			if (current2.GetUnit(false) != null && current2 != excluded)
 			{
@@ -153,10 +149,9 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public BattleUnit FindLowestHpAlly()
 	{
-		List<BattleUnit> list = this.units;
 		int num = 9999999;
 		BattleUnit result = null;
-		foreach (BattleUnit current in list)
+		foreach (BattleUnit current in this.units)
 		{
 			if (current.GetUnit(false) != null && current.GetUnit(false).hp < num)
 			{
@@ -169,11 +164,9 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public BattleUnit FindHighestHpUnit()
 	{
-		List<BattleUnit> list = this.controller.playerGroup.units;
-		List<BattleUnit> list2 = this.controller.enemyGroup.units;
 		int num = 0;
 		BattleUnit result = null;
-		foreach (BattleUnit current in list)
+		foreach (BattleUnit current in this.controller.playerGroup.units)
 		{
 			if (current.GetUnit(false) != null && current.GetUnit(false).hp > num)
 			{
@@ -181,7 +174,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 				num = current.GetUnit(false).hp;
 			}
 		}
-		foreach (BattleUnit current2 in list2)
+		foreach (BattleUnit current2 in this.controller.enemyGroup.units)
 		{
 			if (current2.GetUnit(false) != null && current2.GetUnit(false).hp > num)
 			{
@@ -194,11 +187,9 @@ public partial class BattleGroupEntity : MonoBehaviour
 
 	public BattleUnit FindLowestHpAnyUnit()
 	{
-		List<BattleUnit> list = this.controller.playerGroup.units;
-		List<BattleUnit> list2 = this.controller.enemyGroup.units;
 		int num = 9999999;
 		BattleUnit result = null;
-		foreach (BattleUnit current in list)
+		foreach (BattleUnit current in this.controller.playerGroup.units)
 		{
 			if (current.GetUnit(false) != null && current.GetUnit(false).hp < num)
 			{
@@ -206,7 +197,7 @@ public partial class BattleGroupEntity : MonoBehaviour
 				num = current.GetUnit(false).hp;
 			}
 		}
-		foreach (BattleUnit current2 in list2)
+		foreach (BattleUnit current2 in this.controller.enemyGroup.units)
 		{
 			if (current2.GetUnit(false) != null && current2.GetUnit(false).hp < num)
 			{
