@@ -136,16 +136,16 @@ public class BattleAi
 						{
 							if (this.group.GetCurrentUnit() != this.group.GetCurrentUnit().team.units[0])
 							{
-								foreach (BattleUnit current in this.group.GetCurrentUnit().team.units)
+								foreach (BattleUnit ally in this.group.GetCurrentUnit().team.units)
 								{
-									if (current.GetUnit(false) != null && (float)current.GetUnit(false).GetHpRatio() < UnityEngine.Random.Range(0f, 0.6f))
+									if (ally.GetUnit(false) != null && ally.GetUnit(false).GetHpRatio() < UnityEngine.Random.Range(0f, 0.6f))
 									{
-										foreach (Card current2 in this.skillCards)
+										foreach (Card card in this.skillCards)
 										{
-											if (current2 is SkillCard && ((SkillCard)current2).biw > 0)
+											if (card is SkillCard && ((SkillCard)card).biw > 0)
 											{
-												current2.Use(current);
-												this.ConsumeFrom(this.skillCards, current2);
+												card.Use(ally);
+												this.ConsumeFrom(this.skillCards, card);
 												this.group.GetCurrentUnit().EndTurn();
 												return;
 											}
@@ -153,19 +153,19 @@ public class BattleAi
 									}
 									else
 									{
-										if (current.GetUnit(false) != null)
+										if (ally.GetUnit(false) != null)
 										{
-											string text = current.statuses.GetHelpfulCardHint();
+											string text = ally.statuses.GetHelpfulCardHint();
 											if (text != null && UnityEngine.Random.Range(0, 10) > 2)
 											{
 												if (text == StatusEffects.KillCardHint)
 												{
-													foreach (Card current3 in this.skillCards)
+													foreach (Card card in this.skillCards)
 													{
-														if (current3 is SkillCard && ((SkillCard)current3).biy > 0)
+														if (card is SkillCard && ((SkillCard)card).biy > 0)
 														{
-															current3.Use(current);
-															this.ConsumeFrom(this.skillCards, current3);
+															card.Use(ally);
+															this.ConsumeFrom(this.skillCards, card);
 															this.group.GetCurrentUnit().EndTurn();
 															return;
 														}
@@ -173,12 +173,12 @@ public class BattleAi
 												}
 												else if (text == StatusEffects.ExecuteCardHint)
 												{
-													foreach (Card current4 in this.skillCards)
+													foreach (Card card in this.skillCards)
 													{
-														if (current4 is SkillCard && ((SkillCard)current4).biz > 0)
+														if (card is SkillCard && ((SkillCard)card).biz > 0)
 														{
-															current4.Use(current);
-															this.ConsumeFrom(this.skillCards, current4);
+															card.Use(ally);
+															this.ConsumeFrom(this.skillCards, card);
 															this.group.GetCurrentUnit().EndTurn();
 															return;
 														}
@@ -186,12 +186,12 @@ public class BattleAi
 												}
 												else if (text == StatusEffects.CorpseCardHint)
 												{
-													foreach (Card current5 in this.skillCards)
+													foreach (Card card in this.skillCards)
 													{
-														if (current5 is SkillCard && ((SkillCard)current5).bix > 0)
+														if (card is SkillCard && ((SkillCard)card).bix > 0)
 														{
-															current5.Use(current);
-															this.ConsumeFrom(this.skillCards, current5);
+															card.Use(ally);
+															this.ConsumeFrom(this.skillCards, card);
 															this.group.GetCurrentUnit().EndTurn();
 															return;
 														}
@@ -204,15 +204,15 @@ public class BattleAi
 							}
 							if (flag)
 							{
-								bool flag2 = (float)this.group.GetCurrentUnit().GetUnit(false).GetHpRatio() < UnityEngine.Random.Range(0f, 0.15f);
+								bool flag2 = this.group.GetCurrentUnit().GetUnit(false).GetHpRatio() < UnityEngine.Random.Range(0f, 0.15f);
 								if (flag2)
 								{
-									foreach (Card current6 in this.skillCards)
+									foreach (Card card in this.skillCards)
 									{
-										if (current6 is SkillCard && ((SkillCard)current6).biw > 0)
+										if (card is SkillCard && ((SkillCard)card).biw > 0)
 										{
-											current6.Use(this.group.GetCurrentUnit());
-											this.ConsumeFrom(this.skillCards, current6);
+											card.Use(this.group.GetCurrentUnit());
+											this.ConsumeFrom(this.skillCards, card);
 											this.group.GetCurrentUnit().EndTurn();
 											return;
 										}
@@ -223,21 +223,21 @@ public class BattleAi
 							ItemInfo mainSkill = this.group.GetCurrentUnit().GetUnit(false).GetMainSkill();
 							if (mainSkill != null)
 							{
-								foreach (Card current7 in this.basicCards)
+								foreach (Card card in this.basicCards)
 								{
-									if (current7.tier == mainSkill.type)
+									if (card.tier == mainSkill.type)
 									{
-										this.ConsumeFrom(this.basicCards, current7);
-										this.group.GetCurrentUnit().Attack(battleUnit, current7);
+										this.ConsumeFrom(this.basicCards, card);
+										this.group.GetCurrentUnit().Attack(battleUnit, card);
 										return;
 									}
 								}
-								foreach (Card current8 in this.consumables)
+								foreach (Card card in this.consumables)
 								{
-									if (current8.tier == mainSkill.type)
+									if (card.tier == mainSkill.type)
 									{
-										this.ConsumeFrom(this.consumables, current8);
-										this.group.GetCurrentUnit().Attack(battleUnit, current8);
+										this.ConsumeFrom(this.consumables, card);
+										this.group.GetCurrentUnit().Attack(battleUnit, card);
 										return;
 									}
 								}
